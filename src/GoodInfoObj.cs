@@ -1,0 +1,77 @@
+using game;
+using UnityEngine;
+
+public class GoodInfoObj : MonoBehaviour
+{
+    public UILabel lab_name;
+    public UISprite spx_gold;
+    public UILabel lab_num;
+    public UILabel lab_tell;
+    public GameObject but_seeVipTell;
+    private int goodId;
+    private MainStore store;
+
+    public void init(MainStore store, MGoodObj good)
+    {
+        this.store = store;
+        gameObject.SetActive(true);
+        goodId = good.id;
+        lab_name.text = good.name;
+        spx_gold.spriteName = "icon_gold";
+        lab_num.text = good.price + "";
+        lab_tell.text = good.info;
+
+        if (goodId == 1201)
+        {
+            MRoleObj roleObj = Game.role.roleObj;
+
+            int curRet = (int)((double)roleObj.winNum / ((double)(roleObj.winNum + roleObj.falseNum)) * 10000);
+            string curRateStr = (curRet / 100) + "." + (curRet % 100);
+
+            int oldLevel = curRet;
+
+            int qxrl = roleObj.falseNum - 50;
+            if (qxrl < 0) qxrl = 0; //清洗人数少了清洗完是没负场的了
+
+            int aftRet = (int)((float)roleObj.winNum / ((float)(roleObj.winNum + qxrl)) * 10000);
+            string aftRateStr = (aftRet / 100) + "." + (aftRet % 100);
+
+            lab_tell.text = "可以清洗负场50场，您目前拥有负场" + roleObj.falseNum + "场，胜率为" + curRateStr + "%；清洗后的胜率为" + aftRateStr + "%，剩余负场" + qxrl + "场。";
+            if ((oldLevel / 100) == (aftRet / 100) && (oldLevel / 100) != 100)
+            {
+                int leve10 = oldLevel / 100 + 1;
+                int nyrl = ((leve10 - 100) * roleObj.winNum + leve10 * roleObj.falseNum) / leve10;
+                lab_tell.text = "可以清洗负场50场，您目前拥有负场" + roleObj.falseNum + "场，胜率为" + curRateStr + "%；清洗后的胜率为" + aftRateStr + "%，升级至" + leve10 + "%需要清洗" + nyrl + "负场。";
+            }
+        }
+        else if (good.type == 0)
+        {
+            lab_tell.text = "可以获得" + good.num + "欢乐豆。";
+        }
+
+        if (good.type == 1)
+        {//会员
+            but_seeVipTell.SetActive(true);
+        }
+        else
+        {
+            but_seeVipTell.SetActive(false);
+        }
+    }
+
+    public void ClickOnClose()
+    {
+        gameObject.SetActive(false);
+    }
+
+    public void ClickOnBuy()
+    {
+        HandleMessage.SendBuyGood(DontDestroy.game, goodId);
+        gameObject.SetActive(false);
+    }
+
+    public void ClickOnSeeVipTell()
+    {
+        HandleMessage.sendMsg(DontDestroy.game, 10, 47, null);
+    }
+}

@@ -1,0 +1,50 @@
+using UnityEngine;
+
+/// <summary>
+/// Events notice; opening it clears the events badge count.
+/// </summary>
+public class UIHuoDong : MonoBehaviour {
+
+	public UILabel lab_tell;
+	public GameObject obj_none;
+
+	private void init()
+	{
+		// An empty string shows the no-events placeholder.
+		if(string.IsNullOrEmpty(Game.role.huodongstr))
+		{
+			lab_tell.gameObject.SetActive(false);
+			obj_none.SetActive(true);
+		}else{
+			obj_none.SetActive(false);
+			lab_tell.gameObject.SetActive(true);
+			lab_tell.text = Game.role.huodongstr;
+		}
+		GameObject mainScene = GameObject.Find("MainScene");
+		// The count is cleared even when the main scene is absent; the menu badge refreshes only
+		// if it exists.
+		Game.role.hdTipsNum = 0;
+		if(mainScene != null)
+		{
+			mainScene.GetComponentInChildren<MainMenu>().setMenuTipsNum();
+		}
+	}
+
+	public static void showHuoDong()
+	{
+		GameObject shop = GameObject.Find("UIHuoDong");
+		if(shop == null)
+		{
+			shop = (GameObject)Instantiate(Resources.Load("Prefabs/UIHuoDong"));
+		}
+		shop.name = "UIHuoDong";
+		shop.GetComponent<UIHuoDong>().init();
+		shop.transform.localScale = new Vector3(1,1,1);
+		shop.transform.localPosition = new Vector3(0,0,0);
+	}
+
+	public void ClickOnClose()
+	{
+		Destroy(this.gameObject);
+	}
+}
