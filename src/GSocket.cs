@@ -137,8 +137,8 @@ public class GSocket
                 }
                 Array.Copy(socketObject.buffer, 0, copyBuff, hasCopyLen, bytesRead);
                 hasCopyLen += bytesRead;
-                // needCopyLen is the body length of the last message seen. Until that many bytes
-                // are buffered, keep reading without parsing.
+                // needCopyLen is the size of the incomplete frame at the start of copyBuff. Until
+                // that many bytes are buffered, keep reading without parsing.
                 if (hasCopyLen < needCopyLen)
                 {
                     socket.BeginReceive(socketObject.buffer, 0, SocketObject.BufferSize, 0,
@@ -147,15 +147,13 @@ public class GSocket
                 else
                 {
                     int pos = 0;
-                    while (pos < bytesRead)
+                    needCopyLen = 0;
+                    while (pos < hasCopyLen)
                     {
-                        // If the header is incomplete, keep the buffered bytes, since hasCopyLen
-                        // is not reset, and wait for more data.
+                        // If the header is incomplete, keep its bytes for the next read.
                         if (pos + 4 > hasCopyLen)
                         {
-                            socket.BeginReceive(socketObject.buffer, 0, SocketObject.BufferSize, 0,
-                   new AsyncCallback(ReceiveCallback), socketObject);
-                            return;
+                            break;
                         }
                         // The 4-byte length prefix is big-endian, so the bytes 00 00 01 2C give a
                         // body length of 300.
@@ -167,17 +165,15 @@ public class GSocket
                         {
                             throw new InvalidOperationException("invalid message length: " + tmpLength);
                         }
-                        needCopyLen = len = tmpLength;
+                        len = tmpLength;
                         byte[] data = new byte[len];
                         int count = 0;
                         int start = pos + 4;
-                        // If the body is not fully buffered yet, keep what is there and read
-                        // again.
+                        // If the body is not fully buffered yet, keep the frame for the next read.
                         if (start + len > hasCopyLen)
                         {
-                            socket.BeginReceive(socketObject.buffer, 0, SocketObject.BufferSize, 0,
-                   new AsyncCallback(ReceiveCallback), socketObject);
-                            return;
+                            needCopyLen = len + 4;
+                            break;
                         }
                         for (int i = start; i < start + len; i++)
                         {
@@ -203,11 +199,10 @@ public class GSocket
                     }
 
 
-                    // Every buffered message has been consumed, so the next read starts filling
-                    // copyBuff from offset 0.
-                    hasCopyLen = 0;
-                    needCopyLen = 0;
-                    copyBuff.Initialize();
+                    // The frames handed on are dropped and an incomplete frame moves to offset 0,
+                    // so the next read appends to it.
+                    Array.Copy(copyBuff, pos, copyBuff, 0, hasCopyLen - pos);
+                    hasCopyLen -= pos;
                     socket.BeginReceive(socketObject.buffer, 0, SocketObject.BufferSize, 0,
                    new AsyncCallback(ReceiveCallback), socketObject);
                 }

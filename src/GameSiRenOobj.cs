@@ -73,7 +73,6 @@ public class GameSiRenOobj : MonoBehaviour {
 						return;
 				}
 				this.beforTime = now;
-				Game.role.roleObj.hushenTime--;
 				if (!this.lab_lenTime.gameObject.activeSelf) {
 						this.lab_lenTime.gameObject.SetActive(true);
 				}

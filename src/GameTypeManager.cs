@@ -96,6 +96,14 @@ public class GameTypeManager : MonoBehaviour {
 		}	
 	}
 
+	/// <summary>
+	/// The match button (but_self): asks the table server to queue for a match (50_10), which
+	/// answers with the queue (50_18).
+	/// </summary>
+	public void ClickOnSelf(){
+		HandleMessage.SendChangeRoomType(UIRoom.game, 1);
+	}
+
 	public void setAllRoomButObjsFalse(){
 			MyRoomCenter.SetActive (false);
 			uiRoom.obj_paiDui.SetActive (false);

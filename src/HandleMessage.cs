@@ -75,7 +75,7 @@ public class HandleMessage : MonoBehaviour {
 	//聊天 20
 	//战斗服 50
 	//游戏 60
-	public static void sendMsg(Game game,int event1,int event2,IExtensible body){
+	public static void sendMsg(Game game,int event1,int event2,IExtensible body = null){
 		// When body is null, msgbody stays unset. A receiver following doMsg's rule would then
 		// stop after the tip and loading handling.
 		CMsg msg = new CMsg ();
@@ -308,8 +308,8 @@ public class HandleMessage : MonoBehaviour {
 
 	// ! ! ! !更新族员积分
 	private static void ReveUpdateFamilyJiFen(CMsg msg){
-		// This reuses the same body type as the donation reply (Msg_30_14_), but refreshes through
-		// FamilyOurButs instead of the Family score label.
+		// This reuses the same body type as the donation reply (Msg_30_14_) and refreshes the
+		// warehouse label through FamilyOurButs the same way.
 		Msg_30_14_ body = Serializer.deserialize<Msg_30_14_> (msg.msgbody);
 		int third = body.num;
 		if (Game.role.family != null) {
@@ -332,9 +332,10 @@ public class HandleMessage : MonoBehaviour {
 			Game.role.family.dou = second;
 			GameObject objFamily = GameObject.Find ("UIFamily");
 			if (objFamily != null) {
-				Family family = objFamily.GetComponentInChildren<Family>();
+				// The warehouse beans are shown by FamilyOurButs ("仓库:N豆").
+				FamilyOurButs family = objFamily.GetComponentInChildren<FamilyOurButs>();
 				if(family != null){
-					family.lab_jifen.text = "积分:" + second;
+					family.setDou();
 				}
 			}
 		}
@@ -493,6 +494,10 @@ public class HandleMessage : MonoBehaviour {
 					Game.role.familyTop = body.top;
 				}
 			}
+		}
+		// A recommendation (type 1) is kept for UIFamily.ShowFamily(0).
+		if (body.type == 1) {
+			Game.role.tuiJianFamily = body;
 		}
 		UIFamily.ShowFamily (null,body);
 	}
@@ -1815,6 +1820,9 @@ public class HandleMessage : MonoBehaviour {
 		Msg_10_56_ body = Serializer.deserialize<Msg_10_56_> (msg.msgbody);
 		// The first four entries are kept and everything after them is replaced by the online
 		// list. With 10 friends, 6 are dropped before the new ones are appended.
+		if (Game.role.friends == null) {
+			Game.role.friends = new List<MFriendObj>();
+		}
 		if (Game.role.friends.Count > 4) {
 			Game.role.friends.RemoveRange(4,Game.role.friends.Count - 4);
 		}
@@ -1882,8 +1890,9 @@ public class HandleMessage : MonoBehaviour {
 	private static void ReveGetLogicServers(CMsg msg){
 		Msg_10_16_ body = Serializer.deserialize<Msg_10_16_> (msg.msgbody);
 		Game.role.serverObj = body.serverObj;
-		// The server id is persisted so it survives a restart.
+		// The server id is persisted so it survives a restart, and the next login sends it.
 		PlayerPrefs.SetInt ("set_serverid", body.serverObj.id);
+		Game.role.saveObj.sreverId = body.serverObj.id;
 	}
 	
 	//! !前往商店
@@ -2109,8 +2118,8 @@ public class HandleMessage : MonoBehaviour {
 				Game.role.topData.jifenList.Clear();
 				Game.role.topData.jifenList.AddRange(body.jifenList);
 				
-				Game.role.topData.zhanYueList.Clear();
-				Game.role.topData.zhanYueList.AddRange(body.zhanYueList);
+				Game.role.topData.jfAllList.Clear();
+				Game.role.topData.jfAllList.AddRange(body.jfAllList);
 				
 				Game.role.topData.zhanList.Clear();
 				Game.role.topData.zhanList.AddRange(body.zhanList);
@@ -2228,7 +2237,7 @@ public class HandleMessage : MonoBehaviour {
 			Game.role.expJindu = body.expJinDu;
 			Game.role.roleLevel = body.roleLevel;
 			Game.role.shareUrl = body.shareUrl;
-			if (!Application.loadedLevelName.Equals ("MainScene") || !Application.loadedLevelName.Equals ("GameScene")) {
+			if (!Application.loadedLevelName.Equals ("MainScene") && !Application.loadedLevelName.Equals ("GameScene")) {
 				Application.LoadLevel("MainScene");
 				ClearRoleData();
 			}
@@ -2536,10 +2545,11 @@ public class HandleMessage : MonoBehaviour {
 
 		Game.role.roomBAutoFind = body.bAutoFind;
 		Game.role.roomBShowLaHei = body.bShowLaHei;
-		// Only a positive area id is saved, both in memory and in PlayerPrefs, so 0 keeps the last
-		// area.
+		// Only a positive area id is saved, in memory (where the area list and the reconnect read
+		// it) and in PlayerPrefs, so 0 keeps the last area.
 		if(body.changId > 0){
 			Game.role.saveObj.beforqu = body.changId;
+			Game.role.roleObj.beforQu = body.changId;
 			PlayerPrefs.SetInt("set_beforqu",body.changId);
 		}
 	}

@@ -51,7 +51,8 @@ public class LoginLogicObj : MonoBehaviour
 	{
 		yield return new WaitForSeconds(4);
 		HandleMessage.SendLoginLogic(game, type, roomId, createTypes, gameType);
-		GameObject uiSiLiao = GameObject.Find("UISiLiao");
+		// The private chat is a panel of the chat window, whose root is "UIWorldChat".
+		GameObject uiSiLiao = GameObject.Find("UIWorldChat");
 		Destroy(uiSiLiao);
 		bLoding = false;
 	}

@@ -1,4 +1,5 @@
 using game;
+using GFriend = game.GFriend;
 using UnityEngine;
 
 public class LowWorldChat : MonoBehaviour

@@ -1,4 +1,5 @@
 using game;
+using GUser = game.GUser;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -177,8 +177,8 @@ public class MainMenu : MonoBehaviour
     public void ClickOnMoreGame()
     {
         // A blocking HTTP request on the main thread, so the frame waits for the reply. A null or
-        // empty reply shows a tip and stops here.
-        string json = net.GHttp.getStrByUrl("http://games.example/client/user.action?handler=getMoreGames&gameid=" + Game.gameId + "&plamid=" + Game.plamId + "&var=" + Game.version);
+        // empty reply shows a tip and stops here. The list comes from the platform service.
+        string json = net.GHttp.getStrByUrl(Game.plamUrl + "&handler=getMoreGames&gameid=" + Game.gameId + "&plamid=" + Game.plamId + "&var=" + Game.version);
         if (string.IsNullOrEmpty(json))
         {
             DontDestroy.ShowTips("更多功能，敬请期待！");

@@ -81,7 +81,7 @@ public class MainScene : MonoBehaviour {
             }
         }
         else if (Application.loadedLevelName.Equals("GameScene"))
-            obj = GameObject.Find("MainScene/Camera/UI/Bottom/Dou");
+            obj = GameObject.Find("GameScene/Camera/UI/Bottom/Dou");
 
         if (obj != null)
             obj.GetComponent<GoldObj>().ShowAddGold(dou);
@@ -89,7 +89,7 @@ public class MainScene : MonoBehaviour {
     //检测是否在游戏中
     public static bool bInTheGameIng()
     {
-        GameObject obj = GameObject.Find("GameScne/Camera/UI");
+        GameObject obj = GameObject.Find("GameScene/Camera/UI");
         if (obj != null)
         {
             UIRoom script = obj.GetComponent<UIRoom>();

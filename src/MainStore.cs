@@ -389,13 +389,9 @@ public class MainStore : MonoBehaviour
     }
     public static void ShowStoreUI()
     {
-        // Reuses an open store found by name, either "UIStore" or "StoreObj4", and only
-        // instantiates the prefab when neither exists.
+        // Reuses an open store found by its name "UIStore", and only instantiates the prefab when
+        // none exists.
         GameObject temObject = GameObject.Find("UIStore");
-        if (temObject == null)
-        {
-            temObject = GameObject.Find("StoreObj4");
-        }
         if (temObject != null)
         {
 

@@ -1,5 +1,6 @@
 using UnityEngine;
 using game;
+using GFriend = game.GFriend;
 using System;
 
 public class MessageObj : MonoBehaviour

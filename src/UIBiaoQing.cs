@@ -18,6 +18,9 @@ public class UIBiaoQing : MonoBehaviour {
 	void init(int type, long curSiLiaoUid)
     {
         this.curSiLiaoUid = curSiLiaoUid;
+		// A picker shown again drops its earlier set before building this one.
+		for(int i=0;i<listPTTran.childCount;i++) Destroy(listPTTran.GetChild(i).gameObject);
+		for(int i=0;i<listTran.childCount;i++) Destroy(listTran.GetChild(i).gameObject);
 
 		 int num = 3;
 		 bool hasMag = false;
@@ -62,7 +65,7 @@ public class UIBiaoQing : MonoBehaviour {
 
     public static void ShowBiaoQing(int type, long curSiLiaoUid)
     {
-        // An open picker is reused, but init still adds a full new set of emoticons to it.
+        // An open picker is reused; init replaces its emoticons.
         GameObject obj = GameObject.Find("UIBiaoQing");
         if (null == obj)
         {

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using game;
+using GUser = game.GUser;
 
 /// <summary>
 /// Shows the wearable badges as a grid and the three worn slots; each worn slot has its own remove
@@ -58,8 +59,7 @@ public class UIChengJiu : MonoBehaviour {
 			{
 				obj_del1.SetActive(true);
 			}
-			// Adds a new "CJObj" child each call without removing one already there, so repeated
-			// refreshes can stack copies.
+			// Replaces the badge already in the slot.
 			setXunZhangObj(0,20,obj,tran_cj1,0);
 		}
 		else{
@@ -123,6 +123,12 @@ public class UIChengJiu : MonoBehaviour {
 	/// </summary>
 	private void setXunZhangObj(float x,float y,MCJObj cj,Transform parent,int type)
 	{
+		// A worn slot (type 0) holds one badge: the one shown before goes.
+		Transform old = parent.Find("CJObj");
+		if(type == 0 && old != null)
+		{
+			Destroy(old.gameObject);
+		}
 		GameObject  obj = (GameObject)Instantiate(prefab_cj);
 		obj.transform.parent = parent;
 		obj.transform.localScale = new Vector3(1,1,1);

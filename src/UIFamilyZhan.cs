@@ -39,7 +39,7 @@ public class UIFamilyZhan : MonoBehaviour {
 				System.Collections.Generic.List<MFamilyZhanObj> list = null;
 				string tells = string.Empty;
 				if (btoday) {
-						list = Game.role.fZhan.todays;
+						list = Game.role.fZhan == null ? null : Game.role.fZhan.todays;
 						this.lab_today.color = new Color(0.47058824f ,0.4392157f ,0.4392157f);
 						this.lab_tommorrow.color = new Color(0f ,0.70980394f ,0.94509804f);
 						this.lab_tell1.text = "排名";
@@ -47,7 +47,7 @@ public class UIFamilyZhan : MonoBehaviour {
 				}else{
 						this.lab_tommorrow.color = new Color(0.47058824f ,0.4392157f ,0.4392157f);
 						this.lab_today.color = new Color(0f ,0.70980394f ,0.94509804f);
-						list = Game.role.fZhan.tomrrows;
+						list = Game.role.fZhan == null ? null : Game.role.fZhan.tomrrows;
 						this.lab_tell1.text = "报名顺序";
 						tells = "目前还没有家族报名！";
 				}

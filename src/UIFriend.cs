@@ -143,16 +143,16 @@ public class UIFriend : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Switches to the other tab from the one now shown.
+	/// Rebuilds the tab now shown (the one Start picks when none is shown yet).
 	/// </summary>
 	public void updateUIFriend()
 	{
-		if(type == 1)
+		if(type == -1)
 		{
-			ClickOnMyFriend();
+			Start();
 		}
 		else{
-			ClickOnTuiFriend();
+			buildList(type);
 		}
 	}
 

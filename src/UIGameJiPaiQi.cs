@@ -41,6 +41,8 @@ public class UIGameJiPaiQi : MonoBehaviour
 		{
 			this.body.SetActive(true);
 			this.chuPai(room.hasChuList);
+			// The table server's count replaces the local one (60_14).
+			HandleMessage.SendGetJiPaiQiData(UIRoom.game, Game.role.roleObj.jipaiNum);
 		}
 		else
 		{

@@ -1,5 +1,6 @@
 using UnityEngine;
 using game;
+using GUser = game.GUser;
 
 /// <summary>
 /// Single gift packet view: open it, or see who got what.

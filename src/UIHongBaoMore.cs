@@ -1,5 +1,6 @@
 using UnityEngine;
 using game;
+using GUser = game.GUser;
 
 /// <summary>
 /// Detail list of who claimed a packet, marking the largest and smallest share.
@@ -15,8 +16,8 @@ public class UIHongBaoMore : MonoBehaviour {
 
 	private void init(GUser.Msg_10_36_ hb)
 	{
-		// The sender info is looked up using hb.hb.uid as the key into the map that ShowHongBao
-		// fills by packet id.
+		// The sender info is looked up by the packet's id (hb.hb.uid), the key ShowHongBao fills
+		// the map by.
 		long uid = hb.hb.uid;
 		if(Game.role.hongbaoMap.ContainsKey(uid))
 		{

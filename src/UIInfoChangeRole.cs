@@ -1,5 +1,6 @@
 using UnityEngine;
 using game;
+using GUser = game.GUser;
 public class UIInfoChangeRole : MonoBehaviour {
 	
 	public UILabel lab_tips;

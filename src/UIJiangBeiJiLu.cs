@@ -1,5 +1,6 @@
 using UnityEngine;
 using game;
+using GUser = game.GUser;
 
 /// <summary>
 /// Trophy history list; body.type picks the explanation text.

@@ -1,4 +1,5 @@
 using game;
+using GUser = game.GUser;
 using UnityEngine;
 
 /// <summary>
@@ -25,11 +26,11 @@ public class UILoginAward : MonoBehaviour {
 				getDou = loginAward.list[i];
 				isAward = true;
 			}
-			// Days up to and including today get type 0, later days type 1.
-			int type = 1;
+			// Days up to and including today are signed (1, as LoginAwradObj reads it), later days 0.
+			int type = 0;
 			if(havedayday - 1 >= i)
 			{
-				type = 0;
+				type = 1;
 			}
 			int startX = -400;
 			int y = 0;

@@ -144,12 +144,12 @@ public class UIRoom:MonoBehaviour
 	/// <param name="body">Body.</param>
 	public void reconnRoom(game.GRoom.Msg_50_15_ body)
 	{
-		if (body.room != null)
+		// A reply without a room (the room is gone) leaves the table as it is.
+		if (body.room == null)
 		{
-			init (3, body.room, body.build);
+			return;
 		}
-		// body.room is read here even when it was null above, so this message must always carry a
-		// room.
+		init (3, body.room, body.build);
 		if(body.room.gameState == 3)
 		{
 			but_ready.SetActive (true);
@@ -533,18 +533,22 @@ public class UIRoom:MonoBehaviour
 			clearChuPaiSet = 0;
 			needCards.Clear ();
 			needPaiXing = 0;
+			chuMap.Clear ();
 		}
 		else if (clear == 2)
 		{//清空其他玩家
 			clearAllRoleChuPai();
 			needCards.Clear ();
 			needPaiXing = 0;
+			chuMap.Clear ();
 		}
 
 		if (uid != 0)
 		{
 			PlayObj play = getPlayObjByUid (uid);
 			play.chuPai (cards);
+			// Each player's play in this round, by uid.
+			chuMap [uid] = cards;
 			//判断获取牌型描述
 			string sound = string.Empty;
 			if (body.paixing != 0)
@@ -1210,7 +1214,7 @@ public class UIRoom:MonoBehaviour
 	public List<long> getAllUids()
 	{
 		List<long> uids = new List<long> ();
-		for (int i = 0; i < 4; i++)
+		for (int i = 0; i < PlayNum; i++)
 		{
 			Transform t = getRoleTransfromBySite (i);
 			PlayObj obj = t.GetComponent<PlayObj> ();

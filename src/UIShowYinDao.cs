@@ -93,7 +93,8 @@ public class UIShowYinDao : MonoBehaviour
 						MainInfo.ShowInfo ();
 				} else {
 						Application.LoadLevel("MainScene");
-						StartCoroutine(ShowMainInfo());
+						// The window is destroyed, so the kept DontDestroy object waits for the new scene.
+						GameObject.Find("DontDestroy").GetComponent<DontDestroy>().StartCoroutine(ShowMainInfo());
 				}
 		}
 		public void ClickOnClose()

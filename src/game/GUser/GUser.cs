@@ -2,9 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using game.Base;
-using game.errorHandle;
-using game.LuaMsgHandle;
 using System.Collections.Generic;
 using UnityEngine;
     using ProtoBuf;

@@ -9,8 +9,8 @@ namespace game
 	/// Achievement definition message. id, img and bOpen are ints defaulting to 0, so an entry with
 	/// id 0 is indistinguishable from one whose id was never sent.
 	/// </summary>
-	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name="MSysCJObj")]
-	public class MSysCJObj : global::ProtoBuf.IExtensible
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name="MCJObj")]
+	public class MCJObj : global::ProtoBuf.IExtensible
 	{
 		
 		private int _id;

@@ -1,0 +1,23 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace game.GFamily
+{
+  /// <summary>Request 30_19: rename the family.</summary>
+  [Serializable, ProtoContract(Name=@"Msg_30_19")]
+  public class Msg_30_19 : IExtensible
+  {
+    private string _name = "";
+    [ProtoMember(1, IsRequired = false, Name=@"name", DataFormat = DataFormat.Default)]
+    [DefaultValue("")]
+    public string name
+    {
+      get { return _name; }
+      set { _name = value; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+}

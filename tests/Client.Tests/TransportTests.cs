@@ -1,0 +1,99 @@
+using System.IO;
+using System.Threading;
+using game;
+using game.GMsg;
+using game.GFriend;
+using game.GUser;
+using UnityEngine;
+using Xunit;
+
+namespace Client.Tests
+{
+	/// <summary>The wire: HandleMessage.sendMsg and GSocket's framing both ways, and a reply landing in Game.role.</summary>
+	public class TransportTests
+	{
+		static Game Connect(Loopback server)
+		{
+			EngineHost.Reset();
+			EngineHost.PrefsPath = Path.GetTempFileName();
+			Game.role = new Role();
+			HandleMessage.listMsg.Clear();
+			Game game = new GameObject("DontDestroy").AddComponent<Game>();
+			game.initLoginSocket("127.0.0.1", server.Port);
+			server.Accept();
+			Assert.True(Loopback.Until(() => game.socket.isConnected));
+			return game;
+		}
+
+		[Fact]
+		public void SendMsgWritesABigEndianLengthAndTheEventCode()
+		{
+			using (Loopback server = new Loopback()) {
+				Game game = Connect(server);
+				Msg_20_6 body = new Msg_20_6();
+				body.name = "Ann";
+				HandleMessage.sendMsg(game, 20, 6, body);
+				CMsg msg = server.Read();
+				Assert.Equal(2006, msg.evt);
+				Assert.Equal("Ann", Serializer.deserialize<Msg_20_6>(msg.msgbody).name);
+				HandleMessage.sendMsg(game, 10, 5, null);
+				msg = server.Read();
+				Assert.Equal(1005, msg.evt);
+				Assert.Null(msg.msgbody);
+			}
+		}
+
+		[Fact]
+		public void EachFrameReachesListMsgOnceInOrderWhateverTheReadBoundaries()
+		{
+			using (Loopback server = new Loopback()) {
+				Connect(server);
+				byte[] a = Loopback.Frame(10, 3, null), b = Loopback.Frame(10, 11, null), c = Loopback.Frame(20, 5, null);
+				byte[] two = new byte[a.Length + b.Length];
+				a.CopyTo(two, 0);
+				b.CopyTo(two, a.Length);
+				server.Write(two);
+				Assert.True(Loopback.Until(() => HandleMessage.listMsg.Count >= 2));
+				// One frame split inside its header, then inside its body.
+				server.Write(new byte[] { c[0], c[1] });
+				Thread.Sleep(100);
+				server.Write(new byte[] { c[2], c[3], c[4] });
+				Thread.Sleep(100);
+				byte[] rest = new byte[c.Length - 5];
+				System.Array.Copy(c, 5, rest, 0, rest.Length);
+				server.Write(rest);
+				Assert.True(Loopback.Until(() => HandleMessage.listMsg.Count >= 3));
+				Thread.Sleep(200);
+				Assert.Equal(new[] { 1003, 1011, 2005 }, HandleMessage.listMsg.ConvertAll(m => m.evt).ToArray());
+			}
+		}
+
+		[Fact]
+		public void LoginReplyWithNestedListsLandsInGameRole()
+		{
+			using (Loopback server = new Loopback()) {
+				Game game = Connect(server);
+				new GameObject("Handler").AddComponent<HandleMessage>();
+				Msg_10_2_ reply = new Msg_10_2_();
+				reply.role = new MRoleObj();
+				reply.role.uid = 10000007;
+				reply.role.name = "Ann";
+				MFriendObj friend = new MFriendObj();
+				friend.uid = 10000008;
+				friend.name = "Bob";
+				reply.friends.Add(friend);
+				reply.serverObj = new MServerObj();
+				MChangObj chang = new MChangObj();
+				chang.id = 1;
+				reply.serverObj.changs.Add(chang);
+				reply.curVersion = Game.version;
+				server.Write(10, 2, reply);
+				Assert.True(Loopback.Until(() => Game.role.roleObj != null));
+				Assert.Equal("Ann", Game.role.roleObj.name);
+				Assert.Equal("Bob", Game.role.friends[0].name);
+				Assert.Single(Game.role.serverObj.changs);
+				Assert.Equal(10000007, Game.role.saveObj.uid);
+			}
+		}
+	}
+}
