@@ -67,10 +67,8 @@ namespace GameServer
 			Server.On(10, 2, Login);
 			Server.On(10, 4, SignIn);
 			Server.On(10, 5, (conn, msg) => { if (conn.Account != null) conn.Account.LastSeen = DateTime.Now; });
-			Server.On(10, 7, (conn, msg) => { });
 			Server.On(10, 9, InviteList);
 			Server.On(10, 10, Settings);
-			Server.On(10, 11, (conn, msg) => { if (conn.Account != null) conn.Send(10, 11, Dou(conn.Account)); });
 			Server.On(10, 12, (conn, msg) => conn.Send(10, 46, new Msg_10_46_ { url = Platform.BaseUrl + "download" }));
 			Server.On(10, 13, Titles);
 			Server.On(10, 15, GetTell);
@@ -214,7 +212,8 @@ namespace GameServer
 			return a.Role.familyId == 0 ? "" : (Families.NameOf(a.Role.familyId) ?? "");
 		}
 
-		static bool Pay(Conn conn, Account a, int gold, int group, int sub)
+		/// <summary>True when the account has the coins; otherwise the client's "not enough coins" guide (10_45 type 3).</summary>
+		static bool Pay(Conn conn, Account a, int gold)
 		{
 			if (a.Role.gold >= gold)
 				return true;
@@ -224,7 +223,8 @@ namespace GameServer
 
 		// ================= accounts and login =================
 
-		static Account NewGuest()
+		/// <summary>A new guest: 20000 beans, level 1, no items, no VIP, skin 1.</summary>
+		public static Account NewGuest()
 		{
 			Account a = State.NewAccount();
 			MRoleObj r = a.Role;
@@ -260,15 +260,16 @@ namespace GameServer
 			a.Role.online = 1;
 		}
 
+		static readonly string[] areaNames = { "菜鸟场", "中级场", "高级场", "大师场" };
+
 		/// <summary>The areas of the lobby server (id = game type 1..4).</summary>
 		static MServerObj Servers()
 		{
 			MServerObj s = new MServerObj { id = 1, url = Host, img = 1 };
-			string[] names = { "菜鸟场", "中级场", "高级场", "大师场" };
 			int[] di = { 100, 500, 2000, 5000 };
 			int[] min = { 1000, 10000, 50000, 200000 };
 			for (int i = 0; i < 4; i++) {
-				MChangObj c = new MChangObj { id = i + 1, tell = names[i], diDou = di[i], diJiFen = i + 1, limitMinDou = min[i], bQiangG = i >= 1 ? 1 : 0, bJiaBei = i >= 2 ? 1 : 0 };
+				MChangObj c = new MChangObj { id = i + 1, tell = areaNames[i], diDou = di[i], diJiFen = i + 1, limitMinDou = min[i], bQiangG = i >= 1 ? 1 : 0, bJiaBei = i >= 2 ? 1 : 0 };
 				int online = 0;
 				foreach (Conn conn in State.Lobby.Values)
 					if (conn.Account != null && conn.Account.Role.beforQu == c.id)
@@ -384,12 +385,18 @@ namespace GameServer
 			conn.Send(10, 90, MenuTips(a));
 		}
 
+		/// <summary>Games played (totalNum, or wins + losses when the table keeps only those).</summary>
+		static int Games(Account a)
+		{
+			return Math.Max(a.Role.totalNum, a.Role.winNum + a.Role.falseNum);
+		}
+
 		static void NewDay(Account a)
 		{
 			if (a.TaskDate == DateTime.Today)
 				return;
 			a.TaskDate = DateTime.Today;
-			a.DayGames = a.Role.totalNum;
+			a.DayGames = Games(a);
 			a.DayWins = a.Role.winNum;
 			a.TasksPaid.Clear();
 		}
@@ -682,7 +689,7 @@ namespace GameServer
 				return;
 			}
 			int price = g.zhekou != 0 ? g.price / g.zhekou * 10 : g.price;
-			if (!Pay(conn, a, price, 10, 21))
+			if (!Pay(conn, a, price))
 				return;
 			MRoleObj r = a.Role;
 			r.gold -= price;
@@ -717,7 +724,7 @@ namespace GameServer
 				conn.Send(10, 22, new Msg_10_22_ { miaosha = MiaoShaObj() }, "本轮秒杀已结束,请等待下一轮");
 				return;
 			}
-			if (!Pay(conn, a, MiaoShaPrice, 10, 22))
+			if (!Pay(conn, a, MiaoShaPrice))
 				return;
 			a.Role.gold -= MiaoShaPrice;
 			a.Role.huanLeDou += MiaoShaDou;
@@ -766,7 +773,7 @@ namespace GameServer
 				return;
 			}
 			int price = pifuPrices[req.pifu - 1];
-			if (!Pay(conn, a, price, 10, 86))
+			if (!Pay(conn, a, price))
 				return;
 			a.Role.gold -= price;
 			a.Role.pifuList.Add(req.pifu);
@@ -802,7 +809,7 @@ namespace GameServer
 				return;
 			}
 			int cost = a.Role.changeNameNum > 0 ? RenameCost : 0;
-			if (!Pay(conn, a, cost, 10, 41))
+			if (!Pay(conn, a, cost))
 				return;
 			a.Role.gold -= cost;
 			a.Role.name = name;
@@ -819,7 +826,7 @@ namespace GameServer
 				return;
 			int sex = Server.Body<Msg_10_42>(msg).sex;
 			int cost = a.Role.changeSexNum > 0 ? RenameCost : 0;
-			if (!Pay(conn, a, cost, 10, 42))
+			if (!Pay(conn, a, cost))
 				return;
 			a.Role.gold -= cost;
 			a.Role.sex = sex;
@@ -867,7 +874,7 @@ namespace GameServer
 				conn.Tip(10, 88, "新帐号不能和当前帐号相同");
 				return;
 			}
-			if (!Pay(conn, a, cost, 10, 88))
+			if (!Pay(conn, a, cost))
 				return;
 			string err = Platform.Transfer(a, phone);
 			if (err != null) {
@@ -1203,7 +1210,7 @@ namespace GameServer
 			MRoleObj r = a.Role;
 			List<Task> tasks = new List<Task> {
 				new Task { id = 1, type = 0, title = "每日登录", info = "今天登录游戏", reqNum = 1, finishNum = 1, award = 1000, awardType = 1 },
-				new Task { id = 2, type = 0, title = "牌局达人", info = "今天完成3局游戏", reqNum = 3, finishNum = Math.Min(3, r.totalNum - a.DayGames), award = 2000, awardType = 1 },
+				new Task { id = 2, type = 0, title = "牌局达人", info = "今天完成3局游戏", reqNum = 3, finishNum = Math.Min(3, Games(a) - a.DayGames), award = 2000, awardType = 1 },
 				new Task { id = 3, type = 0, title = "旗开得胜", info = "今天赢得1局游戏", reqNum = 1, finishNum = Math.Min(1, r.winNum - a.DayWins), award = 1, awardType = 2 },
 				new Task { id = 4, type = 0, title = "人气之星", info = "获得10个赞", reqNum = 10, finishNum = Math.Min(10, r.zhanNum), award = 1, awardType = 3 },
 				new Task { id = 20, type = 1, title = "首次充值", info = "首次充值任意金额", reqNum = 1, finishNum = r.chongzhi > 0 ? 1 : 0, award = 88, awardType = 2 },
@@ -1249,9 +1256,9 @@ namespace GameServer
 		{
 			MRoleObj r = a.Role;
 			switch (id) {
-			case 1: return r.totalNum >= 1 || r.winNum + r.falseNum >= 1;
+			case 1: return Games(a) >= 1;
 			case 2: return r.zhanNum >= 10;
-			case 3: return r.totalNum >= 100 || r.winNum + r.falseNum >= 100;
+			case 3: return Games(a) >= 100;
 			case 4: return r.winNum >= 50;
 			case 5: return r.huanLeDou >= 1000000;
 			case 6: return r.vipLenTime > 0;
@@ -1559,7 +1566,7 @@ namespace GameServer
 					return;
 				}
 				if (dou < MinDou(req.type)) {
-					conn.Send(10, 45, new Msg_10_45_ { type = 1, tell = "您的欢乐豆不足" + MinDou(req.type) + ",不能进入" + LoginLogicObj.getChangNameByType(req.type) + ",建议您去欢乐商城兑换" });
+					conn.Send(10, 45, new Msg_10_45_ { type = 1, tell = "您的欢乐豆不足" + MinDou(req.type) + ",不能进入" + areaNames[req.type - 1] + ",建议您去欢乐商城兑换" });
 					return;
 				}
 				a.Role.beforQu = req.type;

@@ -15,8 +15,6 @@ namespace GameServer
 	{
 		/// <summary>The last table login (50_1): what the following 50_21 seats the account at.</summary>
 		public Msg_50_1 TableLogin;
-		/// <summary>Experience won at the tables: level = 1 + TableExp / 100.</summary>
-		public int TableExp;
 	}
 
 	/// <summary>The tables: three seats each, the seats the users do not take are the server's own players.</summary>
@@ -28,6 +26,8 @@ namespace GameServer
 		static readonly Random rnd = new Random();
 		static int nextRoomId = 100001;
 		static long nextRobotUid = 1000001;
+		/// <summary>Rounds left of the private rooms whose table closed before the end.</summary>
+		static readonly Dictionary<int, int> roundsLeft = new Dictionary<int, int>();
 		static readonly string[] robotNames = {
 			"牌技小王子", "快乐老张", "一路好运", "不服来战", "小小牌神", "东北老铁", "阿花", "飞鸟",
 			"清风徐来", "开心就好", "王大锤", "李逍遥", "夜猫子", "老实人", "大白菜", "小橘子"
@@ -159,8 +159,8 @@ namespace GameServer
 				return;
 			}
 			Msg_50_1 login = acc.TableLogin ?? new Msg_50_1();
-			if (login.type == 5 && login.createTypes != 0) {
-				d = NewPrivate(acc, login.createTypes);
+			if (login.type == 5 && (login.roomId == 0 || FindRoom(login.roomId) == null)) {
+				d = NewPrivate(acc, login.roomId, login.createTypes);
 			} else if (login.roomId != 0) {
 				d = FindRoom(login.roomId);
 				if (d == null || d.Playing || FreeSeat(d) < 0) {
@@ -816,12 +816,18 @@ namespace GameServer
 					role.winNum++;
 				else
 					role.falseNum++;
-				s.Acc.TableExp += s == w ? 10 : 5;
+				s.Acc.Exp += s == w ? 10 : 5;
+				game.MJiLuObj jilu = new game.MJiLuObj();
+				jilu.dou = o.addDou;
+				jilu.jifen = o.addJiFen;
+				jilu.time = DateTime.Now.Hour * 100 + DateTime.Now.Minute;
+				jilu.things = o.jiluThings;
+				s.Acc.JiLu.Add(jilu);
 			}
 			Broadcast(d, 60, 20, r, null);
 			foreach (Seat s in d.Seats) {
 				if (!s.Robot)
-					PushBeans(s.Acc);
+					Lobby.PushDou(s.Acc);
 				s.Ready = false;
 				s.Trustee = false;
 				s.Last = null;
@@ -834,27 +840,10 @@ namespace GameServer
 				if (d.Build.lenNum <= 0) {
 					d.Build.lenNum = 0;
 					d.Over = true;
+					Lobby.Rooms.Remove(d.RoomId);
+					roundsLeft.Remove(d.RoomId);
 				}
 			}
-		}
-
-		/// <summary>10_11 on the lobby link, if the account is online there.</summary>
-		static void PushBeans(Account acc)
-		{
-			Conn lobby;
-			if (!State.Lobby.TryGetValue(acc.Uid, out lobby))
-				return;
-			game.MRoleObj role = acc.Role;
-			game.GUser.Msg_10_11_ m = new game.GUser.Msg_10_11_();
-			m.huanLeDou = role.huanLeDou;
-			m.gold = role.gold;
-			m.labaNum = role.labaNum;
-			m.lenDoubleNum = role.doubleNum;
-			m.buQianNum = role.buQianKaNum;
-			m.level = LevelOf(acc);
-			m.expMax = 100;
-			m.expJindu = acc.TableExp % 100;
-			lobby.Send(10, 11, m);
 		}
 
 		// ---- the timer ----
@@ -957,9 +946,10 @@ namespace GameServer
 			return d;
 		}
 
-		/// <summary>A private room from the packed create options (mode*1000 + option*100 + ...):
-		/// mode 1 coins (stake 200/500/800/1000), mode 2 room cards (10 or 20 rounds).</summary>
-		static Desk NewPrivate(Account acc, int createTypes)
+		/// <summary>The table of a private room (number made by the lobby, Lobby.Rooms) from the packed
+		/// create options (mode*1000 + option*100 + ...): mode 1 coins (stake 200/500/800/1000, 10 rounds),
+		/// mode 2 room cards (10 or 20 rounds).</summary>
+		static Desk NewPrivate(Account acc, int roomId, int createTypes)
 		{
 			int mode = createTypes / 1000 % 10;
 			int option = createTypes / 100 % 10;
@@ -972,9 +962,18 @@ namespace GameServer
 				rounds = 20;
 			}
 			Desk d = NewDesk(5, stake);
+			if (roomId != 0)
+				d.RoomId = roomId;
+			int left;
+			if (roundsLeft.TryGetValue(d.RoomId, out left))
+				rounds = left;
+			Account owner = acc;
+			PrivateRoom room;
+			if (Lobby.Rooms.TryGetValue(d.RoomId, out room) && State.Accounts.ContainsKey(room.Owner))
+				owner = State.Accounts[room.Owner];
 			d.Build = new MBuildObj();
-			d.Build.buildName = acc.Role.name;
-			d.Build.buildUid = acc.Uid;
+			d.Build.buildName = owner.Role.name;
+			d.Build.buildUid = owner.Uid;
 			d.Build.lenNum = rounds;
 			d.Build.roomNO = d.RoomId;
 			return d;
@@ -984,6 +983,8 @@ namespace GameServer
 		{
 			d.Closed = true;
 			d.Phase = Phase.None;
+			if (d.Build != null && !d.Over)
+				roundsLeft[d.RoomId] = d.Build.lenNum;
 			if (d.Timer != null)
 				d.Timer.Dispose();
 			desks.Remove(d);
@@ -1145,7 +1146,7 @@ namespace GameServer
 			} else {
 				p.huanLeDou = s.Acc.Role.huanLeDou;
 				p.vipLevel = s.Acc.Role.vipLev;
-				p.level = LevelOf(s.Acc);
+				p.level = Lobby.Level(s.Acc);
 			}
 			return p;
 		}
@@ -1275,9 +1276,5 @@ namespace GameServer
 			}
 		}
 
-		static int LevelOf(Account acc)
-		{
-			return 1 + acc.TableExp / 100;
-		}
 	}
 }
