@@ -4,7 +4,7 @@
 // an object made after the field (a widget child named like it, a list, a button, a registered
 // prefab, or the script found in the same scene). The per-class specifics are the small tables
 // that Scenes.cs fills: PrefabOf, ComponentsOf, LinkOf, ChildrenOf, Setup, StartsInactive,
-// NoCreate.
+// NoCreate. HOST_DEBUG=1 in the environment prints each script child the wiring has to add.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -45,6 +45,21 @@ public static class Wiring
 		StartsInactive.Clear(); NoCreate.Clear();
 	}
 
+	// Warns about table keys whose class or field does not exist (a typo, or a class not written yet).
+	public static void CheckKeys()
+	{
+		List<string> keys = new List<string>();
+		keys.AddRange(PrefabOf.Keys); keys.AddRange(ComponentsOf.Keys); keys.AddRange(LinkOf.Keys);
+		keys.AddRange(ChildrenOf.Keys); keys.AddRange(Setup.Keys); keys.AddRange(StartsInactive); keys.AddRange(NoCreate);
+		foreach (string key in keys)
+		{
+			string[] cf = key.Split('.');
+			Type t = T(cf[0]);
+			if (t != null && cf.Length > 1 && t.GetField(cf[1], BindingFlags.Public | BindingFlags.Instance) == null)
+				Warn("table key " + key + ": no such public field");
+		}
+	}
+
 	public static void Warn(string text)
 	{
 		if (Verbose && warned.Add(text)) Console.WriteLine("[host] " + text);
@@ -57,7 +72,7 @@ public static class Wiring
 		if (types.TryGetValue(name, out t)) return t;
 		foreach (Assembly a in new[] { Client, typeof(GameObject).Assembly, typeof(UILabel).Assembly })
 		{
-			t = a.GetType(name);
+			t = a.GetType(name) ?? a.GetType("UnityEngine." + name);
 			if (t != null) break;
 		}
 		if (t == null) Warn("no class " + name + " (not written yet?)");
@@ -130,7 +145,9 @@ public static class Wiring
 	// The default objects of a plain GameObject field: a button with its sprite, collider and label.
 	public static void Button(GameObject g)
 	{
-		Add(g, typeof(UISprite));
+		UISprite sprite = (UISprite)Add(g, typeof(UISprite));
+		if (string.IsNullOrEmpty(sprite.spriteName) && g.name.StartsWith("but", StringComparison.OrdinalIgnoreCase))
+			sprite.spriteName = g.name;   // a button's art, named like it (so that `show` lists it)
 		Add(g, typeof(UIButton));
 		Add(g, typeof(BoxCollider));
 		if (g.transform.Find("Label") == null) Add(Child(g, "Label"), typeof(UILabel));
@@ -215,6 +232,7 @@ public static class Wiring
 			Component found = FindInTree(root, ft);
 			if (found != null) return found;
 			if (NoCreate.Contains(key)) return null;
+			if (Environment.GetEnvironmentVariable("HOST_DEBUG") != null) Console.WriteLine("[host] new " + ft.Name + " for " + key + " under " + owner.name);
 			return As(MakeFieldChild(root, owner, f.Name, ft, key), ft, key);
 		}
 		if (ft == typeof(GameObject) || typeof(Component).IsAssignableFrom(ft))

@@ -325,6 +325,7 @@ namespace GameServer
 			rep.huodongNum = 1;
 			rep.bXiaoHuaTips = jokes.Count;
 			rep.noSeeChatNum = a.Chats.Count;
+			rep.reconnId = Table.RoomOf(a.Uid);
 			return rep;
 		}
 
