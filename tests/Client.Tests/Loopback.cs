@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using game.GMsg;
 using ProtoBuf;
 using UnityEngine;
+using Xunit;
 
 namespace Client.Tests
 {
@@ -37,6 +38,23 @@ namespace Client.Tests
 			byte[] head = ReadFull(4);
 			int len = (head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3];
 			return Serializer.deserialize<CMsg>(ReadFull(len));
+		}
+
+		/// <summary>Runs client frames until a request arrives and returns the first one of group_sub, skipping others (heartbeats).</summary>
+		public T Expect<T>(int group, int sub) where T : class
+		{
+			CMsg msg = Expect(group, sub);
+			return msg.msgbody == null ? null : Serializer.deserialize<T>(msg.msgbody);
+		}
+
+		public CMsg Expect(int group, int sub)
+		{
+			while (true) {
+				Assert.True(Until(() => Available), "no request " + group + "_" + sub + " came");
+				CMsg msg = Read();
+				if (msg.evt == group * 100 + sub)
+					return msg;
+			}
 		}
 
 		byte[] ReadFull(int n)

@@ -44,23 +44,26 @@ namespace Client.Tests
 			return reply;
 		}
 
+		/// <summary>Starts with no saved uid and logs in as the guest "Ann" (uid 10000042): MainScene is open when it returns.</summary>
+		public static Loopback LoggedIn()
+		{
+			Loopback server = Start(0);
+			server.Expect(10, 2);
+			server.Write(10, 2, LoginReply(10000042, "Ann"));
+			Assert.True(Loopback.Until(() => Application.loadedLevelName == "MainScene"));
+			EngineHost.Frame(0.03f);
+			return server;
+		}
+
 		[Fact]
 		public void StartLogsInAsTheSavedGuestAndOpensMainScene()
 		{
 			using (Loopback server = Start(10000042)) {
-				CMsg login = null;
-				Assert.True(Loopback.Until(() => (login = HandleMessageRead(server)) != null));
-				Assert.Equal(1002, login.evt);
-				Assert.Equal(10000042, Serializer.deserialize<Msg_10_2>(login.msgbody).uid);
+				Assert.Equal(10000042, server.Expect<Msg_10_2>(10, 2).uid);
 				server.Write(10, 2, LoginReply(10000042, "Ann"));
 				Assert.True(Loopback.Until(() => Application.loadedLevelName == "MainScene"));
 				Assert.Equal("Ann", Game.role.roleObj.name);
 			}
-		}
-
-		static CMsg HandleMessageRead(Loopback server)
-		{
-			return server.Available ? server.Read() : null;
 		}
 	}
 }
