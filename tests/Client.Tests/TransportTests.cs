@@ -48,24 +48,31 @@ namespace Client.Tests
 		{
 			using (Loopback server = new Loopback()) {
 				Connect(server);
-				byte[] a = Loopback.Frame(10, 3, null), b = Loopback.Frame(10, 11, null), c = Loopback.Frame(20, 5, null);
-				byte[] two = new byte[a.Length + b.Length];
-				a.CopyTo(two, 0);
-				b.CopyTo(two, a.Length);
-				server.Write(two);
-				Assert.True(Loopback.Until(() => HandleMessage.listMsg.Count >= 2));
-				// One frame split inside its header, then inside its body.
-				server.Write(new byte[] { c[0], c[1] });
+				// Two whole frames and the start of a third in one read, the rest of it in a second
+				// read, then a frame split inside its header.
+				byte[] a = Loopback.Frame(10, 3, null), b = Loopback.Frame(10, 11, null), c = Loopback.Frame(20, 5, null), d = Loopback.Frame(20, 4, null);
+				byte[] first = new byte[a.Length + b.Length + 6];
+				a.CopyTo(first, 0);
+				b.CopyTo(first, a.Length);
+				System.Array.Copy(c, 0, first, a.Length + b.Length, 6);
+				server.Write(first);
 				Thread.Sleep(100);
-				server.Write(new byte[] { c[2], c[3], c[4] });
+				server.Write(Tail(c, 6));
 				Thread.Sleep(100);
-				byte[] rest = new byte[c.Length - 5];
-				System.Array.Copy(c, 5, rest, 0, rest.Length);
-				server.Write(rest);
-				Assert.True(Loopback.Until(() => HandleMessage.listMsg.Count >= 3));
+				server.Write(new byte[] { d[0], d[1] });
+				Thread.Sleep(100);
+				server.Write(Tail(d, 2));
+				Assert.True(Loopback.Until(() => HandleMessage.listMsg.Count >= 4));
 				Thread.Sleep(200);
-				Assert.Equal(new[] { 1003, 1011, 2005 }, HandleMessage.listMsg.ConvertAll(m => m.evt).ToArray());
+				Assert.Equal(new[] { 1003, 1011, 2005, 2004 }, HandleMessage.listMsg.ConvertAll(m => m.evt).ToArray());
 			}
+		}
+
+		static byte[] Tail(byte[] frame, int from)
+		{
+			byte[] rest = new byte[frame.Length - from];
+			System.Array.Copy(frame, from, rest, 0, rest.Length);
+			return rest;
 		}
 
 		[Fact]
