@@ -131,6 +131,7 @@ public static class Scenes
 		"UIRoom.myRole=Camera/UI/tran_role0", "UIRoom.pokerList=Camera/UI/pokerList",
 		"UIRoomRayEvent.listMyTran=Camera/UI/pokerList", "GameTypeManager.yaoqingObj=Camera/UI/MyRoomObjs/UIYaoQing",
 		"MainInfo.UIInfo=", "UILoginAward.listTran=Camera/UI/List", "UIFamily.obj_family=Camera/UI/Family",
+		"UIRoom.dou=Camera/UI/Bottom/Dou",
 	};
 
 	// ---- children the code Finds by name under a field's object (or under the script's own object) ----
@@ -143,7 +144,7 @@ public static class Scenes
 		"TopObj.no=lab_NO:UILabel|spx_NO:UISprite", "TopQianShouObj.no=lab_NO:UILabel|spx_NO:UISprite",
 		"UIResult.myResultTran=Spx_double:UISprite|Spx_quanGuan:UISprite",
 		"UIResult.obj_mywin=lab_jifen:UILabel", "UIResult.obj_myfalse=lab_jifen:UILabel|lab_lenpai:UILabel",
-		"UISeeOther.lab_jifen=Label:UILabel", "UISetCreate.spx_huaneleChoise_1=Label:UILabel",
+		"UISeeOther.lab_jifen=Label:UILabel", "SiLiaoObj.num=Label:UILabel", "UISetCreate.spx_huaneleChoise_1=Label:UILabel",
 		"UISetCreate.spx_huaneleChoise_2=Label:UILabel", "UISetCreate.spx_huaneleChoise_3=Label:UILabel",
 		"UISetCreate.spx_huaneleChoise_4=Label:UILabel", "UISetCreate.spx_fangkaChoise_1=Label:UILabel",
 		"UISetCreate.spx_fangkaChoise_2=Label:UILabel", "RoleInfoObj=RoleInfo/xiugaiinfo",
@@ -154,7 +155,7 @@ public static class Scenes
 	// ---- objects that start hidden (the code shows them when needed) ----
 	static readonly string[] Hidden = {
 		"UILoading.obj_update", "MainMenu.obj_siren", "MainMenu.obj_xiaoHuaTips", "MainMenu.obj_huoDongTips",
-		"MainMenu.obj_xuanQuTips", "MainMenu.obj_moreGameTips", "SiLiaoObj.obj_tips", "SiLiaoObj.num",
+		"MainMenu.obj_xuanQuTips", "MainMenu.obj_moreGameTips", "SiLiaoObj.obj_tips",
 		"LowWorldChat.noSee", "FamilyIconNum.obj_num", "GoldObj.lab_addGold",
 		"UIResult.result", "UIRoom.ZhanTips", "GameZhanTips.lab_tips0", "GameZhanTips.lab_tips1",
 		"GameZhanTips.lab_tips2", "UIRoom.obj_paiDui", "UIRoom.but_ready", "UIRoom.but_change", "UIRoom.but_canceauto",
@@ -168,6 +169,7 @@ public static class Scenes
 		"MainInfo.infoChangeRole", "MainInfo.infoUpdatePhone", "MainStore.goodInfo", "MainSet.obj_quit",
 		"Family.panel1", "Family.panel2", "Family.panel3", "Family.panelTop", "Family.menuSee",
 		"UIWorldChat.obj_pannel2", "UIWorldChat.obj_pannel3", "UIWorldChat.obj_pannel4",
+		"UIGameChat.obj_page1", "UIGameChat.obj_page2", "UIGameChat.obj_page3",
 	};
 
 	// Script fields that the code sets itself right after Instantiate.
@@ -258,6 +260,15 @@ public static class Scenes
 		Wiring.Setup["UIRoom.tran_role3"] = g => Seat(g, 2, 560, 120);
 		Wiring.ComponentsOf["UIRoom.tran_role1"] = new[] { "PlayObj" };
 		Wiring.ComponentsOf["UIRoom.tran_role3"] = new[] { "PlayObj" };
+		// the create options' toggles start off (UISetCreate flips "duoxuanoff"/"duoxuanon")
+		Wiring.Setup["UISetCreate.spx_qiangGuan"] = g => g.GetComponent<UISprite>().spriteName = "duoxuanoff";
+		Wiring.Setup["UISetCreate.spx_jiaBei"] = g => g.GetComponent<UISprite>().spriteName = "duoxuanoff";
+		// the grab / double buttons' art (type1 grab, type2 double, type3 grab with its but_jiabei)
+		Wiring.Setup["UIRoom.tran_qiangJiaButs"] = g => {
+			string[] art = { "but_qiangguan", "but_jiabei", "but_qiangguan", "but_jiabei" };
+			string[] at = { "type1", "type2", "type3", "type3/but_jiabei" };
+			for (int i = 0; i < at.Length; i++) g.transform.Find(at[i]).GetComponent<UISprite>().spriteName = art[i];
+		};
 	}
 
 	static void Seat(GameObject g, int site, float x, float y)
@@ -338,6 +349,9 @@ public static class Scenes
 		yq.SetActive(false);
 		GameObject qiyue = Wiring.Child(ui, "RoomQiYueGoldSet", "RoomQiYueGoldSet");
 		qiyue.SetActive(false);
+		// the beans (UIRoom.dou) where MainScene.ShowAddDou finds them
+		GameObject dou = Wiring.Child(ui, "Bottom/Dou", "GoldObj");
+		Wiring.Set(dou, "GoldObj", "type", 1);
 		Wiring.Wire(root);
 	}
 }

@@ -26,6 +26,7 @@ public class DontDestroy : MonoBehaviour {
 		save.openMusic = PlayerPrefs.GetInt("set_music", 0);
 		save.openVoice = PlayerPrefs.GetInt("set_yinxiao", 0);
 		save.beforqu = PlayerPrefs.GetInt("set_beforqu", 0);
+		GetComponent<AudioSource>().volume = PlayerPrefs.GetInt("set_soundvalue", 100) / 100f;
 		if (save.openMusic == 0) {
 			PlayBGMusic();
 		} else {

@@ -158,6 +158,8 @@ public class Family : MonoBehaviour {
 		
 		but4.Find("but").gameObject.SetActive(true);
 		but4.Find("but1").gameObject.SetActive(false);
+		// Member changes that came while the tab was hidden (updateFamilyRoles skips then).
+		updateFamilyRoles();
 	}
 
 	public void ClickOnBut1() {

@@ -11,7 +11,11 @@ public class FamilyPanel2 : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		// Requires Game.role.family to be set before this panel first activates.
+		// Requires Game.role.family to be set before this panel first activates. Every chat is
+		// listed, so the unread rows ClickOnPanel2 appended just before go.
+		for (int i = 0; i < listTran.childCount; i++) {
+			Destroy(listTran.GetChild(i).gameObject);
+		}
 		for (int i = 0; i < Game.role.family.chats.Count; i++) {
 			MFamilyChatObj chat = Game.role.family.chats[i];
 			addChat(chat);

@@ -11,6 +11,10 @@ public class FamilyPanel4 : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
+		// The tab's first showing lists every request, so the unread rows ClickOnPanel4 appended just before go.
+		for (int i = 0; i < listTran.childCount; i++) {
+			Destroy(listTran.GetChild(i).gameObject);
+		}
 		init();
 	}
 	

@@ -897,9 +897,13 @@ public class UIRoom:MonoBehaviour
 		// The hand is destroyed only when it holds between 1 and 24 objects.
 		if (pokerList.transform.childCount > 0 && pokerList.transform.childCount < 25)
 		{
-			for (int i = 0; i < pokerList.transform.childCount; i++)
+			// Taken out of the hand first: Destroy waits for the frame's end, and setCards refills
+			// the hand in this frame.
+			for (int i = pokerList.transform.childCount - 1; i >= 0; i--)
 			{
-				Destroy (pokerList.transform.GetChild (i).gameObject);
+				Transform card = pokerList.transform.GetChild (i);
+				card.parent = null;
+				Destroy (card.gameObject);
 			}
 		}
 		for (int i = 0; i < PlayNum; i++)

@@ -18,7 +18,7 @@ namespace GameServer
 	/// <summary>Group 30: find, create, view, apply, members, chat, notice, warehouse, welfare, war.</summary>
 	public static class Families
 	{
-		const int CreateCost = 500;     // coins (Msg_30_1_.createNeedGold, "花费N欢乐币创建家族")
+		const int CreateCost = 0;       // coins (Msg_30_1_.createNeedGold, "花费N欢乐币创建家族"): free, a new player has none
 		const int HandOverCost = 1000;  // coins (FamilyObj.ClickOnYiJiao)
 		const int GiveDou = 1000;       // beans per hourly welfare claim (MFamily.giveDou)
 		const int WarFee = 10000;       // beans from the warehouse per war sign-up (MFamilyZhan.baoMingDou)

@@ -66,7 +66,8 @@ namespace GameServer
 			Server.On(10, 1, RegisterMail);
 			Server.On(10, 2, Login);
 			Server.On(10, 4, SignIn);
-			Server.On(10, 5, (conn, msg) => { if (conn.Account != null) conn.Account.LastSeen = DateTime.Now; });
+			// The heartbeat is echoed: the client reconnects after 30 s without any frame (GSocket.Send).
+			Server.On(10, 5, (conn, msg) => { if (conn.Account != null) conn.Account.LastSeen = DateTime.Now; conn.Send(10, 5, null); });
 			Server.On(10, 9, InviteList);
 			Server.On(10, 10, Settings);
 			Server.On(10, 12, (conn, msg) => conn.Send(10, 46, new Msg_10_46_ { url = Platform.BaseUrl + "download" }));
@@ -262,7 +263,7 @@ namespace GameServer
 
 		static readonly string[] areaNames = { "菜鸟场", "中级场", "高级场", "大师场" };
 
-		/// <summary>The areas of the lobby server (id = game type 1..4).</summary>
+		/// <summary>The areas of the lobby server (id = game type 1..4, and 7 the match field).</summary>
 		static MServerObj Servers()
 		{
 			MServerObj s = new MServerObj { id = 1, url = Host, img = 1 };
@@ -277,6 +278,7 @@ namespace GameServer
 				c.online = online == 0 ? -2 : online;
 				s.changs.Add(c);
 			}
+			s.changs.Add(new MChangObj { id = 7, tell = "比赛场", diDou = 100, diJiFen = 1, online = -1 });
 			return s;
 		}
 
@@ -284,6 +286,24 @@ namespace GameServer
 		{
 			int[] min = { 1000, 10000, 50000, 200000 };
 			return min[Math.Max(1, Math.Min(4, area)) - 1];
+		}
+
+		/// <summary>The server's players that fill the recommended friends (uids 9000001.., robots to the client).</summary>
+		static readonly string[] seeded = { "小明", "欢乐小妹", "牌神", "逍遥子" };
+
+		static MFriendObj Seeded(int i)
+		{
+			return new MFriendObj { uid = 9000001 + i, name = seeded[i], level = 3 + i, sex = i % 2 == 0 ? 1 : 0, head = i + 1 };
+		}
+
+		/// <summary>The profile (20_1 type 1) of a seeded player, else null.</summary>
+		public static MSeeOtherObj SeededProfile(long uid)
+		{
+			long i = uid - 9000001;
+			if (i < 0 || i >= seeded.Length)
+				return null;
+			MFriendObj f = Seeded((int)i);
+			return new MSeeOtherObj { uid = f.uid, name = f.name, sex = f.sex, head = f.head, level = f.level, online = 1, sign = "" };
 		}
 
 		/// <summary>Friends as the client lists them: 4 recommended players first, then the account's friends.</summary>
@@ -298,9 +318,8 @@ namespace GameServer
 					list.Add(f);
 				}
 			}
-			string[] robots = { "小明", "欢乐小妹", "牌神", "逍遥子" };
 			for (int i = 0; list.Count < 4; i++)
-				list.Add(new MFriendObj { uid = 9000001 + i, name = robots[i], level = 3 + i, sex = i % 2 == 0 ? 1 : 0, head = i + 1 });
+				list.Add(Seeded(i));
 			foreach (long uid in a.Friends) {
 				Account f = Find(uid);
 				if (f != null)
@@ -337,7 +356,8 @@ namespace GameServer
 			if (req.isReconn == 1) {
 				a = Find(req.uid);
 				if (a == null || req.rand == 0 || a.Role.loginRandom != req.rand) {
-					conn.Tip(10, 2, "登录已失效,请您重新登录!");
+					// A stale re-login (logged in elsewhere since, or a restarted server) is a forced quit: the client stops reconnecting.
+					conn.Send(10, 51, new Msg_10_51_ { tips = "登录已失效,请您重新登录!" });
 					return;
 				}
 				Attach(conn, a, false);
@@ -361,7 +381,7 @@ namespace GameServer
 			FullLogin(conn, a);
 		}
 
-		/// <summary>Answers a login with the whole role and the areas, then pushes the day's award, the sign-in calendar and the menu badges.</summary>
+		/// <summary>Answers a login with the menu badges, the whole role and the areas, then pushes the day's award, the sign-in calendar, the particle colour and the online counts.</summary>
 		static void FullLogin(Conn conn, Account a)
 		{
 			Attach(conn, a, true);
@@ -369,6 +389,8 @@ namespace GameServer
 			a.Role.loginTime = Social.Now();
 			NewDay(a);
 			bool award = a.AwardDate != DateTime.Today;
+			// The badges (10_90 type 0) come first: the client shows them when MainScene starts.
+			conn.Send(10, 90, MenuTips(a));
 			conn.Send(10, 2, LoginReply(a, true));
 			if (award) {
 				// The client adds the award to its own balance when the player takes it, so no 10_11 follows.
@@ -383,8 +405,17 @@ namespace GameServer
 			}
 			if ((SignBitsNow(a) & (1 << (DateTime.Today.Day - 1))) == 0)
 				conn.Send(10, 4, SignData(a));
-			conn.Send(10, 90, MenuTips(a));
+			conn.Send(10, 14, new Msg_10_14_ { particleColor = ParticleColor });
+			// Everyone in the lobby gets the areas' new online counts.
+			Msg_10_52_ onlines = new Msg_10_52_();
+			foreach (MChangObj c in Servers().changs)
+				onlines.onlines.Add(c.online);
+			foreach (Conn other in State.Lobby.Values)
+				other.Send(10, 52, onlines);
 		}
+
+		/// <summary>The colour (RRRGGGBBB) of the lobby's particle effect (10_14).</summary>
+		const long ParticleColor = 255215000;
 
 		/// <summary>Games played (totalNum, or wins + losses when the table keeps only those).</summary>
 		static int Games(Account a)
@@ -645,7 +676,8 @@ namespace GameServer
 			new MGoodObj { id = 1202, type = 2, name = "双倍卡(10局)", price = 20, num = 10, img = "good_double", info = "10局内输赢翻倍。" },
 			new MGoodObj { id = 1203, type = 2, name = "喇叭(10个)", price = 10, num = 10, img = "good_laba", info = "在世界频道发言使用。" },
 			new MGoodObj { id = 1501, type = 5, name = "记牌器(10局)", price = 20, num = 10, img = "good_jipai", info = "10局内显示剩余的牌。" },
-			new MGoodObj { id = 1502, type = 5, name = "补签卡", price = 10, num = 1, img = "good_buqian", info = "补签本月漏签的一天。" },
+			// free, so a new guest (0 coins) can buy one
+			new MGoodObj { id = 1502, type = 5, name = "补签卡", price = 0, num = 1, img = "good_buqian", info = "补签本月漏签的一天。" },
 			new MGoodObj { id = 1503, type = 5, name = "房卡(5张)", price = 20, num = 5, img = "good_fangka", info = "创建私人房间使用。" },
 			new MGoodObj { id = 1508, type = 5, name = "护身符(24小时)", price = 30, num = 24, img = "good_hushen", info = "24小时内输牌不扣欢乐豆。" },
 			new MGoodObj { id = 1301, type = 3, name = "60欢乐币", price = 600, num = 60, img = "icon_gold1", info = "充值6元获得60欢乐币。" },
@@ -662,15 +694,22 @@ namespace GameServer
 			return new MMiaoShaObj { lenTime = left > 0 ? left : 0, tell = "秒杀:" + MiaoShaPrice + "欢乐币抢" + MiaoShaDou + "欢乐豆,每小时一次,先到先得!", goodImg = "icon_dou3" };
 		}
 
-		/// <summary>10_20: the goods the first time (no body), the flash sale alone afterwards (type 1, an empty goods list).</summary>
+		/// <summary>
+		/// 10_20: the goods the first time (no body), the flash sale alone afterwards (type 1, an empty
+		/// goods list). The client keeps the sale only from a reply without goods, so the first time
+		/// the sale follows as 10_22.
+		/// </summary>
 		static void Store(Conn conn, CMsg msg)
 		{
 			Msg_10_20_ rep = new Msg_10_20_ { miaosha = MiaoShaObj() };
-			if (Server.Body<Msg_10_20>(msg).type != 1) {
+			bool first = Server.Body<Msg_10_20>(msg).type != 1;
+			if (first) {
 				rep.goods.AddRange(goods);
 				rep.androidMyPay = 0;
 			}
 			conn.Send(10, 20, rep);
+			if (first)
+				conn.Send(10, 22, new Msg_10_22_ { miaosha = MiaoShaObj() });
 		}
 
 		/// <summary>10_21: buys a good with coins and grants its effect; paid goods (type 3) are never granted here.</summary>
@@ -1119,7 +1158,7 @@ namespace GameServer
 			return mine ?? TopObj(me, 0, value(me));
 		}
 
-		/// <summary>10_30: daily, weekly and total points, beans, likes; myList is [weekly, likes, beans, total, daily].</summary>
+		/// <summary>10_30: daily, weekly and total points, beans, likes; myList is [weekly, likes, beans, total, daily]; the bean rewards unless the client holds this version.</summary>
 		static void Top(Conn conn, CMsg msg)
 		{
 			Account me = conn.Account;
@@ -1137,9 +1176,12 @@ namespace GameServer
 			rep.myList.Add(dou);
 			rep.myList.Add(all);
 			rep.myList.Add(day);
-			rep.daygives.AddRange(DayGives);
-			rep.zhougives.AddRange(WeekGives);
-			rep.monthgives.AddRange(WeekGives);
+			// a client that sends the version it holds gets the lists alone (its partial refresh)
+			if (Server.Body<Msg_10_30>(msg).topVersion != rep.topVersion) {
+				rep.daygives.AddRange(DayGives);
+				rep.zhougives.AddRange(WeekGives);
+				rep.monthgives.AddRange(WeekGives);
+			}
 			conn.Send(10, 30, rep);
 		}
 
@@ -1173,8 +1215,8 @@ namespace GameServer
 			};
 		}
 
-		/// <summary>10_85: the own partner (MRoleObj.qianshouUid) and the partner ranking.</summary>
-		static void QianShou(Conn conn, CMsg msg)
+		/// <summary>10_85: the own partner (MRoleObj.qianshouUid) and the partner ranking (msg unread).</summary>
+		public static void QianShou(Conn conn, CMsg msg)
 		{
 			Account me = conn.Account;
 			if (me == null)
@@ -1250,14 +1292,14 @@ namespace GameServer
 
 		const long XunZhangPrompt = 100000;
 
-		static readonly string[] xzNames = { "初出茅庐", "小有名气", "百战老将", "常胜将军", "富甲一方", "尊贵会员", "实名玩家" };
-		static readonly string[] xzNeeds = { "完成1局游戏", "获得10个赞", "完成100局游戏", "赢得50局游戏", "拥有100万欢乐豆", "成为VIP会员", "绑定手机" };
+		static readonly string[] xzNames = { "初来乍到", "小有名气", "百战老将", "常胜将军", "富甲一方", "尊贵会员", "实名玩家" };
+		static readonly string[] xzNeeds = { "登录游戏", "获得10个赞", "完成100局游戏", "赢得50局游戏", "拥有100万欢乐豆", "成为VIP会员", "绑定手机" };
 
 		static bool XzOpen(Account a, int id)
 		{
 			MRoleObj r = a.Role;
 			switch (id) {
-			case 1: return Games(a) >= 1;
+			case 1: return true;   // every player has it, so a new guest has a badge to wear
 			case 2: return r.zhanNum >= 10;
 			case 3: return Games(a) >= 100;
 			case 4: return r.winNum >= 50;
@@ -1273,6 +1315,12 @@ namespace GameServer
 			return new MCJObj { id = id, img = id, name = xzNames[id - 1], need = xzNeeds[id - 1], bOpen = XzOpen(a, id) ? 1 : 0 };
 		}
 
+		/// <summary>A worn badge (MRoleObj.cj1..cj3) as a profile shows it; null for an empty slot.</summary>
+		public static MCJObj Worn(Account a, int id)
+		{
+			return id >= 1 && id <= xzNames.Length ? Xz(a, id) : null;
+		}
+
 		static void MyXunZhang(Conn conn, CMsg msg)
 		{
 			Account a = conn.Account;
@@ -1284,7 +1332,7 @@ namespace GameServer
 			conn.Send(10, 55, rep);
 		}
 
-		/// <summary>10_53: a badge's prompt; an earned own badge asks to wear it (OK sends 10_17 with the id).</summary>
+		/// <summary>10_53: a badge's prompt; an earned own badge not worn asks to wear it (OK sends 10_17 with the id).</summary>
 		static void XunZhangTips(Conn conn, CMsg msg)
 		{
 			Account me = conn.Account;
@@ -1297,7 +1345,7 @@ namespace GameServer
 				return;
 			}
 			string tell = "【" + xzNames[req.id - 1] + "】获得条件:" + xzNeeds[req.id - 1];
-			if (a == me && XzOpen(me, req.id))
+			if (a == me && XzOpen(me, req.id) && me.Role.cj1 != req.id && me.Role.cj2 != req.id && me.Role.cj3 != req.id)
 				conn.Send(10, 17, new Msg_10_17_ { type = 4, id = XunZhangPrompt + req.id, tell = tell + "\n您已获得该勋章,是否佩戴?" });
 			else
 				TwoButs(conn, tell + (a == me ? "\n您还没有获得该勋章。" : ""));
@@ -1562,11 +1610,11 @@ namespace GameServer
 				a.Role.beforQu = area;
 				break;
 			default:
-				if (req.type < 1 || req.type > 4) {
+				if ((req.type < 1 || req.type > 4) && req.type != 7) {
 					conn.Tip(10, 77, "该场次暂未开放");
 					return;
 				}
-				if (dou < MinDou(req.type)) {
+				if (req.type <= 4 && dou < MinDou(req.type)) {
 					conn.Send(10, 45, new Msg_10_45_ { type = 1, tell = "您的欢乐豆不足" + MinDou(req.type) + ",不能进入" + areaNames[req.type - 1] + ",建议您去欢乐商城兑换" });
 					return;
 				}

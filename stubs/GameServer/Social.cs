@@ -13,6 +13,9 @@ namespace GameServer
 	{
 		/// <summary>Private chat lines as this player's client lists them (20_8), oldest first, at most 50.</summary>
 		public readonly List<Msg_20_7_> Chats = new List<Msg_20_7_>();
+		/// <summary>The lobby connection each kept line was pushed to live: that client holds it already
+		/// (ReveChat keeps lines that come before its 20_8 history and adds them to it).</summary>
+		public readonly Dictionary<Msg_20_7_, Conn> ChatLiveOn = new Dictionary<Msg_20_7_, Conn>();
 		/// <summary>Friend remarks by friend uid (20_15).</summary>
 		public readonly Dictionary<long, string> Remarks = new Dictionary<long, string>();
 	}
@@ -104,7 +107,7 @@ namespace GameServer
 			Msg_20_7_ line = new Msg_20_7_();
 			line.uid = who.Uid;
 			line.name = who.Role.name;
-			line.head = who.Role.head;
+			line.head = (who.Role.sex == 1 ? 100 : 0) + who.Role.head; // MessageObj: 1xx the male icons
 			line.type = type;
 			line.tell = tell ?? "";
 			line.time = Now();
@@ -114,8 +117,13 @@ namespace GameServer
 		static void Keep(Account a, Msg_20_7_ line)
 		{
 			a.Chats.Add(line);
-			if (a.Chats.Count > ChatCap)
+			Conn c;
+			if (State.Lobby.TryGetValue(a.Uid, out c))
+				a.ChatLiveOn[line] = c;
+			if (a.Chats.Count > ChatCap) {
+				a.ChatLiveOn.Remove(a.Chats[0]);
 				a.Chats.RemoveAt(0);
+			}
 		}
 
 		/// <summary>Stores a private line for the receiver and pushes it with the 10_50 pop-up when online.</summary>
@@ -136,7 +144,13 @@ namespace GameServer
 			Msg_20_1 req = Server.Body<Msg_20_1>(msg);
 			Account other = Find(req.uid);
 			if (req.type == 7) {
+				Table.Kick(me, req.uid);
 				conn.Tip(20, 1, "已请" + (other != null ? "【" + other.Role.name + "】" : "对方") + "离开");
+				return;
+			}
+			MSeeOtherObj robot = other == null && req.type == 1 ? Table.RobotProfile(req.uid) ?? Lobby.SeededProfile(req.uid) : null;
+			if (robot != null) {
+				conn.Send(20, 1, new Msg_20_1_ { role = robot });
 				return;
 			}
 			if (other == null) {
@@ -160,7 +174,17 @@ namespace GameServer
 			case 8:
 				if (other == me)
 					conn.Tip(20, 1, "不能和自己签手");
-				else if (me.Role.qianshouUid != 0)
+				else if (me.Role.qianshouUid == other.Uid) {
+					// the same action on the own partner breaks up (UIQianShou.ClickFenShouOk)
+					me.Role.qianshouUid = 0;
+					if (other.Role.qianshouUid == me.Uid)
+						other.Role.qianshouUid = 0;
+					PushRole(me);
+					PushRole(other);
+					conn.Tip(20, 1, "您和【" + other.Role.name + "】解除了签手关系");
+					Push(other.Uid, 20, 1, null, "【" + me.Role.name + "】和您解除了签手关系");
+					Lobby.QianShou(conn, null);
+				} else if (me.Role.qianshouUid != 0)
 					conn.Tip(20, 1, "您已经有签手了");
 				else if (other.Role.qianshouUid != 0)
 					conn.Tip(20, 1, "对方已经有签手了");
@@ -221,6 +245,9 @@ namespace GameServer
 			o.online = OnlineState(a.Uid);
 			o.qianshouUid = r.qianshouUid;
 			o.masterUid = r.masterUid;
+			o.cj1 = Lobby.Worn(a, r.cj1);
+			o.cj2 = Lobby.Worn(a, r.cj2);
+			o.cj3 = Lobby.Worn(a, r.cj3);
 			return o;
 		}
 
@@ -308,7 +335,10 @@ namespace GameServer
 			if (me == null)
 				return;
 			Msg_20_8_ rep = new Msg_20_8_();
-			rep.chats.AddRange(me.Chats);
+			Conn live;
+			foreach (Msg_20_7_ line in me.Chats)
+				if (!me.ChatLiveOn.TryGetValue(line, out live) || live != conn)
+					rep.chats.Add(line);
 			conn.Send(20, 8, rep);
 		}
 

@@ -33,7 +33,7 @@ namespace GameServer
 			"清风徐来", "开心就好", "王大锤", "李逍遥", "夜猫子", "老实人", "大白菜", "小橘子"
 		};
 
-		enum Phase { None, Matched, RobotsReady, FirstTurn, Act }
+		enum Phase { None, Matched, RobotsReady, Grab, FirstTurn, Act }
 
 		class Seat
 		{
@@ -60,6 +60,12 @@ namespace GameServer
 			public MBuildObj Build;
 			/// <summary>A private room with no rounds left.</summary>
 			public bool Over;
+			/// <summary>A match-field (area 7) table where the user waits alone for the match button
+			/// (room state -1, the client shows but_self; 50_10 queues).</summary>
+			public bool Solo;
+			/// <summary>The grab/double window of a hand (60_6 type: 1 grab, 2 double, 3 both, 0 none):
+			/// the areas' bQiangG/bJiaBei, a private room's create options.</summary>
+			public int Window;
 			public readonly Seat[] Seats = new Seat[SeatCount];
 			public bool Playing;
 			public int Turn, LeadSeat = -1, LeadPx;
@@ -85,6 +91,7 @@ namespace GameServer
 			Server.On(50, 13, JoinByRoom);
 			Server.On(50, 14, Reconnect);
 			Server.On(50, 15, RoomTell);
+			Server.On(50, 10, Queue);
 			Server.On(50, 18, Queue);
 			Server.On(50, 19, CancelQueue);
 			Server.On(50, 20, UseSkin);
@@ -109,6 +116,44 @@ namespace GameServer
 			Away(d, s);
 			if (!d.Playing && !s.Rejoining)
 				RemoveSeat(d, s);
+		}
+
+		/// <summary>20_1 type 7 ("please leave"): the player leaves the asking user's table outside a hand.</summary>
+		public static void Kick(Account acc, long uid)
+		{
+			Desk d;
+			Seat s = FindUid(acc.Uid, out d);
+			if (s == null || d.Playing)
+				return;
+			foreach (Seat o in d.Seats) {
+				if (o != null && o != s && o.Uid == uid) {
+					if (o.Conn != null)
+						Back(o.Conn, "您被请离了房间");
+					RemoveSeat(d, o);
+					return;
+				}
+			}
+		}
+
+		/// <summary>The profile (20_1 type 1) of a server's player seated at a table, else null.</summary>
+		public static game.MSeeOtherObj RobotProfile(long uid)
+		{
+			foreach (Desk d in desks) {
+				foreach (Seat s in d.Seats) {
+					if (s != null && s.Robot && s.Uid == uid) {
+						game.MSeeOtherObj o = new game.MSeeOtherObj();
+						o.uid = s.Uid;
+						o.name = s.Name;
+						o.sex = s.Sex;
+						o.head = s.Head;
+						o.level = s.Level;
+						o.online = 1;
+						o.sign = "";
+						return o;
+					}
+				}
+			}
+			return null;
 		}
 
 		/// <summary>The room id of the hand a user is seated in (for a reconnect at login), else 0.</summary>
@@ -170,9 +215,11 @@ namespace GameServer
 			} else {
 				int area = AreaOf(login);
 				d = NewDesk(area, StakeOf(area));
+				d.Solo = area == 7;
 			}
 			s = Join(d, acc, conn);
-			FillRobots(d, s);
+			if (!d.Solo)
+				FillRobots(d, s);
 			SendRoom(d, s);
 		}
 
@@ -250,7 +297,7 @@ namespace GameServer
 			SendRoom(n, ns);
 		}
 
-		/// <summary>50_8: moves the user to a free seat (50_8 to the user, 50_3 to the others).</summary>
+		/// <summary>50_8: moves the user to a free seat or a robot's (50_8 to the user, 50_3 to the others).</summary>
 		static void ChangeSite(Conn conn, CMsg msg)
 		{
 			Desk d;
@@ -260,17 +307,23 @@ namespace GameServer
 			int site = Server.Body<Msg_50_8>(msg).site;
 			if (d.Playing || site < 0 || site >= SeatCount || site == s.Index)
 				return;
-			if (d.Seats[site] != null) {
+			Seat other = d.Seats[site];
+			if (other != null && !other.Robot) {
 				conn.Tip(50, 8, "该位置已经有人了");
 				return;
 			}
-			d.Seats[s.Index] = null;
+			// A server's player in that seat takes the user's seat.
+			d.Seats[s.Index] = other;
+			if (other != null)
+				other.Index = s.Index;
 			s.Index = site;
 			d.Seats[site] = s;
 			Msg_50_8_ r = new Msg_50_8_();
 			r.site = site;
 			conn.Send(50, 8, r);
 			Broadcast(d, 50, 3, EnterBody(s), s);
+			if (other != null)
+				Broadcast(d, 50, 3, EnterBody(other), null);
 		}
 
 		/// <summary>50_9: the contract-match stake of the table.</summary>
@@ -359,7 +412,8 @@ namespace GameServer
 			conn.Tip(50, 15, "签约赛：每局按签约金结算，当前签约金" + gold + "。");
 		}
 
-		/// <summary>50_18: the match queue. Answers the wait time, then seats the user at a new table.</summary>
+		/// <summary>50_10 (the match button) and 50_18: the match queue. Answers 50_18 with the wait time,
+		/// then seats the user at a new table.</summary>
 		static void Queue(Conn conn, CMsg msg)
 		{
 			Account acc = conn.Account;
@@ -577,8 +631,8 @@ namespace GameServer
 				m.qiyueGold = d.QiyueGold;
 				s.Conn.Send(60, 1, m);
 			}
-			// The client deals in about 3 s before the first turn.
-			Schedule(d, Phase.FirstTurn, 3);
+			// The client deals in about 3 s before the grab/double window or the first turn.
+			Schedule(d, d.Window != 0 ? Phase.Grab : Phase.FirstTurn, 3);
 		}
 
 		/// <summary>One play of seat s (empty = pass). Relays it as 60_8 with the next turn, or closes
@@ -600,6 +654,8 @@ namespace GameServer
 				d.Lead = new List<int>(cards);
 				d.LeadSeat = s.Index;
 				d.LeadPx = Classify(cards);
+				if (d.LeadPx == 5)
+					BombPay(d, s);
 			}
 			int px = cards.Count > 0 ? d.LeadPx : 0;
 			if (s.Hand.Count == 0) {
@@ -623,6 +679,21 @@ namespace GameServer
 			SendPlay(d, s, cards, px, clear, false);
 			ScheduleTurn(d);
 			return null;
+		}
+
+		/// <summary>A bomb: each other seat pays the stake to the bomber (60_7, amount*10 +/- seat).</summary>
+		static void BombPay(Desk d, Seat s)
+		{
+			Msg_60_7_ m = new Msg_60_7_();
+			foreach (Seat o in d.Seats) {
+				int pay = o == s ? d.Stake * (SeatCount - 1) : -d.Stake;
+				m.number.Add(pay * 10 + (pay < 0 ? -o.Index : o.Index));
+				if (o.Robot)
+					o.Beans += pay;
+				else
+					o.Acc.Role.huanLeDou += pay;
+			}
+			Broadcast(d, 60, 7, m, null);
 		}
 
 		/// <summary>60_8 to every user at the table: the play of s (null = none, the first turn), the
@@ -894,6 +965,13 @@ namespace GameServer
 			case Phase.RobotsReady:
 				RobotsReady(d);
 				break;
+			case Phase.Grab:
+				Msg_60_6_ g = new Msg_60_6_();
+				g.type = d.Window;
+				g.time = 5;
+				Broadcast(d, 60, 6, g, null);
+				Schedule(d, Phase.FirstTurn, 5);
+				break;
 			case Phase.FirstTurn:
 				SendPlay(d, null, new List<int>(), 0, 2, false);
 				ScheduleTurn(d);
@@ -942,6 +1020,7 @@ namespace GameServer
 			d.Area = area;
 			d.Stake = stake;
 			desks.Add(d);
+			d.Window = area == 2 ? 1 : area == 3 || area == 4 ? 3 : 0;
 			d.Timer = new Timer(OnTimer, d, 250, 250);
 			return d;
 		}
@@ -962,6 +1041,7 @@ namespace GameServer
 				rounds = 20;
 			}
 			Desk d = NewDesk(5, stake);
+			d.Window = (createTypes / 10 % 10 != 0 ? 1 : 0) + (createTypes % 10 != 0 ? 2 : 0);
 			if (roomId != 0)
 				d.RoomId = roomId;
 			int left;
@@ -1118,7 +1198,7 @@ namespace GameServer
 			foreach (Seat s in d.Seats)
 				if (s != null)
 					r.roles.Add(PlayObj(s));
-			r.state = d.Playing ? 1 : 0;
+			r.state = d.Playing ? 1 : d.Solo ? -1 : 0;
 			r.gameState = d.Playing ? 2 : 3;
 			r.gameType = d.Area;
 			r.qiyueGold = d.QiyueGold;
