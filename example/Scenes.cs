@@ -117,7 +117,7 @@ public static class Scenes
 		"MainMenu.obj_siren=MainSiRen", "MainMenu.obj_friendUI=UIFriend", "MainMenu.obj_meinv=MeiNvObj",
 		"MainScene.particleSys=UIParticleSys", "MainStore.goodInfo=GoodInfoObj", "PlayObj.clock=Clock",
 		"RoleResultObj.tranHead=HeadObj", "UIResult.myHeadTran=HeadObj", "UIFamily.obj_find=UIFindFamily",
-		"UIRoom.chat=UIGameChat", "UIRoom.dou=GoldObj", "UIRoom.result=UIResult", "UIRoom.ZhanTips=GameZhanTips",
+		"UIRoom.chat=UIGameChat", "UIRoom.result=UIResult", "UIRoom.ZhanTips=GameZhanTips",
 		"UIRoom.obj_paiDui=UIGameWait", "UIWorldChat.obj_pannel4=UISiLiao",
 		"HeadObj.spx_head=UISprite+UIButton+UIButtonMessage+BoxCollider",
 		"UIRoom.obj_pifu=UISprite", "MainInfo.lab_phone=UILabel+UIButton+BoxCollider",
@@ -255,7 +255,6 @@ public static class Scenes
 	// Positions, seat numbers and the other inspector values of objects made for fields.
 	static void Setups()
 	{
-		Wiring.Setup["UIRoom.dou"] = g => Wiring.Set(g, "GoldObj", "type", 1);
 		Wiring.Setup["UIRoom.tran_role1"] = g => Seat(g, 1, -560, 120);
 		Wiring.Setup["UIRoom.tran_role3"] = g => Seat(g, 2, 560, 120);
 		Wiring.ComponentsOf["UIRoom.tran_role1"] = new[] { "PlayObj" };
@@ -352,6 +351,8 @@ public static class Scenes
 		// the beans (UIRoom.dou) where MainScene.ShowAddDou finds them
 		GameObject dou = Wiring.Child(ui, "Bottom/Dou", "GoldObj");
 		Wiring.Set(dou, "GoldObj", "type", 1);
+		// the private-chat entry whose pop-up HandleMessage.SetSiLiaoTips (10_50) finds under GameScene
+		Wiring.Child(ui, "Bottom/SiLiaoObj", "SiLiaoObj");
 		Wiring.Wire(root);
 	}
 }

@@ -118,7 +118,8 @@ namespace GameServer
 				RemoveSeat(d, s);
 		}
 
-		/// <summary>20_1 type 7 ("please leave"): the player leaves the asking user's table outside a hand.</summary>
+		/// <summary>20_1 type 7 ("please leave"): the player leaves the asking user's table outside a hand;
+		/// a user is sent back to the lobby by 10_74 (ReveQiangQuitMainSceneNoTips), the frame's tis telling why.</summary>
 		public static void Kick(Account acc, long uid)
 		{
 			Desk d;
@@ -127,8 +128,9 @@ namespace GameServer
 				return;
 			foreach (Seat o in d.Seats) {
 				if (o != null && o != s && o.Uid == uid) {
+					// a body is needed (doMsg drops frames without one): the empty body of its sibling 10_51, unread
 					if (o.Conn != null)
-						Back(o.Conn, "您被请离了房间");
+						o.Conn.Send(10, 74, new game.GUser.Msg_10_51_(), "您被请离了房间");
 					RemoveSeat(d, o);
 					return;
 				}

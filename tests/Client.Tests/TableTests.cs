@@ -126,6 +126,30 @@ namespace Client.Tests
 		}
 
 		[Fact]
+		public void AcceptedInvitationOpensTheTableLinkIntoTheInvitersRoom()
+		{
+			lobby = StartTests.LoggedIn();
+			table = new Loopback();
+			Game.LogicPort = table.Port;
+			Game.role.shareUrl = "127.0.0.1";
+			lobby.Write(20, 7, new game.GFriend.Msg_20_7_ { uid = 10000043, name = "Bob", type = 2, tid = 4622, tell = "【Bob】邀请您一起游戏,房间号:4622" });
+			Assert.True(Loopback.Until(() => Game.role.siLiaoNoSeeNum == 1));
+			GameObject.Find("MainScene/Camera/UI/Bottom/SiLiaoObj").GetComponent<SiLiaoObj>().ClickOnSiLiao();
+			lobby.Expect(20, 8);
+			lobby.Write(20, 8, new game.GFriend.Msg_20_8_());
+			Transform rows = null;
+			Assert.True(Loopback.Until(() => GameObject.Find("UIWorldChat") != null
+				&& (rows = GameObject.Find("UIWorldChat").GetComponent<UIWorldChat>().obj_pannel4.GetComponent<UISiLiao>().listTransform).childCount == 1));
+			MessageObj row = rows.GetChild(0).GetComponent<MessageObj>();
+			Assert.Equal("同意", row.but_but2.text);
+			row.gameObject.SendMessage("ClickOnBut2");
+			Assert.True(Loopback.Until(() => UIRoom.game.socket != null && UIRoom.game.socket.port == table.Port));
+			table.Accept();
+			Assert.Equal(4622, table.Expect<Msg_50_1>(50, 1).roomId);
+			Done();
+		}
+
+		[Fact]
 		public void AHandIsDealtPlayedFromTheHintAndClosedWithTheResult()
 		{
 			Seat(0, null);
