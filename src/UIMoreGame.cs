@@ -50,15 +50,7 @@ public class UIMoreGame : MonoBehaviour {
 	public static void ShowMoreGame(string json)
 	{
 		List<object> games = null;
-		Dictionary<string, object> root = null;
-		try
-		{
-			root = Json.Deserialize(json) as Dictionary<string, object>;
-		}
-		catch (System.Exception)
-		{
-			root = null;
-		}
+		Dictionary<string, object> root = Json.Deserialize(json) as Dictionary<string, object>;
 		if (root != null && root.ContainsKey("array"))
 		{
 			games = root["array"] as List<object>;
