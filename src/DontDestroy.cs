@@ -48,10 +48,13 @@ public class DontDestroy : MonoBehaviour {
 
 	/// <summary>
 	/// Reopens the lobby link after Game.reConnection closed it and logs in again once it is up.
+	/// Before any role has logged in, the loading screen logs in instead.
 	/// </summary>
 	public void ReLogin(){
 		game.initLoginSocket(game.host, Game.ServerPort);
-		StartCoroutine(SendReLogin());
+		if (Game.role.roleObj != null) {
+			StartCoroutine(SendReLogin());
+		}
 	}
 
 	IEnumerator SendReLogin(){

@@ -368,11 +368,13 @@ public class HandleMessage : MonoBehaviour {
 								break;
 							}
 						}
-						// When the removed member is this player, the family id is reset and the
-						// family screen is closed. The return skips the member-list refresh on the
-						// destroyed object.
+						// When the removed member is this player, the family id and the cached family
+						// are reset and the family screen is closed. The return skips the
+						// member-list refresh on the destroyed object.
 						if(body.uid == Game.role.roleObj.uid){
 							Game.role.roleObj.familyId = 0;
+							Game.role.family = null;
+							Game.role.fOnlines = null;
 							if(obj != null){
 								GameObject.Destroy(obj);
 								return;
@@ -767,11 +769,11 @@ public class HandleMessage : MonoBehaviour {
 		Msg_20_5_ body = Serializer.deserialize<Msg_20_5_> (msg.msgbody);
 		long uid = body.uid;
 		if(Game.role.friends != null){
-			// Only the first entry with this uid is removed. The break keeps the enumeration from
-			// continuing over the changed list.
-			foreach(MFriendObj obj in Game.role.friends){
-				if(obj.uid == uid){
-					Game.role.friends.Remove(obj);
+			// Only the first entry with this uid after the four recommended ones (UIFriend) is
+			// removed. The break keeps the loop from continuing over the changed list.
+			for(int i = 4; i < Game.role.friends.Count; i++){
+				if(Game.role.friends[i].uid == uid){
+					Game.role.friends.RemoveAt(i);
 					break;
 				}
 			}
@@ -786,10 +788,10 @@ public class HandleMessage : MonoBehaviour {
 			Game.role.friends = new List<MFriendObj>();
 		}
 		if(obj != null){
-			// A friend already in the list by uid is ignored, so repeated add notices do not
-			// duplicate entries.
-			foreach(MFriendObj o in Game.role.friends){
-				if(o.uid == obj.uid){
+			// A friend already in the friends part (after the four recommended ones, UIFriend) by
+			// uid is ignored, so repeated add notices do not duplicate entries.
+			for(int i = 4; i < Game.role.friends.Count; i++){
+				if(Game.role.friends[i].uid == obj.uid){
 					return;
 				}
 			}
@@ -1649,10 +1651,10 @@ public class HandleMessage : MonoBehaviour {
 	
 	private static void ReveQianShouData(CMsg msg){
 		Msg_10_85_ body = Serializer.deserialize<Msg_10_85_> (msg.msgbody);
-		// The whole record is replaced when nothing is cached or the incoming version is older
+		// The whole record is replaced when nothing is cached or the incoming version is newer
 		// than the cached one. Otherwise only the player fields and the version are merged into
 		// the cached record.
-		if (Game.role.qianShouData == null || body.version < Game.role.qianShouData.version) {
+		if (Game.role.qianShouData == null || body.version > Game.role.qianShouData.version) {
 			Game.role.qianShouData = body;
 		} else if(Game.role.qianShouData != null){
 			Game.role.qianShouData.myJiFen = body.myJiFen;
@@ -2223,8 +2225,8 @@ public class HandleMessage : MonoBehaviour {
 				objUIMainInfo.transform.Find("Camera/UI/MainInfo").GetComponent<MainInfo>().init();
 			}
 		}
-		// Only a reply with at least one game area is treated as a full login. It loads the main
-		// scene and clears role caches.
+		// Only a reply with at least one game area is treated as a full login. It ends a forced
+		// quit (reConnection works again), loads the main scene and clears role caches.
 		if (body.serverObj != null && body.serverObj.changs.Count > 0) {
 			//游戏服务器数据
 			Game.role.serverObj = body.serverObj;
@@ -2237,6 +2239,7 @@ public class HandleMessage : MonoBehaviour {
 			Game.role.expJindu = body.expJinDu;
 			Game.role.roleLevel = body.roleLevel;
 			Game.role.shareUrl = body.shareUrl;
+			Game.isQiangQuit = false;
 			if (!Application.loadedLevelName.Equals ("MainScene") && !Application.loadedLevelName.Equals ("GameScene")) {
 				Application.LoadLevel("MainScene");
 				ClearRoleData();

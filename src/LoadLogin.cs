@@ -36,6 +36,11 @@ public class LoadLogin : MonoBehaviour {
 			DontDestroy.ShowTips("请您填写帐号、密码和昵称.");
 			return;
 		}
+		// The new player logs in as a guest from now on, not with the saved phone.
+		Game.role.saveObj.phone = 0;
+		Game.role.saveObj.pw = "";
+		PlayerPrefs.SetString("data_phone", "0");
+		PlayerPrefs.SetString("data_pw", "");
 		HandleMessage.SendRegister(DontDestroy.game, input_phone.value, CommonUtils.Md5(input_pw.value), input_name.value, 0);
 	}
 

@@ -104,6 +104,7 @@ namespace Client.Tests
 				server.Write(30, 11, new Msg_30_11_ { type = 1, uid = Ann });
 				Assert.True(Loopback.Until(() => GameObject.Find("UIFamily") == null));
 				Assert.Equal(0, Game.role.roleObj.familyId);
+				Assert.Null(Game.role.family);
 			}
 		}
 

@@ -207,6 +207,8 @@ namespace Client.Tests
 				Msg_20_1 req = server.Expect<Msg_20_1>(20, 1);
 				Assert.Equal(10000043, req.uid);
 				Assert.Equal(8, req.type);
+				server.Write(10, 85, new Msg_10_85_ { version = 2, myJiFen = 12 });   // a newer ranking replaces the cached one
+				Assert.True(Loopback.Until(() => GameObject.Find("UIQianShou/tran_list/TopQianShouObj0") == null));
 			}
 		}
 

@@ -48,15 +48,19 @@ namespace Client.Tests
 		{
 			using (Loopback server = Login()) {
 				UIFriend ui = Friends;
-				ui.mInput.value = "Carl";
+				ui.mInput.value = "Bob";   // also in the recommended tab
 				ui.ClickOnAddFriend();
-				Assert.Equal("Carl", server.Expect<Msg_20_6>(20, 6).name);
-				server.Write(20, 4, new Msg_20_4_ { role = new MFriendObj { uid = 10000088, name = "Carl", level = 2 } });
+				Assert.Equal("Bob", server.Expect<Msg_20_6>(20, 6).name);
+				server.Write(20, 4, new Msg_20_4_ { role = new MFriendObj { uid = Bob, name = "Bob", level = 2 } });
 				Assert.True(Loopback.Until(() => Game.role.friends.Count == 5));
 				ui.ClickOnMyFriend();
 				EngineHost.Frame(0.03f);
 				Assert.Equal(1, ui.listTransfrom.childCount);
-				Assert.Equal("Carl", ui.listTransfrom.GetChild(0).GetComponent<MainFriendObj>().lab_name.text);
+				Assert.Equal("Bob", ui.listTransfrom.GetChild(0).GetComponent<MainFriendObj>().lab_name.text);
+				MFriendObj recommended = Game.role.friends[3];
+				server.Write(20, 5, new Msg_20_5_ { uid = Bob });
+				Assert.True(Loopback.Until(() => Game.role.friends.Count == 4));
+				Assert.Same(recommended, Game.role.friends[3]);
 			}
 		}
 
