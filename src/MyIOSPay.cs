@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 /// <summary>
@@ -16,14 +15,12 @@ public class MyIOSPay : MonoBehaviour {
 		{
 			return false;
 		}
-		string product = good.id.ToString();
-		bool paid = global::Billing.Store.Pay(product, good.price);
-		if (paid)
+		global::Billing.Payment paid = global::Billing.Store.Pay(good.id.ToString());
+		if (paid != null)
 		{
-			// The transaction id goes in the receipt check's content, the product as the receipt.
-			string transid = Guid.NewGuid().ToString("N");
-			HandleMessage.SendIosPayMsg(transid, product);
+			// The store's transaction id goes in the check's content, its receipt as the receipt.
+			HandleMessage.SendIosPayMsg(paid.TransactionId, paid.Receipt);
 		}
-		return paid;
+		return paid != null;
 	}
 }

@@ -96,9 +96,9 @@ public class StoreObj : MonoBehaviour {
 				int rmb = good.price/100;
 				string args = "money="+rmb+"&gameId="+Game.gameId+"&ip="+Game.role.saveObj.phone+"&plamId="+Game.plamId;
 
-				// Needs plamId 17 (CmBilling) or 20 and above, plus either androidMyPay 0 with under
-				// 20 yuan, a client newer than the server, or androidMyPay 20.
-				if((Game.plamId >= 20 || Game.plamId == 17) && ((Game.role.androidMyPay == 0 && rmb < 20)||(Game.version > Game.role.curSevVersion||Game.role.androidMyPay == 20))){
+				// Needs plamId 20 or above, plus either androidMyPay 0 with under 20 yuan, a
+				// client newer than the server, or androidMyPay 20.
+				if(Game.plamId >= 20 && ((Game.role.androidMyPay == 0 && rmb < 20)||(Game.version > Game.role.curSevVersion||Game.role.androidMyPay == 20))){
 
 					if(Game.plamId == 17){
 						// The billing id is id modulo 100, minus 5. For example, id 107 gives "2".

@@ -5,6 +5,13 @@ using System;
 
 namespace Billing
 {
+	/// <summary>The store's answer to a paid purchase: its transaction id and receipt.</summary>
+	public class Payment
+	{
+		public string TransactionId;
+		public string Receipt;
+	}
+
 	/// <summary>
 	/// The store's purchase call, as the client's billing bridges (MyIOSPay, CmBillingAndroidDemo)
 	/// use it.
@@ -12,23 +19,23 @@ namespace Billing
 	public static class Store
 	{
 		/// <summary>
-		/// When true, Pay answers paid. Only a test's own code may set it; the client and the host
-		/// never do.
+		/// When set, Pay answers paid with this payment. Only a test's own code may set it; the
+		/// client and the host never do.
 		/// </summary>
-		public static bool TestPays;
+		public static Payment TestPayment;
 
 		/// <summary>
-		/// Asks the store to charge price (in fen) for product. Answers true when paid; the stand-in
-		/// answers false (unpaid) and prints so, unless TestPays is set.
+		/// Asks the store to charge for product. Answers the store's payment when paid; the
+		/// stand-in answers null (unpaid) and prints so, unless TestPayment is set.
 		/// </summary>
-		public static bool Pay(string product, int price)
+		public static Payment Pay(string product)
 		{
-			if (TestPays)
+			if (TestPayment != null)
 			{
-				return true;
+				return TestPayment;
 			}
 			Console.WriteLine("billing stand-in: " + product + " unpaid");
-			return false;
+			return null;
 		}
 	}
 }

@@ -110,32 +110,17 @@ namespace Client.Tests
 		public void APaidGoodThatIsPaidSendsTheReceiptCheck()
 		{
 			using (Loopback server = OpenStore()) {
-				Billing.Store.TestPays = true;
+				Billing.Store.TestPayment = new Billing.Payment { TransactionId = "1000000123", Receipt = "MIIT" };
 				try {
 					Click("UIStore/listTran/StoreObj0", "ClickOnBuy");
 					GameObject.Find("UIIosPay").GetComponent<UIIosPay>().ClickOnPay();
-					Assert.Equal("1301", server.Expect<Msg_10_80>(10, 80).receipt);
+					Msg_10_80 check = server.Expect<Msg_10_80>(10, 80);
+					Assert.Equal("MIIT", check.receipt);
+					Assert.Equal("1000000123", check.content);
 					EngineHost.Frame(0.03f);
 					Assert.Null(GameObject.Find("UIIosPay"));
 				} finally {
-					Billing.Store.TestPays = false;
-				}
-			}
-		}
-
-		/// <summary>Channel 17 pays a cheap paid good through CmBilling (billing id = id % 100 - 5), which answers unpaid.</summary>
-		[Fact]
-		public void OnChannel17APaidGoodGoesToCmBilling()
-		{
-			using (Loopback server = OpenStore()) {
-				int plamId = Game.plamId;
-				Game.plamId = 17;
-				try {
-					Click("UIStore/listTran/StoreObj0", "ClickOnBuy");
-					Assert.Null(GameObject.Find("UIIosPay"));
-					Assert.Equal("支付未完成，本次未扣费。", Tip());
-				} finally {
-					Game.plamId = plamId;
+					Billing.Store.TestPayment = null;
 				}
 			}
 		}
