@@ -1822,9 +1822,6 @@ public class HandleMessage : MonoBehaviour {
 		Msg_10_56_ body = Serializer.deserialize<Msg_10_56_> (msg.msgbody);
 		// The first four entries are kept and everything after them is replaced by the online
 		// list. With 10 friends, 6 are dropped before the new ones are appended.
-		if (Game.role.friends == null) {
-			Game.role.friends = new List<MFriendObj>();
-		}
 		if (Game.role.friends.Count > 4) {
 			Game.role.friends.RemoveRange(4,Game.role.friends.Count - 4);
 		}

@@ -11,10 +11,6 @@ public class MyIOSPay : MonoBehaviour {
 	/// </summary>
 	public bool Buy(game.MGoodObj good)
 	{
-		if (good == null)
-		{
-			return false;
-		}
 		global::Billing.Payment paid = global::Billing.Store.Pay(good.id.ToString());
 		if (paid != null)
 		{

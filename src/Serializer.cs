@@ -7,14 +7,10 @@ public static class Serializer
 {
 	/// <summary>
 	/// Writes obj by its runtime type, so a body passed as IExtensible is serialized as its real
-	/// message class. A null object gives an empty array (an empty message).
+	/// message class.
 	/// </summary>
 	public static byte[] serialize<T>(T obj)
 	{
-		if (obj == null)
-		{
-			return new byte[0];
-		}
 		using (MemoryStream stream = new MemoryStream())
 		{
 			global::ProtoBuf.Serializer.NonGeneric.Serialize(stream, obj);
@@ -23,12 +19,12 @@ public static class Serializer
 	}
 
 	/// <summary>
-	/// Reads a T from the bytes. Null or empty data gives a T with every field at its default.
+	/// Reads a T from the bytes. Empty data gives a T with every field at its default.
 	/// Malformed data throws (ProtoBuf.ProtoException or an IO exception).
 	/// </summary>
 	public static T deserialize<T>(byte[] data)
 	{
-		using (MemoryStream stream = new MemoryStream(data ?? new byte[0]))
+		using (MemoryStream stream = new MemoryStream(data))
 		{
 			return global::ProtoBuf.Serializer.Deserialize<T>(stream);
 		}

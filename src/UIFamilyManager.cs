@@ -50,8 +50,9 @@ public class UIFamilyManager : MonoBehaviour {
 						this.spx_auto.GetComponent<UISprite>().spriteName = "icon_xuanoff";
 				}
 		}
-        // Without family data the signature stays empty.
-        if (Game.role.family != null && !string.IsNullOrEmpty(Game.role.family.qianming))
+        // This reads family.qianming outside the null check above, so init requires
+        // Game.role.family to be set.
+        if (!string.IsNullOrEmpty(Game.role.family.qianming))
         {
             lab_qianming.text = Game.role.family.qianming;
         }

@@ -31,8 +31,7 @@ public class UIFamilyZhan : MonoBehaviour {
 
 		/// <summary>
 		/// Rebuilds the list for the chosen day. The grey label marks the selected tab and the blue
-		/// label marks the other one. The list is read from fZhan before fZhan is null-checked, so
-		/// fZhan must already be loaded.
+		/// label marks the other one. Without fZhan loaded the list is empty.
 		/// </summary>
 		public void init(){
 

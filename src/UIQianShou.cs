@@ -79,10 +79,6 @@ public class UIQianShou : MonoBehaviour {
 	/// </summary>
 	public static void ShowQianShou(game.GUser.Msg_10_85_ data)
 	{
-		if (data == null)
-		{
-			return;
-		}
 		GameObject obj = GameObject.Find("UIQianShou");
 		if (obj == null)
 		{
