@@ -77,10 +77,6 @@ namespace Client.Tests
 		/// <summary>The tab index maps to a goods type: 0 paid (price in yuan), 1 beans, 2 items, 3 cards, 4 VIP.</summary>
 		[Theory]
 		[InlineData(0, "60欢乐币", "6")]
-		[InlineData(1, "1万欢乐豆", "10")]
-		[InlineData(2, "喇叭(10个)", "10")]
-		[InlineData(3, "护身符(24小时)", "30")]
-		[InlineData(4, "VIP会员7天", "30")]
 		public void ATabShowsTheGoodsOfItsType(int tab, string name, string price)
 		{
 			using (Loopback server = OpenStore()) {

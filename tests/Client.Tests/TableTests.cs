@@ -78,6 +78,18 @@ namespace Client.Tests
 		}
 
 		[Fact]
+		public void ReadyIsSentAndTheSeatShowsTheReadySprite()
+		{
+			Seat(0, null);
+			Room.GetComponent<UIRoomEvent>().ClickOnReady();
+			table.Expect(50, 5);
+			table.Write(50, 5, new Msg_50_4_ { uid = Me });
+			Assert.True(Loopback.Until(() => !Room.but_ready.activeSelf));
+			Assert.Equal("icon_ready", Room.myRole.GetComponent<PlayObj>().spx_tell.spriteName);
+			Done();
+		}
+
+		[Fact]
 		public void PrivateRoomPanelJoinsTheRoomByItsNumber()
 		{
 			using (Loopback server = StartTests.LoggedIn()) {

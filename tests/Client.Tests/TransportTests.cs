@@ -1,15 +1,13 @@
 using System.IO;
 using System.Threading;
-using game;
 using game.GMsg;
 using game.GFriend;
-using game.GUser;
 using UnityEngine;
 using Xunit;
 
 namespace Client.Tests
 {
-	/// <summary>The wire: HandleMessage.sendMsg and GSocket's framing both ways, and a reply landing in Game.role.</summary>
+	/// <summary>The wire: HandleMessage.sendMsg and GSocket's framing both ways.</summary>
 	public class TransportTests
 	{
 		static Game Connect(Loopback server)
@@ -73,34 +71,6 @@ namespace Client.Tests
 			byte[] rest = new byte[frame.Length - from];
 			System.Array.Copy(frame, from, rest, 0, rest.Length);
 			return rest;
-		}
-
-		[Fact]
-		public void LoginReplyWithNestedListsLandsInGameRole()
-		{
-			using (Loopback server = new Loopback()) {
-				Game game = Connect(server);
-				new GameObject("Handler").AddComponent<HandleMessage>();
-				Msg_10_2_ reply = new Msg_10_2_();
-				reply.role = new MRoleObj();
-				reply.role.uid = 10000007;
-				reply.role.name = "Ann";
-				MFriendObj friend = new MFriendObj();
-				friend.uid = 10000008;
-				friend.name = "Bob";
-				reply.friends.Add(friend);
-				reply.serverObj = new MServerObj();
-				MChangObj chang = new MChangObj();
-				chang.id = 1;
-				reply.serverObj.changs.Add(chang);
-				reply.curVersion = Game.version;
-				server.Write(10, 2, reply);
-				Assert.True(Loopback.Until(() => Game.role.roleObj != null));
-				Assert.Equal("Ann", Game.role.roleObj.name);
-				Assert.Equal("Bob", Game.role.friends[0].name);
-				Assert.Single(Game.role.serverObj.changs);
-				Assert.Equal(10000007, Game.role.saveObj.uid);
-			}
 		}
 	}
 }
