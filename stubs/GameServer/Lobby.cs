@@ -72,7 +72,7 @@ namespace GameServer
 			Server.On(10, 10, Settings);
 			Server.On(10, 12, (conn, msg) => conn.Send(10, 46, new Msg_10_46_ { url = Platform.BaseUrl + "download" }));
 			Server.On(10, 13, Titles);
-			Server.On(10, 15, GetTell);
+			Server.On(10, 15, (conn, msg) => GetTell(conn, Server.Body<Msg_10_15>(msg).type));
 			Server.On(10, 16, (conn, msg) => conn.Send(10, 16, new Msg_10_16_ { serverObj = Servers() }));
 			Server.On(10, 17, ButtonOk);
 			Server.On(10, 20, Store);
@@ -564,11 +564,11 @@ namespace GameServer
 			}
 		}
 
-		/// <summary>10_15: a store prompt (reply 10_15, UIGoStore) where the text is about something to buy, otherwise a prompt (10_17).</summary>
-		static void GetTell(Conn conn, CMsg msg)
+		/// <summary>10_15: a store prompt (reply 10_15, UIGoStore) where the text is about something to buy, otherwise a prompt (10_17);
+		/// also the answer to a use of room cards or horns the player does not have.</summary>
+		public static void GetTell(Conn conn, int type)
 		{
 			Account a = conn.Account;
-			int type = Server.Body<Msg_10_15>(msg).type;
 			MRoleObj r = a != null ? a.Role : new MRoleObj();
 			switch (type) {
 			case 1:
@@ -1581,6 +1581,16 @@ namespace GameServer
 					if (req.createTypes == 0) {
 						OpenCreateRoom(conn);
 						return;
+					}
+					if (req.createTypes / 1000 % 10 == 2) {
+						// room-card mode: the panel's option 1 costs 2 cards, option 2 one card
+						int cards = req.createTypes / 100 % 10 == 2 ? 1 : 2;
+						if (a.Role.fangKaNum < cards) {
+							GetTell(conn, 18);
+							return;
+						}
+						a.Role.fangKaNum -= cards;
+						PushRole(a);
 					}
 					room = new PrivateRoom { Id = NewRoomId(), Owner = a.Uid, CreateTypes = req.createTypes };
 					Rooms[room.Id] = room;
