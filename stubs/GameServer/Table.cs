@@ -632,6 +632,11 @@ namespace GameServer
 				m.eddDou = d.Stake;
 				m.qiyueGold = d.QiyueGold;
 				s.Conn.Send(60, 1, m);
+				// a hand dealt uses a counter round; the client reads the count from the role (10_2)
+				if (s.Acc.Role.jipaiNum > 0) {
+					s.Acc.Role.jipaiNum--;
+					Social.PushRole(s.Acc);
+				}
 			}
 			// The client deals in about 3 s before the grab/double window or the first turn.
 			Schedule(d, d.Window != 0 ? Phase.Grab : Phase.FirstTurn, 3);
