@@ -302,6 +302,11 @@ namespace GameServer
 					return;
 				}
 			}
+			if (to == null && me.Role.labaNum <= 0) {
+				// a world line needs a horn: the horn button's store prompt
+				Lobby.GetTell(conn, 1);
+				return;
+			}
 			long hb = 0;
 			if (req.hongbao != 0) {
 				hb = Lobby.CreateHongBao(me, req.hongbao);
@@ -309,8 +314,10 @@ namespace GameServer
 					return;
 			}
 			if (to == null) {
-				// World chat goes to every online player who has not switched it off, and back to the sender.
+				// World chat uses a horn and goes to every online player who has not switched it off, and back to the sender.
 				me.Role.setWorldChat = 0;
+				me.Role.labaNum--;
+				conn.Send(10, 11, Lobby.Dou(me));
 				Msg_20_7_ line = Line(me, LineWorld, req.tell);
 				line.hbuid = hb;
 				foreach (Conn c in State.Lobby.Values) {
