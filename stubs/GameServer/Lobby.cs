@@ -1060,27 +1060,18 @@ namespace GameServer
 			conn.Send(10, 9, rep);
 		}
 
-		/// <summary>10_56: the players online now (friends first), for the chat picker.</summary>
+		/// <summary>10_56: the friends online now; the client puts them after the 4 recommended players, for "my friends" and the chat picker.</summary>
 		static void Onlines(Conn conn, CMsg msg)
 		{
 			Account a = conn.Account;
 			if (a == null)
 				return;
 			Msg_10_56_ rep = new Msg_10_56_ { type = 1 };
-			List<MFriendObj> others = new List<MFriendObj>();
-			foreach (Conn c in State.Lobby.Values) {
-				Account o = c.Account;
-				if (o == null || o == a || o.Invisible)
-					continue;
-				MFriendObj f = Social.FriendObj(o);
-				if (a.Friends.Contains(o.Uid)) {
-					rep.onlines.Add(f);
-				} else {
-					f.gxstate = o.Role.familyId != 0 && o.Role.familyId == a.Role.familyId ? 2 : 0;
-					others.Add(f);
-				}
+			foreach (long uid in a.Friends) {
+				Account f = Find(uid);
+				if (f != null && State.Lobby.ContainsKey(uid) && !f.Invisible)
+					rep.onlines.Add(Social.FriendObj(f));
 			}
-			rep.onlines.AddRange(others);
 			conn.Send(10, 56, rep);
 		}
 
