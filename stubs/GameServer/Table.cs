@@ -442,16 +442,16 @@ namespace GameServer
 			conn.Send(50, 18, r);
 		}
 
-		/// <summary>50_19: cancels the queue (the user stays at the waiting table, unseen).</summary>
+		/// <summary>50_19: cancels the queue (the user stays at the waiting table, unseen). The player's own cancel
+		/// is answered with type 0, which shows the match button again.</summary>
 		static void CancelQueue(Conn conn, CMsg msg)
 		{
-			Msg_50_19 b = Server.Body<Msg_50_19>(msg);
 			Desk d;
 			Seat s = FindConn(conn, out d);
 			if (s != null && d.Phase == Phase.Matched)
 				d.Phase = Phase.None;
 			Msg_50_19_ r = new Msg_50_19_();
-			r.type = b.type;
+			r.type = 0;
 			conn.Send(50, 19, r);
 		}
 
