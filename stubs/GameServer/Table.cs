@@ -60,6 +60,8 @@ namespace GameServer
 			public MBuildObj Build;
 			/// <summary>A private room with no rounds left.</summary>
 			public bool Over;
+			/// <summary>A private room in room-card mode (the record's room-card flag).</summary>
+			public bool FangKa;
 			/// <summary>A match-field (area 7) table where the user waits alone for the match button
 			/// (room state -1, the client shows but_self; 50_10 queues).</summary>
 			public bool Solo;
@@ -862,6 +864,8 @@ namespace GameServer
 				o.uid = s.Uid;
 				o.cards.AddRange(s.Hand);
 				o.addType = 0;
+				// the record's flags (RoleJiLuObj): cards left * 100000, 10000 room card, 1000 win, 1 family field
+				o.jiluThings = s.Hand.Count * 100000 + (d.FangKa ? 10000 : 0) + (s == w ? 1000 : 0) + (d.Area == 6 ? 1 : 0);
 				res[i] = o;
 				if (s == w)
 					continue;
@@ -1048,6 +1052,7 @@ namespace GameServer
 				rounds = 20;
 			}
 			Desk d = NewDesk(5, stake);
+			d.FangKa = mode == 2;
 			d.Window = (createTypes / 10 % 10 != 0 ? 1 : 0) + (createTypes % 10 != 0 ? 2 : 0);
 			if (roomId != 0)
 				d.RoomId = roomId;
