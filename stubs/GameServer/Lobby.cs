@@ -1206,13 +1206,16 @@ namespace GameServer
 			};
 		}
 
+		/// <summary>The version of the partner ranking (10_85), raised on each pairing and break-up.</summary>
+		public static int QianShouVersion = 1;
+
 		/// <summary>10_85: the own partner (MRoleObj.qianshouUid) and the partner ranking (msg unread).</summary>
 		public static void QianShou(Conn conn, CMsg msg)
 		{
 			Account me = conn.Account;
 			if (me == null)
 				return;
-			Msg_10_85_ rep = new Msg_10_85_ { version = 1, myJiFen = me.Role.jiFen, myZan = me.Role.zhanNum };
+			Msg_10_85_ rep = new Msg_10_85_ { version = QianShouVersion, myJiFen = me.Role.jiFen, myZan = me.Role.zhanNum };
 			List<MQianShouTopObj> pairs = new List<MQianShouTopObj>();
 			foreach (Account a in State.Accounts.Values) {
 				Account b = a.Role.qianshouUid != 0 ? Find(a.Role.qianshouUid) : null;

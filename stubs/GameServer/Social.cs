@@ -179,6 +179,7 @@ namespace GameServer
 					me.Role.qianshouUid = 0;
 					if (other.Role.qianshouUid == me.Uid)
 						other.Role.qianshouUid = 0;
+					Lobby.QianShouVersion++;
 					PushRole(me);
 					PushRole(other);
 					conn.Tip(20, 1, "您和【" + other.Role.name + "】解除了签手关系");
@@ -191,6 +192,7 @@ namespace GameServer
 				else {
 					me.Role.qianshouUid = other.Uid;
 					other.Role.qianshouUid = me.Uid;
+					Lobby.QianShouVersion++;
 					PushRole(me);
 					PushRole(other);
 					conn.Tip(20, 1, "您和【" + other.Role.name + "】签手成功");
