@@ -177,7 +177,12 @@ public static class Scenes
 
 	// The onSubmit target of an input field when it is not the screen's OnSubmit or submit.
 	public static readonly Dictionary<string, string> SubmitMethods = new Dictionary<string, string> {
-		{ "UIFindFamily.input_c", "submitc" },
+		{ "UIFindFamily.input_c", "submitc" }, { "MainInfo.input_yaoqing", "submityaoqing" },
+	};
+
+	// The handler a slider's prefab names for a change of its value.
+	public static readonly Dictionary<string, string> SliderHandlers = new Dictionary<string, string> {
+		{ "MainSet.slider", "setSoundSliderValue" },
 	};
 
 	// What NGUI's UICamera would call on a pressed object (the prefab's event trigger), by the
@@ -346,8 +351,8 @@ public static class Scenes
 		Seat(me, 0, -560, -110);
 		GameObject yq = Wiring.Child(ui, "MyRoomObjs/UIYaoQing", "UIYaoQing");
 		yq.SetActive(false);
-		GameObject qiyue = Wiring.Child(ui, "RoomQiYueGoldSet", "RoomQiYueGoldSet");
-		qiyue.SetActive(false);
+		// the stake panel: no code opens it (its ClickOnClose hides it), so the table shows it
+		Wiring.Child(ui, "RoomQiYueGoldSet", "RoomQiYueGoldSet");
 		// the beans (UIRoom.dou) where MainScene.ShowAddDou finds them
 		GameObject dou = Wiring.Child(ui, "Bottom/Dou", "GoldObj");
 		Wiring.Set(dou, "GoldObj", "type", 1);
