@@ -788,7 +788,7 @@ namespace GameServer
 			return rep;
 		}
 
-		/// <summary>10_86: type 1 buys a skin with coins, type 0 uses an owned one.</summary>
+		/// <summary>10_86: type 1 buys a skin with coins, type 0 uses an owned one; both answer the list (10_87).</summary>
 		static void PiFu(Conn conn, CMsg msg)
 		{
 			Account a = conn.Account;
@@ -806,6 +806,7 @@ namespace GameServer
 					return;
 				}
 				a.Role.curPiFu = req.pifu;
+				conn.Send(10, 87, PiFuList(a));
 				return;
 			}
 			if (has) {
