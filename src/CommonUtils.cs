@@ -70,10 +70,12 @@ public class CommonUtils : MonoBehaviour
     }
 
 
+    // One generator for every call, so calls close together still differ.
+    private static System.Random ran = new System.Random();
+
     //获取随机数
     public static int getRandom(int min, int max)
     {
-        System.Random ran = new System.Random();
         // The result lies in [min, max), so max is excluded.
         int a = ran.Next(min, max);
         return a;

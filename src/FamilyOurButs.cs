@@ -14,6 +14,8 @@ public class FamilyOurButs : MonoBehaviour {
 	public UILabel lab_lenTime;
 
 	private long beforTime = System.DateTime.Now.Ticks;
+	// Set by a claim until the reply restarts the countdown.
+	private bool bLingQu = false;
 
 	// Use this for initialization
 	void Start () {
@@ -50,8 +52,9 @@ public class FamilyOurButs : MonoBehaviour {
 		int len = Game.role.familyFuLiLenTime - (int)((curTime - Game.role.reveFuLiLenTime) / 1000 / 1000 / 10);
 		if (len <= 0) {
 			lab_lenTime.text = "";
-			but_lingqu.SetActive(true);
+			but_lingqu.SetActive(!bLingQu);
 		} else {
+			bLingQu = false;
 			if (but_lingqu.activeSelf) {
 				but_lingqu.SetActive(false);
 			}
@@ -96,6 +99,7 @@ public class FamilyOurButs : MonoBehaviour {
 		// restarts.
 		HandleMessage.sendMsg(DontDestroy.game, (int)ProtoCs.FamilyMsgType.OP_FAMILY, (int)ProtoCs.FamilyOpType.Op_GetFisrt, null);
 		but_lingqu.SetActive (false);
+		bLingQu = true;
 	}
 	//退出家族
 	public void ClickOnQuitFamily() {

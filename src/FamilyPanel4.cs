@@ -39,6 +39,9 @@ public class FamilyPanel4 : MonoBehaviour {
 				addChat(chat);
 			}
 		}
+		if (Game.role.family.adds.Count > 0) {
+			lab_hasNo.SetActive(false);
+		}
 		Game.role.familyAskNoSeeNum = 0;
 	}
 	/// <summary>

@@ -154,7 +154,8 @@ public class GameTypeManager : MonoBehaviour {
 						}
 				}else{
 						this.sirenObj.setAllFalse();
-						if(type == 0 && room.state == -1){
+						// A room-less reset (type 0 with no room) shows no match button.
+						if(type == 0 && room != null && room.state == -1){
 								this.but_self.SetActive(true);
 						}
 				}

@@ -51,11 +51,11 @@ public class GameUtils {
 			return 7;
 		}
 		List<int> list2 = getAllHasNumList(cards, 4, 0);
-		if(cards.Count >= 5 && list2 != null && list2.Count <= 7){
+		if(cards.Count >= 5 && list2 != null && cards.Count <= 7){
 			return 6;
 		}
 		List<int> list3 = getAllHasNumList(cards, 3, 0);
-		if(cards.Count >= 3 && list3 != null && list3.Count <= 5){
+		if(cards.Count >= 3 && list3 != null && cards.Count <= 5){
 			return 3;
 		}
 		List<int> list4 = getAllLianList(cards, 0, 1, cards.Count);

@@ -25,16 +25,17 @@ public class GoodInfoObj : MonoBehaviour
         {
             MRoleObj roleObj = Game.role.roleObj;
 
-            int curRet = (int)((double)roleObj.winNum / ((double)(roleObj.winNum + roleObj.falseNum)) * 10000);
-            string curRateStr = (curRet / 100) + "." + (curRet % 100);
+            // Rates are in hundredths of a percent, 0 with no games; 5005 shows 50.05.
+            int curRet = roleObj.winNum + roleObj.falseNum == 0 ? 0 : (int)((double)roleObj.winNum / ((double)(roleObj.winNum + roleObj.falseNum)) * 10000);
+            string curRateStr = (curRet / 100) + "." + (curRet % 100).ToString("00");
 
             int oldLevel = curRet;
 
             int qxrl = roleObj.falseNum - 50;
             if (qxrl < 0) qxrl = 0; //清洗人数少了清洗完是没负场的了
 
-            int aftRet = (int)((float)roleObj.winNum / ((float)(roleObj.winNum + qxrl)) * 10000);
-            string aftRateStr = (aftRet / 100) + "." + (aftRet % 100);
+            int aftRet = roleObj.winNum + qxrl == 0 ? 0 : (int)((float)roleObj.winNum / ((float)(roleObj.winNum + qxrl)) * 10000);
+            string aftRateStr = (aftRet / 100) + "." + (aftRet % 100).ToString("00");
 
             lab_tell.text = "可以清洗负场50场，您目前拥有负场" + roleObj.falseNum + "场，胜率为" + curRateStr + "%；清洗后的胜率为" + aftRateStr + "%，剩余负场" + qxrl + "场。";
             if ((oldLevel / 100) == (aftRet / 100) && (oldLevel / 100) != 100)

@@ -14,9 +14,11 @@ public class HuShengFuObj : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Counts the charm time down by one second per whole elapsed second and changes the shared
-		// role value directly.
+		// Counts the charm time down by the whole seconds elapsed and changes the shared role value
+		// directly.
 		if(Game.role.roleObj.hushenTime <= 0){
+			// Without a charm no time is owed, so a charm bought later counts from then.
+			beforTime = DateTime.Now.Ticks;
 			return ;
 		}
 		
@@ -27,10 +29,9 @@ public class HuShengFuObj : MonoBehaviour {
 			return ;
 		}
 		
-		// Resetting to the current time drops any fraction, so a slow frame loses the remaining
-		// part of that second.
-		beforTime = newTime;
-		Game.role.roleObj.hushenTime -= 1;
+		// The fraction of a second left over counts towards the next one.
+		beforTime += (long)time * 10000000;
+		Game.role.roleObj.hushenTime -= time;
 		if(!lab_time.gameObject.activeSelf){
 			lab_time.gameObject.SetActive(true);
 		}

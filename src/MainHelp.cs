@@ -199,7 +199,8 @@ public class MainHelp : MonoBehaviour
         {
             return;
         }
-        Application.OpenURL("http://www.gameportal.example/Ucenter/login.jsp?phone="+Game.role.saveObj.phone+"&gameid=1&pw="+Game.role.saveObj.pw );
+        // The portal asks for the password itself, so the saved one is kept out of the url.
+        Application.OpenURL("http://www.gameportal.example/Ucenter/login.jsp?phone="+Game.role.saveObj.phone+"&gameid=1" );
     }
     /// <summary>
     /// 点击好评

@@ -284,6 +284,10 @@ public class MainInfo : MonoBehaviour
 			if (Game.role.roleObj.age.ToString () != mInput.value) {
 				try {
 					int newAge = int.Parse (mInput.value);
+					if (newAge < 0) {
+						DontDestroy.ShowTips ("请您输入0-99的数字年龄");
+						return;
+					}
 					HandleMessage.SendChangeAge (DontDestroy.game, newAge);
 					Game.role.roleObj.age = newAge;
 					DontDestroy.ShowTips ("修改年龄成功!");

@@ -40,9 +40,9 @@ public class MainStore : MonoBehaviour
 
     void Update()
     {
-        // The countdown only runs on the flash-sale tab (type 4), and the label is refreshed at
-        // most once per whole second.
-        if (type != 4)
+        // The countdown only runs on the flash-sale tab (type 4) while there is a sale, and the
+        // label is refreshed at most once per whole second.
+        if (type != 4 || Game.role.miaosha == null)
             return;
         long curTime = DateTime.Now.Ticks;
         int len = (int)((curTime - beforTime) / 10000000);
@@ -177,7 +177,8 @@ public class MainStore : MonoBehaviour
         {
             listTran.gameObject.SetActive(false);
             initMiaoSha();
-            this.type = type;
+            // Either way the flash sale is shown, so its countdown and refreshes run (type 4).
+            this.type = 4;
             return;
         }
         else

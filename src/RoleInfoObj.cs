@@ -9,9 +9,8 @@ public class RoleInfoObj : MonoBehaviour
     {
         init();
         Transform tran_xiugaiinfo = transform.Find("RoleInfo/xiugaiinfo");
-        // The edit-info entry is hidden once a phone number is bound; this reads roleObj before
-        // init's null check.
-        if (tran_xiugaiinfo != null && Game.role.roleObj.phone != 0)
+        // The edit-info entry is hidden once a phone number is bound.
+        if (tran_xiugaiinfo != null && Game.role.roleObj != null && Game.role.roleObj.phone != 0)
         {
             tran_xiugaiinfo.gameObject.SetActive(false);
         }

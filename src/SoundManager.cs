@@ -30,7 +30,7 @@ public class SoundManager : MonoBehaviour {
 			}else if(cards.Count == 2){
 				int cardNum = GameUtils.getRealCardNum(cards[0]);
 				sound = "double_" + cardNum;
-			}else if(cards.Count > 2 && sound == string.Empty){
+			}else if(cards.Count > 2 && string.IsNullOrEmpty(sound)){
 				int random = CommonUtils.getRandom(1, 100);
 				if(random < 40){
 					sound = "bigger_1";
@@ -41,8 +41,8 @@ public class SoundManager : MonoBehaviour {
 				}
 			}
 		}
-		// A null name gives false here and would be passed on with the folder prefix.
-		if(sound != string.Empty){
+		// No name (none given, no cards) plays nothing.
+		if(!string.IsNullOrEmpty(sound)){
 			PlaySound(sexFile+sound);
 		}
 	}

@@ -46,8 +46,7 @@ public class StoreObj : MonoBehaviour {
         lab_name.text = good.name;
 
 		lab_zhekou.gameObject.SetActive(false);
-		// A nonzero zhekou forces the icon_mtype4 badge whatever mtype is. The check also guards
-		// the division below.
+		// A nonzero zhekou forces the icon_mtype4 badge whatever mtype is.
 		if(good.mtype > 0 || good.zhekou != 0){
 			spx_mtype.gameObject.SetActive(true);
 			string icon = "icon_mtype"+good.mtype;
@@ -55,9 +54,8 @@ public class StoreObj : MonoBehaviour {
 				lab_zhekou.gameObject.SetActive(true);
 				icon = "icon_mtype4";
 				lab_zhekou.text = "原价:"+good.price;
-				// Integer division runs before the multiply, so the shown price is always a
-				// multiple of 10.
-				lab_gold.text = (good.price/good.zhekou*10).ToString();
+				// zhekou is in tenths of the price: 8 (8折) shows 80 for a price of 100.
+				lab_gold.text = (good.price*good.zhekou/10).ToString();
 		
                 lab_zhekou.transform.GetComponentInChildren<UILabel>().text = good.zhekou + "折";
 			}

@@ -24,10 +24,10 @@ public class Tips : MonoBehaviour {
 		if (1 == list.Count) {
 			showText(tips);
 		}
-		// At most five are kept. The dropped entry is the oldest, which is the one currently on
-		// screen, and the label is not refreshed.
+		// At most five are kept. The dropped entry is the oldest waiting one; the one on screen
+		// stays until OK.
 		if (list.Count > 5) {
-			list.RemoveAt(0);
+			list.RemoveAt(1);
 		}
 	}
 
@@ -37,6 +37,7 @@ public class Tips : MonoBehaviour {
 		showButton = false;
 		// OK stays disabled for at least one second after each notice appears.
 		but_ok.GetComponent<UIButton>().SetState(UIButtonColor.State.Disabled, true);
+		but_ok.GetComponent<BoxCollider>().enabled = false;
 	}
 
 	public void ClickOnButton(){

@@ -80,9 +80,9 @@ public class TopObj : MonoBehaviour {
             return;
 		}
 
-		if(type == 1 ){
+		if(type == 1 && top.index > 0){
 			// Ranks 1 to 20 each have their own entry. Ranks 21 to 30, 31 to 40 and 41 to 50 share
-			// entries 20, 21 and 22. Ranks above 50 get no reward.
+			// entries 20, 21 and 22. Ranks above 50, and an unranked row (0), get no reward.
 			if(top.index <=20){
 				lab_awrad.text = getDouStr(Game.role.topData.zhougives[top.index-1])+"豆";
 			}else if(top.index <=30) {
@@ -94,7 +94,7 @@ public class TopObj : MonoBehaviour {
 			}else{
 				lab_awrad.text = string.Empty;
 			}
-		}else if( type == 0){
+		}else if( type == 0 && top.index > 0){
 			if(top.index <=20){
 				lab_awrad.text = getDouStr(Game.role.topData.daygives[top.index-1])+"豆";
 			}else if(top.index <=30) {

@@ -42,14 +42,25 @@ public class TopQianShouObj : MonoBehaviour {
 			spx_self.gameObject.SetActive(false);
 		}
 
-		// New heads are created on every init, unlike the stars below, which are reused.
+		// New heads are created on every init, each replacing the one an earlier init made; the
+		// stars below are reused.
+		Transform old1 = tran_head1.Find("headObj");
+		if(old1 != null){
+			Destroy(old1.gameObject);
+		}
+		Transform old2 = tran_head2.Find("headObj");
+		if(old2 != null){
+			Destroy(old2.gameObject);
+		}
 		GameObject head1 = GameObject.Instantiate (prefab_head) as GameObject;
+		head1.name = "headObj";
 		head1.transform.parent = tran_head1;
 		head1.GetComponent<HeadObj>().init(qianshou.uid1,qianshou.sex1,qianshou.head1,qianshou.vipLevel1, "mainheadbg");
 		head1.transform.localScale = new Vector3 (1f,1f,1f);
 		head1.transform.localPosition = new Vector3 (0,0,0);
 
 		GameObject head2 = GameObject.Instantiate (prefab_head) as GameObject;
+		head2.name = "headObj";
 		head2.transform.parent = tran_head2;
 		head2.GetComponent<HeadObj>().init(qianshou.uid2,qianshou.sex2,qianshou.head2,qianshou.vipLevel2, "mainheadbg");
 		head2.transform.localScale = new Vector3 (1f,1f,1f);

@@ -16,6 +16,10 @@ public class UIFamilyCangKu : MonoBehaviour {
 										return;
 								}
 								int dou = int.Parse(mInput.value);
+								if(dou <= 0){
+										DontDestroy.ShowTips("请您输入大于0的数字");
+										return;
+								}
 								HandleMessage.SendFamilyJuanZeng(DontDestroy.game , dou);
 						}catch (System.Exception) { 
 								DontDestroy.ShowTips("请您输入捐献豆豆数额");

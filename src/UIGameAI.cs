@@ -33,6 +33,7 @@ public class UIGameAI
 		if (room.getNeedCards().Count != hasSelectList.Count)
 		{
 			room.setAllSelectFalse();
+			hasSelectList = new List<int>();
 		}
 		List<int> list2 = new List<int>();
 		if (room.needPaiXing == 1 || room.needPaiXing == 2 || room.needPaiXing == 5)

@@ -64,6 +64,11 @@ public class UIHongBaoMore : MonoBehaviour {
 			}
 		}
 
+		// A screen shown again drops the rows of the packet it showed before.
+		for(int i = 0; i < tran_list.childCount; i++)
+		{
+			Destroy(tran_list.GetChild(i).gameObject);
+		}
 		for(int i = 0; i < hb.gets.Count; i++)
 		{
 			MTopObj gets = hb.gets[i];

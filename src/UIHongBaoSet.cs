@@ -84,6 +84,18 @@ public class UIHongBaoSet : MonoBehaviour {
 			DontDestroy.ShowTips("红包个数请您输入大于0的数字");	
 			return;
 		}
+		// Amount and count go as one number (see below), so the count stays under 100 and the
+		// whole within an int.
+		if(num >= 100)
+		{
+			DontDestroy.ShowTips("红包个数请您输入小于100的数字");
+			return;
+		}
+		if(value > (int.MaxValue - num) / 100)
+		{
+			DontDestroy.ShowTips("金额太大！");
+			return;
+		}
 		if(tInput.value.Length > 15)
 		{
 			DontDestroy.ShowTips("赠言字数太长！");
@@ -91,7 +103,6 @@ public class UIHongBaoSet : MonoBehaviour {
 		}
 
 		// Amount and count go as one number, amount*100 + count: 50 coins in 3 packets gives 5003.
-		// A count of 100 or more runs into the amount, and a large amount overflows int.
 		int values = value * 100 + num;
 		sendMsg(values,tInput.value);
 		hongBaoGold = value;

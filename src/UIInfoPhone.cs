@@ -221,6 +221,10 @@ public class UIInfoPhone : MonoBehaviour
 				DontDestroy.ShowTips ("系统出错,请您稍候再试.");
 			}
 			Debug.Log("_______________"+code);
+		} else {
+			// No answer: the button comes back so the code can be asked for again.
+			but_getRand.GetComponent<BoxCollider>().enabled=true;
+			DontDestroy.ShowTips ("系统出错,请您稍候再试.");
 		}
 		
 		

@@ -10,7 +10,11 @@ public class UIInfoUpdate : MonoBehaviour
 	{
 		if (!string.IsNullOrEmpty (input.value)) {
 			
-			long phone = long.Parse(input.value);
+			long phone;
+			if (!long.TryParse(input.value, out phone)) {
+				DontDestroy.ShowTips("请输新的帐号！");
+				return;
+			}
 			HandleMessage.SendUpdatePhone (DontDestroy.game, phone);
 			input.value = string.Empty;
 			input.isSelected=false;

@@ -95,11 +95,14 @@ public class UIResult : MonoBehaviour
 		for (int i = 0; i < body.results.Count; i++)
 		{
 			game.GGame.MPlayResultObj mPlayResultObj2 = body.results[i];
-			// When winUid is 0 the winner is the first result with a positive addDou, and that
-			// result's cards are shown.
+			// When winUid is 0 the winner is the first result with a positive addDou. The winner's
+			// result is kept for its cards.
 			if (mPlayResultObj2.addDou > 0 && this.winUid == 0L)
 			{
 				this.winUid = mPlayResultObj2.uid;
+			}
+			if (mPlayResultObj2.uid == this.winUid)
+			{
 				mPlayResultObj = mPlayResultObj2;
 			}
 			if (mPlayResultObj2.uid == Game.role.roleObj.uid)
@@ -242,6 +245,8 @@ public class UIResult : MonoBehaviour
 		this.result.SetActive(true);
 		this.obj_closeTips.SetActive(false);
 		this.showResultTime = DateTime.Now.Ticks;
+		// The countdown's seconds start now.
+		this.beforTime = this.showResultTime;
 		this.showMyResult();
 		this.showResult(this.tranObj1, this.play1Result);
 		this.showResult(this.tranObj2, this.play2Result);

@@ -248,9 +248,10 @@ public class UIRoomRayEvent : MonoBehaviour {
 												Poker poker = item.GetComponent<Poker>();
 												int num = GameUtils.getRealCardNum(poker.getCard());
 												// A straight takes one card per rank in rising
-												// order; when beating a straight, selection stops
-												// once as many cards as required are picked.
-												if (num > lastNumber && listShun.Contains(num))
+												// order; when beating a straight, once as many
+												// cards as required are picked (movePai -1), the
+												// rest are deselected.
+												if (movePai >= 0 && num > lastNumber && listShun.Contains(num))
 												{
 														lastNumber = num;
 														poker.setSelect(true);
@@ -259,7 +260,7 @@ public class UIRoomRayEvent : MonoBehaviour {
 																movePai--;
 																if (movePai == 0)
 																{
-																		break;
+																		movePai = -1;
 																}
 														}
 												}

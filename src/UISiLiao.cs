@@ -45,13 +45,13 @@ public class UISiLiao : MonoBehaviour {
         {
             chatCount = chats.Count;
         }
-        // Surplus rows are destroyed from the front; the remaining rows are reused by index in
+        // Surplus rows are destroyed from the end; the remaining rows are reused by index in
         // addMessage. Destroy is deferred, so childCount does not shrink during the loop.
         if (this.listTransform.childCount > chatCount)
         {
             for (int i = 0; i < listTransform.childCount - chatCount; i++)
             {
-                Transform trans = listTransform.GetChild(i);
+                Transform trans = listTransform.GetChild(chatCount + i);
                 Destroy(trans.gameObject);
             }
         }

@@ -167,13 +167,13 @@ public class UIWorldChat : MonoBehaviour {
 		Game.role.familyChatNoSeeNum = 0;
 		if (lists!=null)
 		{
-			// Extra rows are removed from the front so rows kept from the last build can be reused
+			// Extra rows are removed from the end so the rows kept from the last build can be reused
 			// in place by index.
 			if(listFamilyTransform.childCount>lists.Count ){
 				// Destroy takes effect at frame end, so childCount does not change while this loop
-				// runs and GetChild(i) stays valid.
+				// runs and GetChild stays valid.
 				for(int i=0;i<listFamilyTransform.childCount-lists.Count;i++){
-					Transform tran = listFamilyTransform.GetChild(i);
+					Transform tran = listFamilyTransform.GetChild(lists.Count+i);
 					Destroy(tran.gameObject);
 				}
 			}
@@ -204,7 +204,7 @@ public class UIWorldChat : MonoBehaviour {
 		{
 			if(listLabaTransform.childCount>lists.Count ){
 				for(int i=0;i<listLabaTransform.childCount-lists.Count;i++){
-					Transform tran = listLabaTransform.GetChild(i);
+					Transform tran = listLabaTransform.GetChild(lists.Count+i);
 					Destroy(tran.gameObject);
 				}
 			}
@@ -220,6 +220,11 @@ public class UIWorldChat : MonoBehaviour {
                     num++;
                 }
 			}
+            // Rows past the kept ones (and not already going above) held filtered-out lines.
+            for (int i = num; i < listLabaTransform.childCount && i < lists.Count; i++)
+            {
+                Destroy(listLabaTransform.GetChild(i).gameObject);
+            }
             listLabaTransform.GetComponent<UIGrid>().repositionNow = true;
 		}
         // The tip appears only when no rows exist and setWorldChat is nonzero.
@@ -244,7 +249,7 @@ public class UIWorldChat : MonoBehaviour {
 		Game.role.labaNoSeeNum = 0;
 		if(lists!=null && listTransform.childCount>lists.Count ){
 			for(int i=0;i<listTransform.childCount-lists.Count;i++){
-				Transform tran = listTransform.GetChild(i);
+				Transform tran = listTransform.GetChild(lists.Count+i);
 				Destroy(tran.gameObject);
 			}
 		}

@@ -728,7 +728,7 @@ namespace GameServer
 				conn.Tip(10, 21, "支付未完成,本次购买没有到账");
 				return;
 			}
-			int price = g.zhekou != 0 ? g.price / g.zhekou * 10 : g.price;
+			int price = g.zhekou != 0 ? g.price * g.zhekou / 10 : g.price;
 			if (!Pay(conn, a, price))
 				return;
 			MRoleObj r = a.Role;

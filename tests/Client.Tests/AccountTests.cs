@@ -159,6 +159,13 @@ namespace Client.Tests
 				help.input_give.value = "很好玩";
 				help.ClickOnTiJiao();
 				Assert.Equal("很好玩", server.Expect<Msg_10_46>(10, 46).tell);
+				// The portal link carries the phone, never the saved password.
+				string opened = null;
+				System.Action<string> output = EngineHost.Output;
+				EngineHost.Output = line => opened = line;
+				try { help.ClickOnUrl(); } finally { EngineHost.Output = output; }
+				Assert.StartsWith("OpenURL http://www.gameportal.example/Ucenter/login.jsp?phone=", opened);
+				Assert.DoesNotContain("pw=", opened);
 			}
 		}
 

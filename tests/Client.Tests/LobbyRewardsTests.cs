@@ -138,6 +138,8 @@ namespace Client.Tests
 		[InlineData("", "3", "", "金额请您输入大于0的数字")]
 		[InlineData("0", "3", "", "金额请您输入大于0的数字")]
 		[InlineData("30", "x", "", "红包个数请您输入大于0的数字")]
+		[InlineData("30", "100", "", "红包个数请您输入小于100的数字")]
+		[InlineData("30000000", "3", "", "金额太大！")]
 		[InlineData("30", "3", "一二三四五六七八九十一二三四五六", "赠言字数太长！")]
 		public void TheEnvelopeFormRefusesBadInput(string amount, string count, string message, string tip)
 		{
@@ -157,8 +159,9 @@ namespace Client.Tests
 		{
 			Msg_10_30_ rep = new Msg_10_30_ { topVersion = 1 };
 			MTopObj me = new MTopObj { uid = 10000042, name = "Ann", index = 1, value = allValue };
-			for (int i = 0; i < 5; i++)
+			for (int i = 0; i < 4; i++)
 				rep.myList.Add(me);
+			rep.myList.Add(new MTopObj { uid = 10000042, name = "Ann", value = allValue });   // unranked (0) on the first board
 			rep.jifendayList.Add(me);
 			rep.winList.Add(me);
 			rep.jfAllList.Add(new MTopObj { uid = 10000042, name = "Ann", index = 1, value = allValue });
@@ -175,6 +178,7 @@ namespace Client.Tests
 				Assert.Equal(0, server.Expect<Msg_10_30>(10, 30).topVersion);
 				server.Write(10, 30, Top(10, true));
 				Assert.True(Loopback.Until(() => GameObject.Find("UITop") != null));
+				Assert.Equal("10积分", GameObject.Find("UITop/tran_myTop").GetComponentInChildren<TopObj>().lab_value.text);
 				GameObject.Find("UITop").GetComponent<MainTop>().ClickOnClose();
 				EngineHost.Frame(0.03f);
 				Menu().ClickOnTop();

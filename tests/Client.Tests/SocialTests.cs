@@ -103,6 +103,26 @@ namespace Client.Tests
 			}
 		}
 
+		/// <summary>The private tab rebuilt after its history was trimmed (51 lines drop to 45) shows
+		/// the kept lines in order: the surplus rows go from the end.</summary>
+		[Fact]
+		public void ThePrivateTabRebuiltAfterATrimShowsTheKeptLines()
+		{
+			using (Loopback server = Login()) {
+				Find<SiLiaoObj>("MainScene/Camera/UI/Bottom/SiLiaoObj").ClickOnSiLiao();
+				server.Expect(20, 8);
+				server.Write(20, 8, new Msg_20_8_());
+				Assert.True(Loopback.Until(() => Game.role.chatData != null && SiLiao() != null));
+				for (int i = 0; i < 51; i++)
+					server.Write(20, 7, new Msg_20_7_ { uid = Bob, name = "Bob", type = 10, tell = "l" + i });
+				Assert.True(Loopback.Until(() => Game.role.chatData.chats.Count > 0 && Game.role.chatData.chats[0].tell == "l6"));
+				Find<UIWorldChat>("UIWorldChat").ClickOnTitle4();
+				EngineHost.Frame(0.03f);
+				Assert.Equal(45, SiLiao().listTransform.childCount);
+				Assert.Equal("l6", SiLiao().listTransform.GetChild(0).GetComponent<MessageObj>().lab_message.text);
+			}
+		}
+
 		[Fact]
 		public void WorldChatSendsUidZeroAndShowsTheLineInTheChatAndTheLobbyBar()
 		{
@@ -133,6 +153,31 @@ namespace Client.Tests
 				Assert.True(Loopback.Until(() => Game.role.worldLiaoList.Count == 1));
 				UIWorldChat.ShowWorldChat(2);
 				Assert.Equal(rows, Find<UIWorldChat>("UIWorldChat").listLabaTransform.childCount);
+			}
+		}
+
+		/// <summary>Tabs rebuilt after the world list was trimmed (96 lines drop to 90) hold just the
+		/// list's lines: the surplus rows go from the end, and the horn tab's filtered ones too.</summary>
+		[Fact]
+		public void RebuiltTabsDropTheRowsOfTrimmedLines()
+		{
+			using (Loopback server = Login()) {
+				for (int i = 0; i < 95; i++)   // six players' lines, notices, one more player's line
+					server.Write(20, 7, new Msg_20_7_ { uid = Bob, name = "Bob", type = 100, tell = i < 6 || i == 94 ? "p" + i : "【n" + i + "】" });
+				Assert.True(Loopback.Until(() => Game.role.worldLiaoList.Count == 95));
+				UIWorldChat.ShowWorldChat(1);
+				UIWorldChat ui = Find<UIWorldChat>("UIWorldChat");
+				ui.ClickOnTitle2();
+				Assert.Equal(7, ui.listLabaTransform.childCount);
+				server.Write(20, 7, new Msg_20_7_ { uid = Bob, name = "Bob", type = 100, tell = "【n95】" });
+				Assert.True(Loopback.Until(() => Game.role.worldLiaoList.Count == 90));
+				ui.ClickOnTitle1();
+				EngineHost.Frame(0.03f);
+				Assert.Equal(90, ui.listTransform.childCount);
+				Assert.Equal("Bob：【n6】", ui.listTransform.GetChild(0).GetComponent<WorldMessageObj>().lab_message.text);
+				ui.ClickOnTitle2();
+				EngineHost.Frame(0.03f);
+				Assert.Equal(1, ui.listLabaTransform.childCount);
 			}
 		}
 

@@ -34,7 +34,7 @@ namespace Client.Tests
 			return new MGoodObj { id = id, type = type, name = name, price = price, num = 10000, img = "icon" + id, info = "" };
 		}
 
-		/// <summary>Logs in and opens the store from the lobby menu with one good of each type (3 paid, 0 beans, 2 items, 5 cards, 1 VIP).</summary>
+		/// <summary>Logs in and opens the store from the lobby menu with one good of each type (3 paid, 0 beans at 8折, 2 items, 5 cards, 1 VIP).</summary>
 		static Loopback OpenStore()
 		{
 			Loopback server = StartTests.LoggedIn();
@@ -43,6 +43,7 @@ namespace Client.Tests
 			Msg_10_20_ rep = new Msg_10_20_();
 			rep.goods.Add(Good(1301, 3, "60欢乐币", 600));
 			rep.goods.Add(Good(1001, 0, "1万欢乐豆", 10));
+			rep.goods[1].zhekou = 8;
 			rep.goods.Add(Good(1203, 2, "喇叭(10个)", 10));
 			rep.goods.Add(Good(1508, 5, "护身符(24小时)", 30));
 			rep.goods.Add(Good(1101, 1, "VIP会员7天", 30));
@@ -74,9 +75,10 @@ namespace Client.Tests
 			}
 		}
 
-		/// <summary>The tab index maps to a goods type: 0 paid (price in yuan), 1 beans, 2 items, 3 cards, 4 VIP.</summary>
+		/// <summary>The tab index maps to a goods type: 0 paid (price in yuan), 1 beans (8折: 10 shows 8), 2 items, 3 cards, 4 VIP.</summary>
 		[Theory]
 		[InlineData(0, "60欢乐币", "6")]
+		[InlineData(1, "1万欢乐豆", "8")]
 		public void ATabShowsTheGoodsOfItsType(int tab, string name, string price)
 		{
 			using (Loopback server = OpenStore()) {
@@ -121,17 +123,38 @@ namespace Client.Tests
 			}
 		}
 
+		[Theory]
+		[InlineData(10, 5)]   // the flash-sale tab
+		[InlineData(9, 4)]    // below platform 10 with a client newer than the server, the VIP tab's place shows it
+		public void TheFlashSaleCountsDownAndItsButtonWaits(int plamId, int tab)
+		{
+			int plam = Game.plamId;
+			Game.plamId = plamId;
+			try {
+				using (Loopback server = OpenStore()) {
+					Game.role.curSevVersion = Game.version - 1;
+					server.Write(10, 22, new Msg_10_22_ { miaosha = new MMiaoShaObj { lenTime = 3725, tell = "秒杀", goodImg = "icon_dou3" } });
+					Assert.True(Loopback.Until(() => Game.role.miaosha != null));
+					GameObject.Find("UIStore").GetComponent<MainStore>().ClickOnTitle(tab);
+					Assert.True(Loopback.Until(() => GameObject.Find("UIStore/lab_miaoShaLenTime") != null && Text("UIStore/lab_miaoShaLenTime").StartsWith("01:02:0")));
+					Assert.False(GameObject.Find("UIStore/but_miaosha").GetComponent<BoxCollider>().enabled);
+					GameObject.Find("UIStore").GetComponent<MainStore>().ClickOnMiaoSha();
+					server.Expect(10, 22);
+				}
+			} finally {
+				Game.plamId = plam;
+			}
+		}
+
+		/// <summary>The loss-clearing card's details give win rates in hundredths: 1 win in 2000 games is 0.05%.</summary>
 		[Fact]
-		public void TheFlashSaleCountsDownAndItsButtonWaits()
+		public void TheLossClearingCardShowsTheWinRateInHundredths()
 		{
 			using (Loopback server = OpenStore()) {
-				server.Write(10, 22, new Msg_10_22_ { miaosha = new MMiaoShaObj { lenTime = 3725, tell = "秒杀", goodImg = "icon_dou3" } });
-				Assert.True(Loopback.Until(() => Game.role.miaosha != null));
-				GameObject.Find("UIStore").GetComponent<MainStore>().ClickOnTitle(5);
-				Assert.True(Loopback.Until(() => GameObject.Find("UIStore/lab_miaoShaLenTime") != null && Text("UIStore/lab_miaoShaLenTime").StartsWith("01:02:0")));
-				Assert.False(GameObject.Find("UIStore/but_miaosha").GetComponent<BoxCollider>().enabled);
-				GameObject.Find("UIStore").GetComponent<MainStore>().ClickOnMiaoSha();
-				server.Expect(10, 22);
+				Game.role.roleObj.winNum = 1;
+				Game.role.roleObj.falseNum = 1999;
+				GameObject.Find("UIStore").GetComponent<MainStore>().ShowGoodInfo(Good(1201, 2, "负场清洗卡", 50));
+				Assert.Contains("胜率为0.05%；清洗后的胜率为0.05%", Text("UIStore/goodInfo/lab_tell"));
 			}
 		}
 

@@ -74,6 +74,11 @@ namespace Client.Tests
 			Assert.Equal("Bot1", Text("GameScene/Camera/UI/tran_role1/lab_name"));
 			Assert.True(Room.but_ready.activeSelf);
 			Assert.Equal(1, PlayerPrefs.GetInt("set_beforqu"));
+			// An entry without a room only clears the table's buttons, and the next room shows.
+			table.Write(50, 2, new Msg_50_2_());
+			Assert.True(Loopback.Until(() => !Room.but_ready.activeSelf));
+			table.Write(50, 2, new Msg_50_2_ { room = RoomOf(0) });
+			Assert.True(Loopback.Until(() => Room.but_ready.activeSelf));
 			Done();
 		}
 
@@ -177,9 +182,12 @@ namespace Client.Tests
 			Room.GetComponent<UIRoomEvent>().ClickOnChuPai();
 			Assert.Equal(new List<int> { 31 }, table.Expect<Msg_60_8>(60, 8).cards);
 			Msg_60_20_ end = new Msg_60_20_ { winUid = 1000002 };
-			end.cards.Add(101);
-			foreach (MPlayObj p in RoomOf(0).roles)
-				end.results.Add(new MPlayResultObj { uid = p.uid, addDou = p.uid == Me ? -100 : 50 });
+			foreach (MPlayObj p in RoomOf(0).roles) {
+				MPlayResultObj r = new MPlayResultObj { uid = p.uid, addDou = p.uid == Me ? -100 : 50 };
+				if (p.uid == end.winUid)
+					r.cards.Add(101);   // the last play comes from the winner's result when the body has none
+				end.results.Add(r);
+			}
 			table.Write(60, 20, end);
 			Assert.True(Loopback.Until(() => Room.result.activeSelf && Text("GameScene/Camera/UI/result/lab_myDou") == "-100"));
 			Done();
@@ -287,6 +295,8 @@ namespace Client.Tests
 		[InlineData(new[] { 71, 61, 51, 41, 31 }, 8)]
 		[InlineData(new[] { 51, 52, 41, 42 }, 4)]
 		[InlineData(new[] { 91, 51 }, 0)]
+		[InlineData(new[] { 81, 82, 83, 61, 51, 41 }, 0)]            // a triple with three singles is no three-with-two
+		[InlineData(new[] { 91, 92, 93, 94, 61, 51, 41, 31 }, 0)]    // four with four singles is no four-with-three
 		[InlineData(new[] { 91, 71, 61, 51, 41 }, 0)]
 		public void CardTypeOfAPlay(int[] cards, int type)
 		{
