@@ -22,14 +22,14 @@ public class HandleMessage : MonoBehaviour {
 	public void doMsg(CMsg msg){
 		// Every event code packs two parts as event1 * 100 + event2, so 3007 splits into 30
 		// (family) and 7 (chat). sendMsg builds it the same way.
-		int eventByte1 = msg.evt / 100;
-		Debug.Log("reve evt1:"+eventByte1+",evt2:"+msg.evt % 100);
+		int event1 = msg.evt / 100;
+		Debug.Log("reve evt1:"+event1+",evt2:"+msg.evt % 100);
 
 		//显示服务器返回的提示信息
 		if (!string.IsNullOrEmpty(msg.tis)) {
 			// Game-server tips raised while the game scene is loaded go to the room's own tip
 			// area. Every other tip goes to the global tip popup.
-			if(Application.loadedLevelName.Equals("GameScene") && eventByte1 == 60){
+			if(Application.loadedLevelName.Equals("GameScene") && event1 == 60){
 				GameObject.Find("GameScene/Camera/UI").GetComponent<UIRoom>().setTips(msg.tis);
 			}else{
 				DontDestroy.ShowTips(msg.tis);
@@ -50,7 +50,7 @@ public class HandleMessage : MonoBehaviour {
 			return;
 		// Event groups with no case here (for example 40) are dropped without any log beyond the
 		// receive line.
-		switch (eventByte1) {
+		switch (event1) {
 		case 10://登录
 			LoginHandler (msg);
 			break;
@@ -263,9 +263,9 @@ public class HandleMessage : MonoBehaviour {
 		long ticks = System.DateTime.Now.Ticks;
 		Game.role.reveFuLiLenTime = ticks;
 		if (objFamily != null) {
-			FamilyOurButs family1 = objFamily.GetComponentInChildren<FamilyOurButs>();
-			if(family1 != null){
-				family1.setFuLiTimeText(ticks);
+			FamilyOurButs family = objFamily.GetComponentInChildren<FamilyOurButs>();
+			if(family != null){
+				family.setFuLiTimeText(ticks);
 			}
 		}
 	}
@@ -283,9 +283,9 @@ public class HandleMessage : MonoBehaviour {
 	private static void ReveUpadteLingTime(CMsg msg){
 		Msg_30_8_ body = Serializer.deserialize<Msg_30_8_> (msg.msgbody);
 		int lingTime = body.lingquHour;
-		int doub = body.dout;
+		int dou = body.dout;
 		Game.role.roleObj.familyLingTime = lingTime;
-		Game.role.roleObj.huanLeDou = doub;
+		Game.role.roleObj.huanLeDou = dou;
 	}
 	
 	//! !更新家族在线人数
@@ -311,9 +311,9 @@ public class HandleMessage : MonoBehaviour {
 		// This reuses the same body type as the donation reply (Msg_30_14_) and refreshes the
 		// warehouse label through FamilyOurButs the same way.
 		Msg_30_14_ body = Serializer.deserialize<Msg_30_14_> (msg.msgbody);
-		int third = body.num;
+		int dou = body.num;
 		if (Game.role.family != null) {
-			Game.role.family.dou = third;
+			Game.role.family.dou = dou;
 			GameObject objFamily = GameObject.Find ("UIFamily");
 			if (objFamily != null) {
 				FamilyOurButs family = objFamily.GetComponentInChildren<FamilyOurButs>();
@@ -327,9 +327,9 @@ public class HandleMessage : MonoBehaviour {
 	//家族积分
 	private static void ReveUpdateFamilyDou(CMsg msg){
 		Msg_30_14_ body = Serializer.deserialize<Msg_30_14_> (msg.msgbody);
-		int second = body.num;
+		int dou = body.num;
 		if (Game.role.family != null) {
-			Game.role.family.dou = second;
+			Game.role.family.dou = dou;
 			GameObject objFamily = GameObject.Find ("UIFamily");
 			if (objFamily != null) {
 				// The warehouse beans are shown by FamilyOurButs ("仓库:N豆").
@@ -351,9 +351,9 @@ public class HandleMessage : MonoBehaviour {
 			// A role in the body is an upsert: any member with the same uid is removed, then the
 			// new entry is appended at the end.
 			if(body.role != null){
-				foreach(MFamilyObj fromation in Game.role.family.familys){
-					if(fromation.uid == body.role.uid){
-						Game.role.family.familys.Remove(fromation);
+				foreach(MFamilyObj member in Game.role.family.familys){
+					if(member.uid == body.role.uid){
+						Game.role.family.familys.Remove(member);
 						break;
 					}
 				}
@@ -362,9 +362,9 @@ public class HandleMessage : MonoBehaviour {
 				// Type 1 without a role is a removal by uid. A uid of 0 is ignored.
 				if(body.type == 1){//! 踢人
 					if(body.uid != 0){
-						foreach(MFamilyObj fromation in Game.role.family.familys){
-							if(fromation.uid == body.uid){
-								Game.role.family.familys.Remove(fromation);
+						foreach(MFamilyObj member in Game.role.family.familys){
+							if(member.uid == body.uid){
+								Game.role.family.familys.Remove(member);
 								break;
 							}
 						}
@@ -645,15 +645,15 @@ public class HandleMessage : MonoBehaviour {
 		// the world-chat family list below.
 		Msg_20_16_ body = Serializer.deserialize<Msg_20_16_> (msg.msgbody);
 		if (Game.role.family != null) {
-			GFamily.Msg_30_7_ body1 = new GFamily.Msg_30_7_();
+			GFamily.Msg_30_7_ familyChat = new GFamily.Msg_30_7_();
 			GFamily.MFamilyChatObj obj = new GFamily.MFamilyChatObj();
 			obj.uid = body.msg.uid;
 			obj.name = body.msg.name;
 			obj.tell = body.msg.tell;
 			obj.hbuid = body.msg.hbuid;
 			obj.time = body.msg.time;
-			body1.chat = obj;
-			addFamilyChatObj(body1);
+			familyChat.chat = obj;
+			addFamilyChatObj(familyChat);
 		}
 
 		// familyLiaoList is capped above 50 by trimming six at once. At 51 entries it drops to 45,
@@ -1500,13 +1500,13 @@ public class HandleMessage : MonoBehaviour {
 		body.sex = sex;
 		// The platform id is 1 for Android, 2 for iPhone and 0 for any other runtime, such as the
 		// editor.
-		int p = 0;
+		int plamId = 0;
 		if (Application.platform == RuntimePlatform.Android) {
-			p = 1;
+			plamId = 1;
 		} else if (Application.platform == RuntimePlatform.IPhonePlayer) {
-			p = 2;
+			plamId = 2;
 		}
-		body.plamId = p;
+		body.plamId = plamId;
 		sendMsg (game, 10, 1, body);
 	}
 	
@@ -2502,11 +2502,11 @@ public class HandleMessage : MonoBehaviour {
 			List<MPlayObj> roles = body.role;
 
 			LoadingManager.StopLoading();
-			foreach(MPlayObj p in roles ){
+			foreach(MPlayObj play in roles ){
 				// Every joining player starts as not ready (-1), whatever the server sent.
-				p.ready = -1;
+				play.ready = -1;
 				UIRoom uiRoom = GameObject.Find("GameScene/Camera/UI").GetComponent<UIRoom>();
-				uiRoom.setPlay (p);
+				uiRoom.setPlay (play);
 			}
 		}
 	}
