@@ -187,9 +187,9 @@ public class HandleMessage : MonoBehaviour {
 	}
 	
 	//! !修改家族签名
-	public static void SendFamilyChangeQianMing(Game game,string name){
+	public static void SendFamilyChangeQianMing(Game game,string qianming){
 		GFamily.Msg_30_25 body = new GFamily.Msg_30_25 ();
-		body.qianming = name;
+		body.qianming = qianming;
 		sendMsg (DontDestroy.game, 30, 25, body);
 	}
 	
@@ -1274,9 +1274,9 @@ public class HandleMessage : MonoBehaviour {
 	}
 	
 	//查看红包领取详情
-	public static void SendHongBaoGetMore(Game game,long uid){
+	public static void SendHongBaoGetMore(Game game,long hbuid){
 		GUser.Msg_10_36 body = new GUser.Msg_10_36 ();	
-		body.hbuid = uid;
+		body.hbuid = hbuid;
 		sendMsg (DontDestroy.game, 10, 36, body);
 	}
 
