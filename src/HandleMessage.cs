@@ -2177,8 +2177,7 @@ public class HandleMessage : MonoBehaviour {
 			// Progress counts are matched to tasks by position, so the i-th number belongs to the
 			// i-th task.
 			for(int i=0;i<tasks.Count;i++){
-				int num = tasks[i];
-				Game.role.taskList[i].finishNum = num;
+				Game.role.taskList[i].finishNum = tasks[i];
 			}
 		}
 		
