@@ -10,21 +10,21 @@ public class UIGameAI
 {
 	public static List<int> getButtonTiShiGenCards(UIRoom room, List<int> hasSelectList)
 	{
-		List<int> list = new List<int>();
+		List<int> ranks = new List<int>();
 		for (int i = 0; i < room.pokerList.transform.childCount; i++)
 		{
-			Poker component = room.pokerList.transform.GetChild(i).GetComponent<Poker>();
-			if (component.bSetDisable)
+			Poker poker = room.pokerList.transform.GetChild(i).GetComponent<Poker>();
+			if (poker.bSetDisable)
 			{
-				int realCardNum = GameUtils.getRealCardNum(component.getCard());
-				if (!list.Contains(realCardNum))
+				int realCardNum = GameUtils.getRealCardNum(poker.getCard());
+				if (!ranks.Contains(realCardNum))
 				{
-					list.Add(realCardNum);
+					ranks.Add(realCardNum);
 				}
 			}
 		}
 		// No hint when the disabled cards in the hand cover at most one distinct rank.
-		if (list.Count <= 1)
+		if (ranks.Count <= 1)
 		{
 			return null;
 		}
@@ -35,41 +35,41 @@ public class UIGameAI
 			room.setAllSelectFalse();
 			hasSelectList = new List<int>();
 		}
-		List<int> list2 = new List<int>();
+		List<int> hint = new List<int>();
 		if (room.needPaiXing == 1 || room.needPaiXing == 2 || room.needPaiXing == 5)
 		{
 			// Default to the last rank in the list; when a previous hint is selected, take the
 			// next rank past it, walking from the end.
-			int num = list[list.Count - 1];
+			int rank = ranks[ranks.Count - 1];
 			if (hasSelectList.Count != 0)
 			{
-				int realCardNum2 = GameUtils.getRealCardNum(hasSelectList[hasSelectList.Count - 1]);
-				if (realCardNum2 != list[0])
+				int lastRank = GameUtils.getRealCardNum(hasSelectList[hasSelectList.Count - 1]);
+				if (lastRank != ranks[0])
 				{
-					for (int j = list.Count - 1; j >= 0; j--)
+					for (int j = ranks.Count - 1; j >= 0; j--)
 					{
-						if (realCardNum2 < list[j])
+						if (lastRank < ranks[j])
 						{
-							num = list[j];
+							rank = ranks[j];
 							break;
 						}
 					}
 				}
 			}
 			// needPaiXing 1 and 2 take that many cards of one rank, while 5 takes four.
-			int num2 = room.needPaiXing;
+			int count = room.needPaiXing;
 			if (room.needPaiXing == 5)
 			{
-				num2 = 4;
+				count = 4;
 			}
-			// Collects from the end of room.list, stopping once num2 cards of the chosen rank are
+			// Collects from the end of room.list, stopping once count cards of the chosen rank are
 			// gathered.
 			for (int k = room.list.Count - 1; k >= 0; k--)
 			{
-				if (GameUtils.getRealCardNum(room.list[k]) == num)
+				if (GameUtils.getRealCardNum(room.list[k]) == rank)
 				{
-					list2.Add(room.list[k]);
-					if (list2.Count >= num2)
+					hint.Add(room.list[k]);
+					if (hint.Count >= count)
 					{
 						break;
 					}
@@ -78,88 +78,88 @@ public class UIGameAI
 		}
 		else if (room.needPaiXing == 3 || room.needPaiXing == 6)
 		{
-			int num3 = room.needPaiXing;
+			int setSize = room.needPaiXing;
 			if (room.needPaiXing == 6)
 			{
-				num3 = 4;
+				setSize = 4;
 			}
-			int realCardNum3 = GameUtils.getRealCardNum(room.needCards[0]);
-			// Candidates are ranks holding num3 cards above the rank of needCards[0]; with nothing
+			int needRank = GameUtils.getRealCardNum(room.needCards[0]);
+			// Candidates are ranks holding setSize cards above the rank of needCards[0]; with nothing
 			// selected, four-card ranks are added and the list is sorted.
-			list = GameUtils.getAllHasNumList(room.list, num3, realCardNum3);
+			ranks = GameUtils.getAllHasNumList(room.list, setSize, needRank);
 			hasSelectList = room.getSelectCards();
-			int num4 = 0;
+			int selectedRank = 0;
 			if (hasSelectList.Count > 0)
 			{
-				List<int> allHasNumList = GameUtils.getAllHasNumList(hasSelectList, num3, 0);
+				List<int> allHasNumList = GameUtils.getAllHasNumList(hasSelectList, setSize, 0);
 				if (allHasNumList != null)
 				{
-					foreach (int current in hasSelectList)
+					foreach (int card in hasSelectList)
 					{
-						int realCardNum4 = GameUtils.getRealCardNum(current);
-						// Selected cards outside the set of num3 ranks are kept as carried cards,
+						int cardRank = GameUtils.getRealCardNum(card);
+						// Selected cards outside the set of setSize ranks are kept as carried cards,
 						// and the set's rank becomes the point to step past.
-						if (!allHasNumList.Contains(realCardNum4))
+						if (!allHasNumList.Contains(cardRank))
 						{
-							list2.Add(current);
+							hint.Add(card);
 						}
 						else
 						{
-							num4 = realCardNum4;
+							selectedRank = cardRank;
 						}
 					}
 				}
 			}
-			List<int> list3 = null;
+			List<int> bombRanks = null;
 			if (hasSelectList.Count == 0)
 			{
-				list3 = GameUtils.getAllHasNumList(room.list, 4, 0);
-				if (list3 != null)
+				bombRanks = GameUtils.getAllHasNumList(room.list, 4, 0);
+				if (bombRanks != null)
 				{
-					foreach (int current2 in list3)
+					foreach (int bombRank in bombRanks)
 					{
-						if (list == null || !list.Contains(current2))
+						if (ranks == null || !ranks.Contains(bombRank))
 						{
-							if (list == null)
+							if (ranks == null)
 							{
-								list = new List<int>();
+								ranks = new List<int>();
 							}
-							list.Add(current2);
+							ranks.Add(bombRank);
 						}
 					}
 				}
-				if (list != null)
+				if (ranks != null)
 				{
-					CommonUtils.listSort(list);
+					CommonUtils.listSort(ranks);
 				}
 			}
-			if (list != null)
+			if (ranks != null)
 			{
-				int num5 = list[0];
-				if (num4 != 0 && num4 != list[0])
+				int rank = ranks[0];
+				if (selectedRank != 0 && selectedRank != ranks[0])
 				{
-					for (int l = 0; l < list.Count; l++)
+					for (int l = 0; l < ranks.Count; l++)
 					{
-						if (num4 < list[l])
+						if (selectedRank < ranks[l])
 						{
-							num5 = list[l];
+							rank = ranks[l];
 							break;
 						}
 					}
 				}
-				// A rank found only among the four-card groups takes all four cards, not num3.
-				if (list3 != null && list3.Contains(num5))
+				// A rank found only among the four-card groups takes all four cards, not setSize.
+				if (bombRanks != null && bombRanks.Contains(rank))
 				{
-					num3 = 4;
+					setSize = 4;
 				}
-				int num6 = 0;
+				int taken = 0;
 				for (int m = room.list.Count - 1; m >= 0; m--)
 				{
-					if (GameUtils.getRealCardNum(room.list[m]) == num5)
+					if (GameUtils.getRealCardNum(room.list[m]) == rank)
 					{
-						list2.Add(room.list[m]);
-						num6++;
-						if (num6 == num3)
+						hint.Add(room.list[m]);
+						taken++;
+						if (taken == setSize)
 						{
 							break;
 						}
@@ -169,60 +169,60 @@ public class UIGameAI
 		}
 		else if (room.needPaiXing == 4 || room.needPaiXing == 7 || room.needPaiXing == 8)
 		{
-			// num7 is cards per rank and num8 the run length: 1×5 by default, 2×2 for needPaiXing
+			// perRank is cards per rank and runLength the run length: 1×5 by default, 2×2 for needPaiXing
 			// 4, 3×2 for needPaiXing 7.
-			int num7 = 1;
-			int num8 = 5;
-			int num9 = 0;
+			int perRank = 1;
+			int runLength = 5;
+			int start = 0;
 			if (room.needPaiXing == 4)
 			{
-				num7 = 2;
-				num8 = 2;
+				perRank = 2;
+				runLength = 2;
 			}
 			else if (room.needPaiXing == 7)
 			{
-				num7 = 3;
-				num8 = 2;
+				perRank = 3;
+				runLength = 2;
 			}
 			if (hasSelectList.Count > 0)
 			{
-				num9 = GameUtils.getRealCardNum(room.needCards[room.needCards.Count - 1]);
-				List<int> allLianList = GameUtils.getAllLianList(hasSelectList, 0, num7, num8);
+				start = GameUtils.getRealCardNum(room.needCards[room.needCards.Count - 1]);
+				List<int> allLianList = GameUtils.getAllLianList(hasSelectList, 0, perRank, runLength);
 				if (allLianList != null)
 				{
-					num9 = allLianList[0];
-					list = GameUtils.getAllLianList(room.list, 0, num7, num8);
+					start = allLianList[0];
+					ranks = GameUtils.getAllLianList(room.list, 0, perRank, runLength);
 					// When the selected run already ends at the top rank of the longest run
 					// available, the start resets to 0 so the hint wraps to the lowest run.
-					if (list != null && num9 + num8 - 1 == list[list.Count - 1])
+					if (ranks != null && start + runLength - 1 == ranks[ranks.Count - 1])
 					{
-						num9 = 0;
+						start = 0;
 					}
 				}
 			}
-			list = GameUtils.getAllLianList(room.list, num9, num7, num8);
-			if (list != null)
+			ranks = GameUtils.getAllLianList(room.list, start, perRank, runLength);
+			if (ranks != null)
 			{
-				num9 = list[0];
-				for (int n = num9; n < num9 + num8; n++)
+				start = ranks[0];
+				for (int n = start; n < start + runLength; n++)
 				{
-					List<int> cardsListByRealNumList = GameUtils.getCardsListByRealNumList(room.list, n);
-					if (cardsListByRealNumList != null)
+					List<int> sameRank = GameUtils.getCardsListByRealNumList(room.list, n);
+					if (sameRank != null)
 					{
-						// Takes up to num7 cards of each rank in the run, and fewer when the hand
+						// Takes up to perRank cards of each rank in the run, and fewer when the hand
 						// holds fewer.
-						for (int num10 = 0; num10 < num7; num10++)
+						for (int taken = 0; taken < perRank; taken++)
 						{
-							if (num10 >= cardsListByRealNumList.Count)
+							if (taken >= sameRank.Count)
 							{
 								break;
 							}
-							list2.Add(cardsListByRealNumList[num10]);
+							hint.Add(sameRank[taken]);
 						}
 					}
 				}
 			}
 		}
-		return list2;
+		return hint;
 	}
 }
