@@ -89,50 +89,50 @@ public class UIResult : MonoBehaviour
 		uiRoom.list.Clear();
 		this.reveTime = DateTime.Now.Ticks;
 		this.beforTime = DateTime.Now.Ticks;
-		game.GGame.MPlayResultObj mPlayResultObj = null;
-		int num = 0;
+		game.GGame.MPlayResultObj winnerResult = null;
+		int myIndex = 0;
 		this.winUid = body.winUid;
 		for (int i = 0; i < body.results.Count; i++)
 		{
-			game.GGame.MPlayResultObj mPlayResultObj2 = body.results[i];
+			game.GGame.MPlayResultObj playResult = body.results[i];
 			// When winUid is 0 the winner is the first result with a positive addDou. The winner's
 			// result is kept for its cards.
-			if (mPlayResultObj2.addDou > 0 && this.winUid == 0L)
+			if (playResult.addDou > 0 && this.winUid == 0L)
 			{
-				this.winUid = mPlayResultObj2.uid;
+				this.winUid = playResult.uid;
 			}
-			if (mPlayResultObj2.uid == this.winUid)
+			if (playResult.uid == this.winUid)
 			{
-				mPlayResultObj = mPlayResultObj2;
+				winnerResult = playResult;
 			}
-			if (mPlayResultObj2.uid == Game.role.roleObj.uid)
+			if (playResult.uid == Game.role.roleObj.uid)
 			{
-				num = i;
-				this.myPlayResult = mPlayResultObj2;
-				this.myLenPaiNum = mPlayResultObj2.cards.Count;
-				this.addDou = mPlayResultObj2.addDou;
+				myIndex = i;
+				this.myPlayResult = playResult;
+				this.myLenPaiNum = playResult.cards.Count;
+				this.addDou = playResult.addDou;
 				// Only results with addType 0 are logged; time is stored as HHMM, so 14:05 becomes
 				// 1405.
-				if (Game.role.roleJiLu != null && mPlayResultObj2.addType == 0)
+				if (Game.role.roleJiLu != null && playResult.addType == 0)
 				{
 					game.MJiLuObj mJiLuObj = new game.MJiLuObj();
-					mJiLuObj.dou = mPlayResultObj2.addDou;
-					mJiLuObj.jifen = mPlayResultObj2.addJiFen;
+					mJiLuObj.dou = playResult.addDou;
+					mJiLuObj.jifen = playResult.addJiFen;
 					DateTime now = DateTime.Now;
 					mJiLuObj.time = now.Hour * 100 + now.Minute;
-					mJiLuObj.things = mPlayResultObj2.jiluThings;
+					mJiLuObj.things = playResult.jiluThings;
 					Game.role.roleJiLu.jilvs.Add(mJiLuObj);
 				}
 			}
 		}
 		// Opponents are taken in seat order after the local player, which assumes exactly three
 		// results.
-		if (num == 0)
+		if (myIndex == 0)
 		{
 			this.play1Result = body.results[1];
 			this.play2Result = body.results[2];
 		}
-		else if (num == 1)
+		else if (myIndex == 1)
 		{
 			this.play1Result = body.results[2];
 			this.play2Result = body.results[0];
@@ -153,7 +153,7 @@ public class UIResult : MonoBehaviour
 		}
 		else
 		{
-			this.winPlay.chuPai(mPlayResultObj.cards);
+			this.winPlay.chuPai(winnerResult.cards);
 		}
 		uiRoom.sounds.PlaySound("playwin");
 		this.winPlay.clock.SetActive(false);
@@ -164,8 +164,8 @@ public class UIResult : MonoBehaviour
 			{
 				// Hand cards are looked up by the name "poker" + index, so the hand must be named
 				// consecutively from poker0.
-				Transform transform = uiRoom.pokerList.transform.Find("poker" + j);
-				UnityEngine.Object.Destroy(transform.gameObject);
+				Transform poker = uiRoom.pokerList.transform.Find("poker" + j);
+				UnityEngine.Object.Destroy(poker.gameObject);
 			}
 		}
 		base.Invoke("showFlasePlayPai", 3f);
@@ -174,26 +174,26 @@ public class UIResult : MonoBehaviour
 	private void showFlasePlayPai()
 	{
 		this.winPlay.clearChuPai();
-		foreach (game.GGame.MPlayResultObj current in this.body.results)
+		foreach (game.GGame.MPlayResultObj playResult in this.body.results)
 		{
-			if (current.addDou <= 0)
+			if (playResult.addDou <= 0)
 			{
-				PlayObj playObjByUid = this.uiRoom.getPlayObjByUid(current.uid);
+				PlayObj playObjByUid = this.uiRoom.getPlayObjByUid(playResult.uid);
 				if (playObjByUid != null)
 				{
 					playObjByUid.clearChuPai();
-					playObjByUid.chuPai(current.cards);
-					playObjByUid.setPaiXingTips("剩" + current.cards.Count + "张");
+					playObjByUid.chuPai(playResult.cards);
+					playObjByUid.setPaiXingTips("剩" + playResult.cards.Count + "张");
 					// The units digit of showThings marks 1 as full shutout and 2 as paying for
 					// others; the tens digit marks doubling.
-					int num = current.showThings % 10;
-					if (num > 0)
+					int showType = playResult.showThings % 10;
+					if (showType > 0)
 					{
-						if (num == 1)
+						if (showType == 1)
 						{
 							playObjByUid.setSpriteTellTop("icon_quanguan");
 						}
-						else if (num == 2)
+						else if (showType == 2)
 						{
 							playObjByUid.setSpriteTellTop("icon_baopei");
 						}
@@ -205,8 +205,8 @@ public class UIResult : MonoBehaviour
 		{
 			for (int i = 0; i < this.uiRoom.pokerList.transform.childCount; i++)
 			{
-				Transform transform = this.uiRoom.pokerList.transform.Find("poker" + i);
-				UnityEngine.Object.Destroy(transform.gameObject);
+				Transform poker = this.uiRoom.pokerList.transform.Find("poker" + i);
+				UnityEngine.Object.Destroy(poker.gameObject);
 			}
 		}
 		this.uiRoom.jipaiqi.setAllZero();
@@ -216,12 +216,12 @@ public class UIResult : MonoBehaviour
 	private void clearAllChuPai()
 	{
 		this.winPlay.setIMWinShow(false);
-		foreach (game.GGame.MPlayResultObj current in this.body.results)
+		foreach (game.GGame.MPlayResultObj playResult in this.body.results)
 		{
-			PlayObj playObjByUid = this.uiRoom.getPlayObjByUid(current.uid);
+			PlayObj playObjByUid = this.uiRoom.getPlayObjByUid(playResult.uid);
 			if (playObjByUid != null)
 			{
-				if (current.addDou <= 0)
+				if (playResult.addDou <= 0)
 				{
 					playObjByUid.clearChuPai();
 					playObjByUid.setLevelSee(true);
@@ -254,30 +254,30 @@ public class UIResult : MonoBehaviour
 
 	private void showResult(Transform tran, game.GGame.MPlayResultObj resultObj)
 	{
-		Transform transform = tran.Find("playResultObj");
-		if (transform == null)
+		Transform resultTran = tran.Find("playResultObj");
+		if (resultTran == null)
 		{
-			GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.obj_playResultPrefab);
-			gameObject.name = "playResultObj";
-			gameObject.transform.parent = tran;
-			transform = gameObject.transform;
+			GameObject obj = UnityEngine.Object.Instantiate<GameObject>(this.obj_playResultPrefab);
+			obj.name = "playResultObj";
+			obj.transform.parent = tran;
+			resultTran = obj.transform;
 		}
 		PlayObj playObjByUid = this.uiRoom.getPlayObjByUid(resultObj.uid);
-		transform.GetComponent<RoleResultObj>().init(this.uiRoom, resultObj, playObjByUid);
-		transform.localScale = new Vector3(1f, 1f, 1f);
-		transform.localPosition = new Vector3(0f, 0f, 0f);
+		resultTran.GetComponent<RoleResultObj>().init(this.uiRoom, resultObj, playObjByUid);
+		resultTran.localScale = new Vector3(1f, 1f, 1f);
+		resultTran.localPosition = new Vector3(0f, 0f, 0f);
 		playObjByUid.clock.SetActive(true);
-		Clock component = playObjByUid.clock.GetComponent<Clock>();
+		Clock clock = playObjByUid.clock.GetComponent<Clock>();
 		long ticks = DateTime.Now.Ticks;
 		// The clock shows what is left of a 25 second window counted from when the result arrived;
 		// after about 6 s of animation it starts near 19.
-		int num = (int)((ticks - this.reveTime) / 10000000L);
-		component.init(25 - num);
+		int elapsed = (int)((ticks - this.reveTime) / TimeSpan.TicksPerSecond);
+		clock.init(25 - elapsed);
 	}
 
 	private void showMyResult()
 	{
-		string text = "win";
+		string sound = "win";
 		if (this.winUid == Game.role.roleObj.uid)
 		{
 			this.spx_title.spriteName = "icon_imwin";
@@ -285,9 +285,9 @@ public class UIResult : MonoBehaviour
 		else
 		{
 			this.spx_title.spriteName = "icon_imfalse";
-			text = "fail";
+			sound = "fail";
 		}
-		this.uiRoom.sounds.PlaySound(text);
+		this.uiRoom.sounds.PlaySound(sound);
 		game.MRoleObj roleObj = Game.role.roleObj;
 		this.myHeadTran.GetComponent<HeadObj>().init(roleObj.uid, roleObj.sex, roleObj.head, roleObj.vipLev, "gameheadbg");
 		this.myHeadTran.localScale = new Vector3(1f, 1f, 1f);
@@ -301,44 +301,44 @@ public class UIResult : MonoBehaviour
 			this.lab_myDou.text = this.myPlayResult.addDou.ToString();
 		}
 		this.lab_myName.text = Game.role.roleObj.name;
-		string text2 = this.myPlayResult.addJiFen.ToString();
+		string jifen = this.myPlayResult.addJiFen.ToString();
 		if (this.myPlayResult.addJiFen >= 0)
 		{
-			text2 = "+" + this.myPlayResult.addJiFen;
+			jifen = "+" + this.myPlayResult.addJiFen;
 		}
-		this.lab_addJifen.text = text2;
+		this.lab_addJifen.text = jifen;
 		if (!string.IsNullOrEmpty(this.myPlayResult.addETell))
 		{
 			this.lab_addJifen.text = this.lab_addJifen.text + "(" + this.myPlayResult.addETell + ")";
 		}
 		this.setLevel();
-		Transform transform = this.myResultTran.Find("Spx_quanGuan");
+		Transform quanGuan = this.myResultTran.Find("Spx_quanGuan");
 		if (this.winUid == Game.role.roleObj.uid)
 		{
 			this.obj_mywin.SetActive(true);
 			this.obj_myfalse.SetActive(false);
 			this.obj_mywin.transform.FindChild("lab_jifen").GetComponentInChildren<UILabel>().text = "积分：+" + this.myPlayResult.addJiFen;
-			transform.gameObject.SetActive(false);
+			quanGuan.gameObject.SetActive(false);
 		}
 		else
 		{
 			this.obj_mywin.SetActive(false);
 			this.obj_myfalse.SetActive(true);
 			this.obj_myfalse.transform.FindChild("lab_lenpai").GetComponentInChildren<UILabel>().text = "剩余" + this.myLenPaiNum + "张牌";
-			int num = this.myPlayResult.showThings % 10;
-			if (num == 1)
+			int showType = this.myPlayResult.showThings % 10;
+			if (showType == 1)
 			{
-				transform.gameObject.SetActive(true);
-				transform.GetComponent<UISprite>().spriteName = "icon_quanguan";
+				quanGuan.gameObject.SetActive(true);
+				quanGuan.GetComponent<UISprite>().spriteName = "icon_quanguan";
 			}
-			else if (num == 2)
+			else if (showType == 2)
 			{
-				transform.gameObject.SetActive(true);
-				transform.GetComponent<UISprite>().spriteName = "icon_baopei";
+				quanGuan.gameObject.SetActive(true);
+				quanGuan.GetComponent<UISprite>().spriteName = "icon_baopei";
 			}
 			else
 			{
-				transform.gameObject.SetActive(false);
+				quanGuan.gameObject.SetActive(false);
 			}
 			if (this.myPlayResult.showThings % 100 / 10 == 1)
 			{
@@ -351,12 +351,12 @@ public class UIResult : MonoBehaviour
 			this.obj_myfalse.transform.FindChild("lab_jifen").GetComponentInChildren<UILabel>().text = "积分：" + this.myPlayResult.addJiFen;
 		}
 		this.myPlay.clock.SetActive(true);
-		Clock component = this.myPlay.clock.GetComponent<Clock>();
+		Clock clock = this.myPlay.clock.GetComponent<Clock>();
 		long ticks = DateTime.Now.Ticks;
-		int initTime = (int)((ticks - this.reveTime) / 10000000L);
-		component.init(25 - initTime);
+		int initTime = (int)((ticks - this.reveTime) / TimeSpan.TicksPerSecond);
+		clock.init(25 - initTime);
 		// Only the local player's clock is set to play a sound at 10.
-		component.SetSoundTime(10);
+		clock.SetSoundTime(10);
 	}
 
 	private void closeResultUI()
@@ -403,8 +403,8 @@ public class UIResult : MonoBehaviour
 			return;
 		}
 		long ticks = DateTime.Now.Ticks;
-		int num = (int)((ticks - this.beforTime) / 10000000L);
-		if (num < 1)
+		int seconds = (int)((ticks - this.beforTime) / TimeSpan.TicksPerSecond);
+		if (seconds < 1)
 		{
 			return;
 		}
@@ -447,8 +447,8 @@ public class UIResult : MonoBehaviour
 		long ticks = DateTime.Now.Ticks;
 		// 10,000 ticks is one millisecond; closing is ignored during the first second after the
 		// panel opens, so the click that opened it cannot close it.
-		int num = (int)((ticks - this.showResultTime) / 10000L);
-		if (num < 1000)
+		int ms = (int)((ticks - this.showResultTime) / TimeSpan.TicksPerMillisecond);
+		if (ms < 1000)
 		{
 			return;
 		}
