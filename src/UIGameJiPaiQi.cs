@@ -120,24 +120,24 @@ public class UIGameJiPaiQi : MonoBehaviour
 	/// </summary>
 	public string getRealNum(List<int> cards, int realCard)
 	{
-		int num = 0;
-		foreach (int current in cards)
+		int played = 0;
+		foreach (int card in cards)
 		{
-			if (GameUtils.getRealCardNum(current) == realCard)
+			if (GameUtils.getRealCardNum(card) == realCard)
 			{
-				num++;
+				played++;
 			}
 		}
-		int num2 = 4;
+		int total = 4;
 		if (realCard == 15)
 		{
-			num2 = 1;
+			total = 1;
 		}
 		else if (realCard == 14)
 		{
-			num2 = 3;
+			total = 3;
 		}
-		return (num2 - num).ToString();
+		return (total - played).ToString();
 	}
 
 	public void ClickOnJiPaiQi()
