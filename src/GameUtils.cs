@@ -44,26 +44,26 @@ public class GameUtils {
 			}
 		}
 
-		List<int> list = getAllLianList(cards, 0, 3, 2);
+		List<int> planeRanks = getAllLianList(cards, 0, 3, 2);
 		// A plane needs at least two consecutive triples and at most five cards per triple, e.g.
 		// two triples cover up to 10 cards.
-		if(cards.Count >= 6 && list != null && list.Count * 5 >= cards.Count){
+		if(cards.Count >= 6 && planeRanks != null && planeRanks.Count * 5 >= cards.Count){
 			return 7;
 		}
-		List<int> list2 = getAllHasNumList(cards, 4, 0);
-		if(cards.Count >= 5 && list2 != null && cards.Count <= 7){
+		List<int> fourRanks = getAllHasNumList(cards, 4, 0);
+		if(cards.Count >= 5 && fourRanks != null && cards.Count <= 7){
 			return 6;
 		}
-		List<int> list3 = getAllHasNumList(cards, 3, 0);
-		if(cards.Count >= 3 && list3 != null && cards.Count <= 5){
+		List<int> threeRanks = getAllHasNumList(cards, 3, 0);
+		if(cards.Count >= 3 && threeRanks != null && cards.Count <= 5){
 			return 3;
 		}
-		List<int> list4 = getAllLianList(cards, 0, 1, cards.Count);
-		if(list4 != null && list4.Count == cards.Count && list4.Count >= 5){
+		List<int> straightRanks = getAllLianList(cards, 0, 1, cards.Count);
+		if(straightRanks != null && straightRanks.Count == cards.Count && straightRanks.Count >= 5){
 			return 8;
 		}
-		List<int> list5 = getAllLianList(cards, 0, 2, 2);
-		if(cards.Count >= 4 && list5 != null && list5.Count * 2 == cards.Count){
+		List<int> pairRunRanks = getAllLianList(cards, 0, 2, 2);
+		if(cards.Count >= 4 && pairRunRanks != null && pairRunRanks.Count * 2 == cards.Count){
 			return 4;
 		}
 		return 0;
@@ -95,9 +95,9 @@ public class GameUtils {
 			int card = cards[i];
 			int realCard = getRealCardNum(card);
 			if(realCard <= beginRealCard) continue;
-			int lenth2 = getCardsListByRealNum(cards, realCard);
+			int rankCount = getCardsListByRealNum(cards, realCard);
 			//如果那唯一的一张牌需要连,但是和上张牌不连接. 那么之前的牌清除.
-			if((lenth2 < needNum) || (lastRealCard+1 != realCard)){
+			if((rankCount < needNum) || (lastRealCard+1 != realCard)){
 				if(lenth >= needLenth){
 					for(int j=lenth; j>0; j--){
 						if(list == null){
@@ -109,14 +109,14 @@ public class GameUtils {
 				//如果唯一一张牌就清除之前的组
 				lenth = 0;
 				//不需要连牌那唯一的一张牌
-				if(lenth2 < needNum){
+				if(rankCount < needNum){
 					continue;
 				}
 			}
 			lastRealCard = realCard;
 			lenth++;
 			// Jumps past the other cards of this rank so each rank is counted once.
-			i -= lenth2 -1;
+			i -= rankCount -1;
 		}
 		if(lenth >= needLenth){
 			for(int j=lenth; j>0; j--){
