@@ -67,10 +67,10 @@ public class UIGameChat : MonoBehaviour
 			for (int i = UIGameChat.tells.Length - 1; i >= 0; i--)
 			{
 				string tell = UIGameChat.tells[i];
-				GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.GameChatObjPrefab);
-				gameObject.transform.parent = this.listTran;
-				gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
-				gameObject.GetComponent<GameChatObj>().init(this, tell);
+				GameObject row = UnityEngine.Object.Instantiate<GameObject>(this.GameChatObjPrefab);
+				row.transform.parent = this.listTran;
+				row.transform.localScale = new Vector3(1f, 1f, 1f);
+				row.GetComponent<GameChatObj>().init(this, tell);
 			}
 			this.listTran.GetComponent<UIGrid>().repositionNow = true;
 		}
@@ -92,20 +92,20 @@ public class UIGameChat : MonoBehaviour
 		for (int i = 0; i < this.room.chatJiLuList.Count; i++)
 		{
 			string name = "GameChatJiLuObj" + i;
-			GameObject gameObject = null;
-			Transform transform = this.listJiLuTran.Find(name);
-			if (transform == null)
+			GameObject row = null;
+			Transform child = this.listJiLuTran.Find(name);
+			if (child == null)
 			{
-				gameObject = UnityEngine.Object.Instantiate<GameObject>(this.GameChatJiLuObjPrefab);
+				row = UnityEngine.Object.Instantiate<GameObject>(this.GameChatJiLuObjPrefab);
 			}
 			else
 			{
-				gameObject = transform.gameObject;
+				row = child.gameObject;
 			}
-			gameObject.name = name;
-			gameObject.transform.parent = this.listJiLuTran;
-			gameObject.GetComponent<GameChatJiLuObj>().init(this.room.chatJiLuList[i]);
-			gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
+			row.name = name;
+			row.transform.parent = this.listJiLuTran;
+			row.GetComponent<GameChatJiLuObj>().init(this.room.chatJiLuList[i]);
+			row.transform.localScale = new Vector3(1f, 1f, 1f);
 		}
 		this.listJiLuTran.GetComponent<UIGrid>().repositionNow = true;
 	}
@@ -116,32 +116,32 @@ public class UIGameChat : MonoBehaviour
 		// icon gets id 8 at x = 150.
 		for (int i = 0; i <= 3; i++)
 		{
-			GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.biaoQingPrefab);
-			gameObject.name = "biaoqing" + i;
-			gameObject.transform.parent = this.biaoqingListTran;
-			gameObject.GetComponent<UISprite>().depth = 41;
+			GameObject icon = UnityEngine.Object.Instantiate<GameObject>(this.biaoQingPrefab);
+			icon.name = "biaoqing" + i;
+			icon.transform.parent = this.biaoqingListTran;
+			icon.GetComponent<UISprite>().depth = 41;
 			int x = -450 + i * 150;
 			if (i == 3)
 			{
 				i = 8;
 				x = 150;
 			}
-			gameObject.GetComponent<GameBiaoQingObj>().init(this, i);
-			gameObject.transform.localPosition = new Vector3((float)x, 167f, 0f);
-			gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
-			gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
+			icon.GetComponent<GameBiaoQingObj>().init(this, i);
+			icon.transform.localPosition = new Vector3((float)x, 167f, 0f);
+			icon.transform.localScale = new Vector3(1f, 1f, 1f);
+			icon.transform.localScale = new Vector3(1f, 1f, 1f);
 		}
 		for (int j = 10; j <= 57; j++)
 		{
-			GameObject gameObject2 = UnityEngine.Object.Instantiate<GameObject>(this.biaoQingPrefab);
-			gameObject2.name = "biaoqing" + j;
-			gameObject2.transform.parent = this.biaoqingListTran;
-			gameObject2.GetComponent<GameBiaoQingObj>().init(this, j);
-			gameObject2.GetComponent<UISprite>().depth = 41;
+			GameObject icon = UnityEngine.Object.Instantiate<GameObject>(this.biaoQingPrefab);
+			icon.name = "biaoqing" + j;
+			icon.transform.parent = this.biaoqingListTran;
+			icon.GetComponent<GameBiaoQingObj>().init(this, j);
+			icon.GetComponent<UISprite>().depth = 41;
 			// Grid of 7 columns spaced 150 apart and rows spaced 135 down; id 17 lands at x =
 			// -450, y = -105.
-			gameObject2.transform.localPosition = new Vector3((float)(-450 + (j - 10) % 7 * 150), (float)(30 - (j - 10) / 7 * 135), 0f);
-			gameObject2.transform.localScale = new Vector3(1f, 1f, 1f);
+			icon.transform.localPosition = new Vector3((float)(-450 + (j - 10) % 7 * 150), (float)(30 - (j - 10) / 7 * 135), 0f);
+			icon.transform.localScale = new Vector3(1f, 1f, 1f);
 		}
 	}
 
@@ -192,11 +192,11 @@ public class UIGameChat : MonoBehaviour
 		// server.
 		if (this.room.getAllUids().Count <= 1)
 		{
-			game.GGame.Msg_60_30_ msg_60_30_ = new game.GGame.Msg_60_30_();
-			msg_60_30_.tell = tell;
-			msg_60_30_.uid = Game.role.roleObj.uid;
-			msg_60_30_.name = Game.role.roleObj.name;
-			this.room.setPlayChat(msg_60_30_);
+			game.GGame.Msg_60_30_ msg = new game.GGame.Msg_60_30_();
+			msg.tell = tell;
+			msg.uid = Game.role.roleObj.uid;
+			msg.name = Game.role.roleObj.name;
+			this.room.setPlayChat(msg);
 		}
 		else
 		{
