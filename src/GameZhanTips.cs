@@ -33,7 +33,7 @@ public class GameZhanTips : MonoBehaviour {
 		
 		long newTime = DateTime.Now.Ticks;
 		// Ticks are 100 ns, so dividing by 10000000 gives whole seconds.
-		int time = (int)((newTime - showTime) / 10000000);
+		int time = (int)((newTime - showTime) / TimeSpan.TicksPerSecond);
 		
 		if(time > 6){
 			lab_tips0.gameObject.SetActive(false);

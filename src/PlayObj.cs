@@ -362,7 +362,7 @@ public class PlayObj : MonoBehaviour {
 	void Update () {
 		if(chat.activeSelf){
 			long newTime = System.DateTime.Now.Ticks;
-			int time = (int)((newTime - tellBeforTime) / 10000000);
+			int time = (int)((newTime - tellBeforTime) / System.TimeSpan.TicksPerSecond);
 			// A bubble stays for 4 seconds plus one second per five characters, then the next
 			// queued message replaces it.
 			if(time > showTime){
