@@ -32,8 +32,8 @@ public class UIGameWait : MonoBehaviour
 		long ticks = DateTime.Now.Ticks;
 		// Ticks are 100 ns, so 10,000,000 ticks is one second. The base moves to now, so fractions
 		// of a second are dropped on every tick.
-		int num = (int)((ticks - this.beforTime) / 10000000L);
-		if (num < 1)
+		int seconds = (int)((ticks - this.beforTime) / TimeSpan.TicksPerSecond);
+		if (seconds < 1)
 		{
 			return;
 		}
@@ -46,13 +46,13 @@ public class UIGameWait : MonoBehaviour
 	{
 		this.lab_time.text = this.maxWaitTime.ToString();
 		// The sprite cycles through three frames, one per second.
-		int num = this.maxWaitTime % 3;
-		if (num == 2)
+		int frame = this.maxWaitTime % 3;
+		if (frame == 2)
 		{
 			this.spx_port.spriteName = "icon_port1";
 			this.spx_port.MakePixelPerfect();
 		}
-		else if (num == 1)
+		else if (frame == 1)
 		{
 			this.spx_port.spriteName = "icon_port2";
 		}
