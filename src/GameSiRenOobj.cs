@@ -68,8 +68,8 @@ public class GameSiRenOobj : MonoBehaviour {
 						return;
 				}
 				long now = System.DateTime.Now.Ticks;
-				int movie = (int)((now - beforTime) / 10000000);
-				if (movie < 1) {
+				int seconds = (int)((now - beforTime) / System.TimeSpan.TicksPerSecond);
+				if (seconds < 1) {
 						return;
 				}
 				this.beforTime = now;
