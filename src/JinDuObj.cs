@@ -14,12 +14,12 @@ public class JinDuObj : MonoBehaviour
             spx_jindu.gameObject.SetActive(true);
             spx_jindu.transform.localPosition = new Vector3(-spx_bg.width / 2f, 0, 0);
             spx_jindu.height = spx_bg.height - 2;
-            int jindu2 = spx_bg.width * jindu / max;
-            if (jindu2 > spx_bg.width)
+            int width = spx_bg.width * jindu / max;
+            if (width > spx_bg.width)
             {
-                jindu2 = spx_bg.width;
+                width = spx_bg.width;
             }
-            spx_jindu.width = jindu2;
+            spx_jindu.width = width;
         }
         else
         {
