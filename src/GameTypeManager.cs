@@ -57,16 +57,16 @@ public class GameTypeManager : MonoBehaviour {
 		if (setpifu != -1) {
 				pifuid = setpifu;
 		}
-		string b = "bg" + pifuid;
-		Object o = Resources.Load ("Texture/" + b);
+		string texName = "bg" + pifuid;
+		Object o = Resources.Load ("Texture/" + texName);
 		if (o != null) {
 				this.uiRoom.tex_bg.mainTexture = Instantiate (o) as Texture;
-				this.uiRoom.tex_bg.mainTexture.name = b;
-				float x = (float)Screen.width / (float)Screen.height;
-				float x1 = (float)this.uiRoom.tex_bg.mainTexture.width / (float)this.uiRoom.tex_bg.mainTexture.height;
+				this.uiRoom.tex_bg.mainTexture.name = texName;
+				float screenRatio = (float)Screen.width / (float)Screen.height;
+				float texRatio = (float)this.uiRoom.tex_bg.mainTexture.width / (float)this.uiRoom.tex_bg.mainTexture.height;
 				// The background is stretched to fill the screen only when the screen is at least
 				// as wide, relative to its height, as the texture.
-				if (x >= x1) {
+				if (screenRatio >= texRatio) {
 						this.uiRoom.tex_bg.width = Screen.width;
 						this.uiRoom.tex_bg.height = Screen.height;
 				}
