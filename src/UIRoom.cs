@@ -1118,12 +1118,12 @@ public class UIRoom:MonoBehaviour
 				{
 					chat.tell = UIGameChat.tells[index -1].Substring(UIGameChat.tells[index -1].IndexOf(".") + 1);
 					//播放声音 nv女，Nan男
-					string s = "chat_nv";
+					string voice = "chat_nv";
 					if(play.getPlay().sex == 1)
 					{
-						s = "chat_nan";
+						voice = "chat_nan";
 					}
-					sounds.PlaySound(s + "/" + index);
+					sounds.PlaySound(voice + "/" + index);
 				}
 			}
 		}
@@ -1282,8 +1282,8 @@ public class UIRoom:MonoBehaviour
 		long cur = System.DateTime.Now.Ticks;
 		// DateTime ticks are 100 ns, so dividing by 10,000,000 gives whole seconds. The timers
 		// below advance at most once per second, no matter how often the frame runs.
-		int now = (int) ((cur - beforTime) / 10000000);		//updata执行的时间间隔(比值是秒的SI单位)
-		if (now < 1)
+		int seconds = (int) ((cur - beforTime) / System.TimeSpan.TicksPerSecond);		//updata执行的时间间隔(比值是秒的SI单位)
+		if (seconds < 1)
 		{
 			return;
 		}
@@ -1429,15 +1429,15 @@ public class UIRoom:MonoBehaviour
 	/// </summary>
 	public void setMyHeadAndName()
 	{
-		string temp = "icon_nv";
+		string headPrefix = "icon_nv";
 		if (Game.role.roleObj.sex == 1)
 		{
-			temp = "icon_nan";
+			headPrefix = "icon_nan";
 		}
 		HeadObj head = myRole.GetComponentInChildren<HeadObj> ();
 		if (head != null)
 		{
-			head.spx_head.spriteName = temp + Game.role.roleObj.head;
+			head.spx_head.spriteName = headPrefix + Game.role.roleObj.head;
 		}
 		lab_myName.text = Game.role.roleObj.name;
 	}
@@ -1455,10 +1455,10 @@ public class UIRoom:MonoBehaviour
 			// Each entry packs the amount and the seat: tens and above are the amount, the last
 			// digit is the server seat. For example, 123 gives 12 for seat 3. Math.Abs covers
 			// negative entries, where % keeps the sign.
-			int num = number / 10;
+			int amount = number / 10;
 			int site = Mathf.Abs(number % 10);
 			PlayObj obj = getPlayByMSite(site);
-			obj.showAddDou (num);
+			obj.showAddDou (amount);
 		}
 		//播放加倍声音
 		sounds.PlaySound("addDou");
