@@ -205,16 +205,16 @@ public class UIRoomRayEvent : MonoBehaviour {
 								{
 										Transform item = room.pokerList.transform.GetChild(index);
 										Poker poker = item.GetComponent<Poker>();
-										int num = GameUtils.getRealCardNum(poker.getCard());
-										if (num != lastNumber)
+										int realCard = GameUtils.getRealCardNum(poker.getCard());
+										if (realCard != lastNumber)
 										{
-												lastNumber = num;
+												lastNumber = realCard;
 												allNumber = 0;
 										}
 										// At most two cards of each listed rank are selected; the
 										// counter resets whenever the rank changes, which relies
 										// on the hand being grouped by rank.
-										if (allNumber < 2 && listShun.Contains(num))
+										if (allNumber < 2 && listShun.Contains(realCard))
 										{
 												poker.setSelect(true);
 												allNumber ++;
@@ -246,14 +246,14 @@ public class UIRoomRayEvent : MonoBehaviour {
 										{
 												Transform item = room.pokerList.transform.GetChild(index);
 												Poker poker = item.GetComponent<Poker>();
-												int num = GameUtils.getRealCardNum(poker.getCard());
+												int realCard = GameUtils.getRealCardNum(poker.getCard());
 												// A straight takes one card per rank in rising
 												// order; when beating a straight, once as many
 												// cards as required are picked (movePai -1), the
 												// rest are deselected.
-												if (movePai >= 0 && num > lastNumber && listShun.Contains(num))
+												if (movePai >= 0 && realCard > lastNumber && listShun.Contains(realCard))
 												{
-														lastNumber = num;
+														lastNumber = realCard;
 														poker.setSelect(true);
 														if (movePai > 0)
 														{
@@ -290,13 +290,13 @@ public class UIRoomRayEvent : MonoBehaviour {
 				zhaRealCard = 0;
 				if (room.getNeedCards().Count == 1)
 				{
-						int num = GameUtils.getRealCardNum(card);
+						int realCard = GameUtils.getRealCardNum(card);
 						// The bomb rank is remembered only when the hand holds exactly four cards
 						// of the pressed rank.
-						int zhaCount = GameUtils.getCardsListByRealNum(room.list, num);
+						int zhaCount = GameUtils.getCardsListByRealNum(room.list, realCard);
 						if (zhaCount == 4)
 						{
-								zhaRealCard = num;
+								zhaRealCard = realCard;
 						}
 				}
 				
