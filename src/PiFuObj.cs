@@ -13,8 +13,7 @@ public class PiFuObj : MonoBehaviour {
 
     public void init(MPiFuObj pifu, GameTypeManager manager)
     {
-        string temName = pifu.name;
-        lab_name.text = temName;
+        lab_name.text = pifu.name;
         if (pifu.bHas == 1)
         {
             but_buy.SetActive(false);
