@@ -24,13 +24,13 @@ public class GameChatJiLuObj : MonoBehaviour {
 						string tell = chat.tell;
 						if (tell.Contains ("/")) {
 								int index = tell.IndexOf ("/");
-								string num = tell.Substring (index + 1);
+								string idText = tell.Substring (index + 1);
 								tell = tell.Substring (0, index);
 	
 								int id = 0;
-								if (!string.IsNullOrEmpty (num)) {
+								if (!string.IsNullOrEmpty (idText)) {
 										try {
-												id = int.Parse (num);
+												id = int.Parse (idText);
 										} catch (System.Exception) {
 												
 										}
