@@ -31,18 +31,18 @@ public class RoleResultObj : MonoBehaviour {
 		}
 		// showThings packs flags in decimal digits: the ones digit 1 means all-pass and 2 means
 		// pay-all, the tens digit 1 means double, e.g. 12 shows pay-all and double.
-		int showType1 = result.showThings % 10;
-		if(showType1 == 1){
+		int quanGuanType = result.showThings % 10;
+		if(quanGuanType == 1){
 			obj_quanGuan.SetActive(true);
 			obj_quanGuan.GetComponent<UISprite>().spriteName = "icon_quanguan";
-		}else if(showType1 == 2){
+		}else if(quanGuanType == 2){
 			obj_quanGuan.SetActive(true);
 			obj_quanGuan.GetComponent<UISprite>().spriteName = "icon_baopei";
 		}else{
 			obj_quanGuan.SetActive(false);
 		}
-		int showType2 = result.showThings % 100 / 10;
-		if(showType2 == 1){
+		int doubleType = result.showThings % 100 / 10;
+		if(doubleType == 1){
 			obj_double.SetActive(true);
 		}else{
 			obj_double.SetActive(false);
