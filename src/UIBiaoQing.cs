@@ -22,18 +22,18 @@ public class UIBiaoQing : MonoBehaviour {
 		for(int i=0;i<listPTTran.childCount;i++) Destroy(listPTTran.GetChild(i).gameObject);
 		for(int i=0;i<listTran.childCount;i++) Destroy(listTran.GetChild(i).gameObject);
 
-		 int num = 3;
+		 int count = 3;
 		 bool hasMag = false;
 		if(type == 1||type==2||type==4){
-			num +=1;
+			count +=1;
 			hasMag = true;
 		}
-		for(int i=0;i<num ;i++){
+		for(int i=0;i<count ;i++){
 			
 			GameObject obj = GameObject.Instantiate(biaoQingPrefab)as GameObject;
 			obj.name = "biaoqing"+i;
 			obj.transform.localScale = new Vector3(1,1,1);
-			if(hasMag && i==num-1){
+			if(hasMag && i==count-1){
 				// Setting i to 8 gives the extra entry id 8 and also ends the loop.
 				i = 8;
 				obj.transform.localPosition = new Vector3(180,240,0);
