@@ -421,10 +421,10 @@ public class PlayObj : MonoBehaviour {
 			// back to sprite 0.
 			if(tell.StartsWith("/")){
 				string biaoqing = tell.Substring(1);
-				int num = 0;
+				int id = 0;
 				if(!string.IsNullOrEmpty(biaoqing)){
 					try{
-						num = int.Parse(biaoqing);
+						id = int.Parse(biaoqing);
 					}catch(System.Exception){
 						
 					}
@@ -432,7 +432,7 @@ public class PlayObj : MonoBehaviour {
 				
 				lab_message.gameObject.SetActive(false);
 				spx_biaoqing.gameObject.SetActive(true);
-				spx_biaoqing.spriteName = num.ToString();
+				spx_biaoqing.spriteName = id.ToString();
 			}else{
 				spx_biaoqing.gameObject.SetActive(false);
 				lab_message.gameObject.SetActive(true);
