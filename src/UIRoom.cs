@@ -328,7 +328,7 @@ public class UIRoom:MonoBehaviour
 	/// </summary>
 	public void setChangeSite(int site) 
 	{
-		List<MPlayObj> temp = new List<MPlayObj>();
+		List<MPlayObj> roles = new List<MPlayObj>();
 		for (int i = 0; i < PlayNum; i++)
 		{
 			Transform t = getRoleTransfromBySite (i);
@@ -359,12 +359,12 @@ public class UIRoom:MonoBehaviour
 					obj.ready = 25;
 				}
 			}
-			temp.Add (obj);
+			roles.Add (obj);
 		}
 		// The roles list is replaced before setPlays, because setPlays rebuilds siteMap and every
 		// slot from room.roles.
 		room.roles.Clear ();
-		room.roles.AddRange (temp);
+		room.roles.AddRange (roles);
 		setPlays ();
 		for (int i = 0; i < PlayNum; i++)
 		{
@@ -479,30 +479,30 @@ public class UIRoom:MonoBehaviour
 			setPlayLeave (play.uid);
 			setTips (play.name + "切换位置！");
 		}
-		PlayObj sc = t.GetComponent<PlayObj> ();
-		sc.init (this, play);
+		PlayObj seat = t.GetComponent<PlayObj> ();
+		seat.init (this, play);
 		// A stored ready flag only shows the ready icon while the room is not in play (state 1).
 		if (state == 1 || (play.ready == 1 && room.state != 1))
 		{
-			sc.setSpriteTell ("icon_ready");
-			sc.clock.SetActive (false);
+			seat.setSpriteTell ("icon_ready");
+			seat.clock.SetActive (false);
 		}
 		else if (state > 10)
 		{
-			sc.spx_tell.gameObject.SetActive (false);
-			sc.clock.SetActive (true);
-			sc.clock.GetComponent<Clock> ().init (state - 10);
+			seat.spx_tell.gameObject.SetActive (false);
+			seat.clock.SetActive (true);
+			seat.clock.GetComponent<Clock> ().init (state - 10);
 		}
 		else if (play.ready == -1 && room.state == 0)
 		{
-			sc.spx_tell.gameObject.SetActive (false);
-			sc.clock.SetActive (true);
-			sc.clock.GetComponent<Clock> ().init (15);
+			seat.spx_tell.gameObject.SetActive (false);
+			seat.clock.SetActive (true);
+			seat.clock.GetComponent<Clock> ().init (15);
 		}
 		else
 		{
-			sc.spx_tell.gameObject.SetActive (false);
-			sc.clock.SetActive (false);
+			seat.spx_tell.gameObject.SetActive (false);
+			seat.clock.SetActive (false);
 		}
 		siteMap.Add (play.uid, site);
 	}
