@@ -26,20 +26,20 @@ public class UIFamily : MonoBehaviour {
 				if (obj != null) {
 						GameObject.Destroy(obj);
 				}
-				GameObject prefab = Instantiate(Resources.Load("Prefabs/UIFamily")) as GameObject;
-				prefab.name = "UIFamily";
-				UIFamily ayt = prefab.GetComponent<UIFamily>();
+				GameObject go = Instantiate(Resources.Load("Prefabs/UIFamily")) as GameObject;
+				go.name = "UIFamily";
+				UIFamily ui = go.GetComponent<UIFamily>();
 				if (family == null) {
-						ayt.obj_family.SetActive(false);
-						ayt.obj_find.SetActive(true);
-						ayt.obj_find.GetComponent<UIFindFamily>().init(body);
+						ui.obj_family.SetActive(false);
+						ui.obj_find.SetActive(true);
+						ui.obj_find.GetComponent<UIFindFamily>().init(body);
 				}else{
-						ayt.obj_family.SetActive(true);
-						ayt.obj_find.SetActive(false);
-						ayt.obj_family.GetComponent<Family>().init(family);
+						ui.obj_family.SetActive(true);
+						ui.obj_find.SetActive(false);
+						ui.obj_family.GetComponent<Family>().init(family);
 				}
-				prefab.transform.localScale = new Vector3(1,1 ,1);
-				prefab.transform.localPosition = new Vector3(0,0,0);
+				go.transform.localScale = new Vector3(1,1 ,1);
+				go.transform.localPosition = new Vector3(0,0,0);
 		}
 
 
