@@ -59,18 +59,18 @@ public class FamilyOurButs : MonoBehaviour {
 				but_lingqu.SetActive(false);
 			}
 			string str = "";
-			int len1 = len / 60;
-			if (len1 < 10) {
-				str = str + "0" + len1;
+			int min = len / 60;
+			if (min < 10) {
+				str = str + "0" + min;
 			} else {
-				str += len1;
+				str += min;
 			}
-			int len2 = len % 60;
+			int sec = len % 60;
 			str += ":";
-			if (len2 < 10) {
-				str = str + "0" + len2;
+			if (sec < 10) {
+				str = str + "0" + sec;
 			} else {
-				str += len2;
+				str += sec;
 			}
 			lab_lenTime.text = str;
 		}
