@@ -29,11 +29,11 @@ public class UIFamilyManager : MonoBehaviour {
     {
         // The local signature is updated right after sending, without waiting for the server's
         // answer.
-        string name = mInputQianMing.value;
-        if (!string.IsNullOrEmpty(name))
+        string qianming = mInputQianMing.value;
+        if (!string.IsNullOrEmpty(qianming))
         {
-            HandleMessage.SendFamilyChangeQianMing(DontDestroy.game, name);
-            Game.role.family.qianming = name;
+            HandleMessage.SendFamilyChangeQianMing(DontDestroy.game, qianming);
+            Game.role.family.qianming = qianming;
         }
     }
 
@@ -85,15 +85,15 @@ public class UIFamilyManager : MonoBehaviour {
 
 	//自动报名开关
 	public void ClickOnAuto(){
-			int a = 0;
+			int autoBM = 0;
 			if (this.spx_auto.GetComponent<UISprite>().spriteName.Equals("icon_xuanon")) {
 					this.spx_auto.GetComponent<UISprite>().spriteName = "icon_xuanoff";
 			} else {
 					this.spx_auto.GetComponent<UISprite>().spriteName = "icon_xuanon";
-					a = 1;
+					autoBM = 1;
 			}
-			Game.role.family.autoBM = a;
-			HandleMessage.SendSetFamilyAutoBM(DontDestroy.game,a);
+			Game.role.family.autoBM = autoBM;
+			HandleMessage.SendSetFamilyAutoBM(DontDestroy.game,autoBM);
 	}
 
 	public void ClickOnJCCancel(){
