@@ -22,8 +22,8 @@ public class FamilyPanel4 : MonoBehaviour {
 		if (Game.role.family != null && Game.role.family.adds.Count > 0) {
 			lab_hasNo.SetActive(false);
 			for (int i = 0; i < Game.role.family.adds.Count; i++) {
-				MFamilyAddObj chat = Game.role.family.adds[i];
-				addChat(chat);
+				MFamilyAddObj add = Game.role.family.adds[i];
+				addChat(add);
 			}
 		} else {
 			lab_hasNo.SetActive(true);
@@ -35,8 +35,8 @@ public class FamilyPanel4 : MonoBehaviour {
 		if (Game.role.familyAskNoSeeNum <= Game.role.family.adds.Count) {
 			int idx = Game.role.family.adds.Count - Game.role.familyAskNoSeeNum;
 			for (int i = idx; i < Game.role.family.adds.Count; i++) {
-				MFamilyAddObj chat = Game.role.family.adds[i];
-				addChat(chat);
+				MFamilyAddObj add = Game.role.family.adds[i];
+				addChat(add);
 			}
 		}
 		if (Game.role.family.adds.Count > 0) {
@@ -61,10 +61,10 @@ public class FamilyPanel4 : MonoBehaviour {
 		init();
 	}
 	
-	public void addChat(MFamilyAddObj chat) {
+	public void addChat(MFamilyAddObj add) {
 		GameObject go = Instantiate (FamilyAddObjPrefab) as GameObject;
 		go.name = "MessageObj";
-		go.GetComponent<FamilyAddObj>().init(chat, this);
+		go.GetComponent<FamilyAddObj>().init(add, this);
 		go.transform.parent = listTran;
 		go.transform.localPosition = new Vector3(0, 0, 0);
 		go.transform.localScale = new Vector3(1, 1, 1);
