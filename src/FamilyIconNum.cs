@@ -6,7 +6,7 @@ using UnityEngine;
 public class FamilyIconNum : MonoBehaviour {
 	public GameObject obj_num;
 	
-	private int num;
+	private int tipsNum;
 
 	public void ClickOnFamily() {	
 		UIFamily.ShowFamily(0);
@@ -22,7 +22,7 @@ public class FamilyIconNum : MonoBehaviour {
 			if (!obj_num.activeSelf) {
 				obj_num.SetActive(true);
 			}
-			this.num = count;
+			this.tipsNum = count;
 			obj_num.GetComponentInChildren<UILabel>().text = count.ToString();
 		} else {
 			obj_num.SetActive(false);
