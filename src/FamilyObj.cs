@@ -21,12 +21,12 @@ public class FamilyObj : MonoBehaviour {
 
 	private MFamilyObj obj;
 	private Family family;
-	private string name;
+	private string memberName;
 
 	public void init(int index, MFamilyObj obj, MFamilyObj myObj, Family family) {
 		this.obj = obj;
 		this.family = family;
-		name = obj.name;
+		memberName = obj.name;
 		
 		lab_name.text = obj.name;
 		lab_gx.text = obj.jifen.ToString();
@@ -76,11 +76,11 @@ public class FamilyObj : MonoBehaviour {
 	public void ClickOnYiJiao() {
 		// The confirmation dialog calls back into this object; mode 2 is the transfer and mode 1
 		// the kick.
-		TipsTwoButs.ShowTips(gameObject, 2, "您是否真的要花1000币移交族长位置给【" + name + "】？", 0, null, null);
+		TipsTwoButs.ShowTips(gameObject, 2, "您是否真的要花1000币移交族长位置给【" + memberName + "】？", 0, null, null);
 	}
 
 	public void ClickOnTiChu() {
-		TipsTwoButs.ShowTips(gameObject, 1, "您是否真的要踢除家族成员【" + name + "】？", 0, null, null);
+		TipsTwoButs.ShowTips(gameObject, 1, "您是否真的要踢除家族成员【" + memberName + "】？", 0, null, null);
 	}
 
 	/// <summary>
