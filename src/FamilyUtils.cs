@@ -26,10 +26,10 @@ public class FamilyUtils {
 			if (obj.zhiwei > 3) {
 				bool isInsert = false;
 				for (int i = 0; i < lists.Count; i++) {
-					MFamilyObj o = lists[i];
+					MFamilyObj other = lists[i];
 					// Inserts only before other ordinary members, so they never move ahead of the
 					// leader or elders.
-					if (obj.jifen > o.jifen && o.zhiwei > 3) {
+					if (obj.jifen > other.jifen && other.zhiwei > 3) {
 						lists.Insert(i, obj);
 						isInsert = true;
 						break;
