@@ -36,19 +36,19 @@ public class UIFamilyZhan : MonoBehaviour {
 		public void init(){
 
 				System.Collections.Generic.List<MFamilyZhanObj> list = null;
-				string tells = string.Empty;
+				string noneText = string.Empty;
 				if (btoday) {
 						list = Game.role.fZhan == null ? null : Game.role.fZhan.todays;
 						this.lab_today.color = new Color(0.47058824f ,0.4392157f ,0.4392157f);
 						this.lab_tommorrow.color = new Color(0f ,0.70980394f ,0.94509804f);
 						this.lab_tell1.text = "排名";
-						tells = "今天没有参战家族！";
+						noneText = "今天没有参战家族！";
 				}else{
 						this.lab_tommorrow.color = new Color(0.47058824f ,0.4392157f ,0.4392157f);
 						this.lab_today.color = new Color(0f ,0.70980394f ,0.94509804f);
 						list = Game.role.fZhan == null ? null : Game.role.fZhan.tomrrows;
 						this.lab_tell1.text = "报名顺序";
-						tells = "目前还没有家族报名！";
+						noneText = "目前还没有家族报名！";
 				}
 				if (Game.role.fZhan != null) {
 						this.lab_tell.text = "(报名费用："+Game.role.fZhan.baoMingDou+"豆,由家族仓库扣除)";
@@ -68,7 +68,7 @@ public class UIFamilyZhan : MonoBehaviour {
 				if (list==null || list.Count == 0) {
 						list = new System.Collections.Generic.List<MFamilyZhanObj>();
 						this.lab_none.gameObject.SetActive(true);
-						this.lab_none.text = tells;
+						this.lab_none.text = noneText;
 				} else if (list.Count > 0) {
 						this.lab_none.gameObject.SetActive(false);
 				}
