@@ -97,8 +97,8 @@ public class Game : MonoBehaviour
         long ticks = DateTime.Now.Ticks;
         // DateTime ticks are 100 ns, so dividing by 10,000,000 gives whole seconds; 150,000,000
         // ticks elapsed is 15 s, which reaches setGe.
-        int tt = (int)((ticks - beforTime) / 10000000);
-        if (tt < setGe)
+        int elapsed = (int)((ticks - beforTime) / TimeSpan.TicksPerSecond);
+        if (elapsed < setGe)
             return;
         // The timer resets only after a send, so heartbeats go out at most once per setGe seconds
         // even when frames are slow.
@@ -113,10 +113,10 @@ public class Game : MonoBehaviour
             return;
 		
         long ticks = DateTime.Now.Ticks;
-        int tt = (int)((ticks - beforReconnTime) / 10000000);
+        int elapsed = (int)((ticks - beforReconnTime) / TimeSpan.TicksPerSecond);
         // A zero timestamp means no earlier attempt, so the first call always proceeds; later
         // calls within 6 seconds are dropped to avoid repeated relogins.
-        if (beforReconnTime != 0 && tt < 6)
+        if (beforReconnTime != 0 && elapsed < 6)
             return;
         beforReconnTime = ticks;
 
