@@ -57,7 +57,7 @@ public class GoldObj : MonoBehaviour
         }
 
         long curTime = System.DateTime.Now.Ticks;
-        int diff = (int)((curTime - beforTime) / 10000000);
+        int diff = (int)((curTime - beforTime) / System.TimeSpan.TicksPerSecond);
         if (diff < 1)
         {
             return;
