@@ -31,18 +31,18 @@ public class GoodInfoObj : MonoBehaviour
 
             int oldLevel = curRet;
 
-            int qxrl = roleObj.falseNum - 50;
-            if (qxrl < 0) qxrl = 0; //清洗人数少了清洗完是没负场的了
+            int leftFalse = roleObj.falseNum - 50;
+            if (leftFalse < 0) leftFalse = 0; //清洗人数少了清洗完是没负场的了
 
-            int aftRet = roleObj.winNum + qxrl == 0 ? 0 : (int)((float)roleObj.winNum / ((float)(roleObj.winNum + qxrl)) * 10000);
+            int aftRet = roleObj.winNum + leftFalse == 0 ? 0 : (int)((float)roleObj.winNum / ((float)(roleObj.winNum + leftFalse)) * 10000);
             string aftRateStr = (aftRet / 100) + "." + (aftRet % 100).ToString("00");
 
-            lab_tell.text = "可以清洗负场50场，您目前拥有负场" + roleObj.falseNum + "场，胜率为" + curRateStr + "%；清洗后的胜率为" + aftRateStr + "%，剩余负场" + qxrl + "场。";
+            lab_tell.text = "可以清洗负场50场，您目前拥有负场" + roleObj.falseNum + "场，胜率为" + curRateStr + "%；清洗后的胜率为" + aftRateStr + "%，剩余负场" + leftFalse + "场。";
             if ((oldLevel / 100) == (aftRet / 100) && (oldLevel / 100) != 100)
             {
-                int leve10 = oldLevel / 100 + 1;
-                int nyrl = ((leve10 - 100) * roleObj.winNum + leve10 * roleObj.falseNum) / leve10;
-                lab_tell.text = "可以清洗负场50场，您目前拥有负场" + roleObj.falseNum + "场，胜率为" + curRateStr + "%；清洗后的胜率为" + aftRateStr + "%，升级至" + leve10 + "%需要清洗" + nyrl + "负场。";
+                int nextLevel = oldLevel / 100 + 1;
+                int needClear = ((nextLevel - 100) * roleObj.winNum + nextLevel * roleObj.falseNum) / nextLevel;
+                lab_tell.text = "可以清洗负场50场，您目前拥有负场" + roleObj.falseNum + "场，胜率为" + curRateStr + "%；清洗后的胜率为" + aftRateStr + "%，升级至" + nextLevel + "%需要清洗" + needClear + "负场。";
             }
         }
         else if (good.type == 0)
