@@ -27,12 +27,12 @@ public class MainHelp : MonoBehaviour
             obj_logo.SetActive(false);
         }
 
-        List<string> abc = new List<string>();
-        abc.Add("icon_title_version");
-		abc.Add("icon_title_contactus");
-		abc.Add("icon_title_guize");
+        List<string> titles = new List<string>();
+        titles.Add("icon_title_version");
+		titles.Add("icon_title_contactus");
+		titles.Add("icon_title_guize");
 
-		UISecondBG.AddSecondBg(2, tran_second, gameObject, "icon_title_help", abc);
+		UISecondBG.AddSecondBg(2, tran_second, gameObject, "icon_title_help", titles);
 
         if (Game.plamId >= 20 && Game.role.curSevVersion < Game.version)
         {//code模式才需要关闭提示去掉qq群
@@ -217,8 +217,8 @@ public class MainHelp : MonoBehaviour
             return;
         }
 
-		GameObject uiSetting = GameObject.Find("UIHelp");
-		if (uiSetting != null)
+		GameObject uiHelp = GameObject.Find("UIHelp");
+		if (uiHelp != null)
 		{
 			return;
 		}
