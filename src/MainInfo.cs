@@ -47,13 +47,13 @@ public class MainInfo : MonoBehaviour
 			return;
 		}
 		lab_pan.text = (roleObj.winNum + roleObj.falseNum).ToString ();
-		int vR = (int)((double)roleObj.winNum / (roleObj.winNum + roleObj.falseNum) * 10000);
-		if (vR < 0) {
-			vR = 0;
+		int winRate = (int)((double)roleObj.winNum / (roleObj.winNum + roleObj.falseNum) * 10000);
+		if (winRate < 0) {
+			winRate = 0;
 		}
-		string str = (vR / 100) + "." + (vR % 100).ToString ("00");
+		string rateStr = (winRate / 100) + "." + (winRate % 100).ToString ("00");
 		
-		lab_winRet.text = str + "%";
+		lab_winRet.text = rateStr + "%";
 		
 		lab_zhan.text = roleObj.zhanNum.ToString ();
 		lab_chou.text = roleObj.chouNum.ToString ();
