@@ -92,9 +92,9 @@ public class MainScene : MonoBehaviour {
         GameObject obj = GameObject.Find("GameScene/Camera/UI");
         if (obj != null)
         {
-            UIRoom script = obj.GetComponent<UIRoom>();
+            UIRoom uiRoom = obj.GetComponent<UIRoom>();
             // Only a room state above zero counts as in a game.
-            if (script.room.state > 0)
+            if (uiRoom.room.state > 0)
                 return true;
         }
         return false;
