@@ -70,47 +70,47 @@ public class MainTop : MonoBehaviour
         myTopObj.GetComponent<TopObj>().init(type, myTop, "icon_topself", false);
         myTopObj.GetComponent<TopObj>().setAwardTell();
 
-        List<MTopObj> goods = new List<MTopObj>();
+        List<MTopObj> tops = new List<MTopObj>();
         if (type == 1)
         {
-            goods = Game.role.topData.jifenList;
+            tops = Game.role.topData.jifenList;
         }
         else if (type == 2)
         {
-            goods = Game.role.topData.winList;
+            tops = Game.role.topData.winList;
         }
         else if (type == 4)
         {
-            goods = Game.role.topData.jfAllList;
+            tops = Game.role.topData.jfAllList;
         }
         else if (type == 0)
         {
-            goods = Game.role.topData.jifendayList;
+            tops = Game.role.topData.jifendayList;
         }
         else
         {
-            goods = Game.role.topData.zhanList;
+            tops = Game.role.topData.zhanList;
         }
 
-        for (int i = 0; i < goods.Count; i++)
+        for (int i = 0; i < tops.Count; i++)
         {
             string name = "TopObj" + i;
-            Transform temTran = listTran.Find(name);
-            GameObject temObj = null;
+            Transform child = listTran.Find(name);
+            GameObject row = null;
             // Rows named TopObj{i} are reused when present, and any extra rows past the new count
             // are hidden rather than destroyed.
-            if (temTran == null)
+            if (child == null)
             {
-                temObj = Instantiate(TopObjPrefab) as GameObject;
+                row = Instantiate(TopObjPrefab) as GameObject;
             }
             else
             {
-                temObj = temTran.gameObject;
-                temObj.transform.localScale = new Vector3(1, 1, 1);
+                row = child.gameObject;
+                row.transform.localScale = new Vector3(1, 1, 1);
             }
-            temObj.name = name;
-            temObj.transform.parent = listTran;
-            temObj.SetActive(true);
+            row.name = name;
+            row.transform.parent = listTran;
+            row.SetActive(true);
             string headName = null;
             bool isOther = false;
             // On the daily list, row index 37 gets a special header sprite.
@@ -123,20 +123,20 @@ public class MainTop : MonoBehaviour
             {
                 isOther = true;
             }
-            temObj.GetComponent<TopObj>().init(type, goods[i], headName, isOther);
-            temObj.transform.localScale = new Vector3(1, 1, 1);
+            row.GetComponent<TopObj>().init(type, tops[i], headName, isOther);
+            row.transform.localScale = new Vector3(1, 1, 1);
         }
 
 
-        if (goods.Count < listTran.childCount)
+        if (tops.Count < listTran.childCount)
         {
-            for (int i = goods.Count; i < listTran.childCount; i++)
+            for (int i = tops.Count; i < listTran.childCount; i++)
             {
                 string childName = "TopObj" + i;
-                Transform temP = listTran.Find(childName);
-                if (temP != null)
+                Transform row = listTran.Find(childName);
+                if (row != null)
                 {
-                    temP.gameObject.SetActive(false);
+                    row.gameObject.SetActive(false);
                 }
             }
         }
@@ -153,18 +153,18 @@ public class MainTop : MonoBehaviour
     }
     public static void initData()
     {//初始化排行榜数据
-        GameObject temTop = GameObject.Find("UITop");
-        if (temTop != null)
+        GameObject uiTop = GameObject.Find("UITop");
+        if (uiTop != null)
         {
 
             return;
         }
-        temTop = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/UITop")) as GameObject;
+        uiTop = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/UITop")) as GameObject;
 
-        temTop.name = "UITop";
-        temTop.transform.localScale = new Vector3(1, 1, 1);
-        temTop.transform.localPosition = new Vector3(0, 0, 0);
-        temTop.GetComponent<MainTop>().init(0);
+        uiTop.name = "UITop";
+        uiTop.transform.localScale = new Vector3(1, 1, 1);
+        uiTop.transform.localPosition = new Vector3(0, 0, 0);
+        uiTop.GetComponent<MainTop>().init(0);
     }
     public static void ShowTop()
     {
