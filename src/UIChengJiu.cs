@@ -165,23 +165,23 @@ public class UIChengJiu : MonoBehaviour {
 	/// </summary>
 	public static void ShowMyChengJiu(GUser.Msg_10_55_ body)
 	{
-		GameObject o1 = GameObject.Find("UIMyChengJiu");
-		if(o1 != null)
+		GameObject old = GameObject.Find("UIMyChengJiu");
+		if(old != null)
 		{
-			Destroy(o1);
+			Destroy(old);
 		}
 
 
-		GameObject o2 = GameObject.Find("UISeeOther");
-		if(o2 != null)
+		GameObject seeOther = GameObject.Find("UISeeOther");
+		if(seeOther != null)
 		{
-			Destroy(o2);
+			Destroy(seeOther);
 		}
 		
-		GameObject UIMerInfo = (GameObject)Object.Instantiate(Resources.Load("Prefabs/UIMyChengJiu"));
-		UIMerInfo.name = "UIMyChengJiu";
-		UIMerInfo.transform.localScale = new Vector3(1,1,1);
-		UIMerInfo.transform.localPosition = new Vector3(0,0,0);
-		UIMerInfo.GetComponent<UIChengJiu>().init(body);
+		GameObject uiChengJiu = (GameObject)Object.Instantiate(Resources.Load("Prefabs/UIMyChengJiu"));
+		uiChengJiu.name = "UIMyChengJiu";
+		uiChengJiu.transform.localScale = new Vector3(1,1,1);
+		uiChengJiu.transform.localPosition = new Vector3(0,0,0);
+		uiChengJiu.GetComponent<UIChengJiu>().init(body);
 	}
 }
