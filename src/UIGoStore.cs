@@ -18,11 +18,11 @@ public class UIGoStore : MonoBehaviour {
 	{	
 		// Destroy is deferred to frame end, so the fields are still readable for ShowStore below.
 		ClickOnCancel();
-		GameObject o1 = GameObject.Find("UIWorldChat");
-		if(o1 != null)
+		GameObject worldChat = GameObject.Find("UIWorldChat");
+		if(worldChat != null)
 		{
 			// World chat is closed so the shop is not hidden beneath it.
-			Destroy(o1);
+			Destroy(worldChat);
 		}
 		MainStore.ShowStore(type,goodId);
 	}
@@ -39,16 +39,16 @@ public class UIGoStore : MonoBehaviour {
 	/// </summary>
 	public static void ShowGoStore(string tips,int type,int goodId)
 	{
-		GameObject o1 = GameObject.Find("UIGoStore");
-		if(o1 != null)
+		GameObject old = GameObject.Find("UIGoStore");
+		if(old != null)
 		{
 			return;
 		}
 		
-		GameObject UIMerInfo = (GameObject)Object.Instantiate(Resources.Load("Prefabs/UIGoStore"));
-		UIMerInfo.name = "UIGoStore";
-		UIMerInfo.transform.localScale = new Vector3(1,1,1);
-		UIMerInfo.transform.localPosition = new Vector3(0,0,0);
-		UIMerInfo.GetComponent<UIGoStore>().init(tips,type,goodId);
+		GameObject goStore = (GameObject)Object.Instantiate(Resources.Load("Prefabs/UIGoStore"));
+		goStore.name = "UIGoStore";
+		goStore.transform.localScale = new Vector3(1,1,1);
+		goStore.transform.localPosition = new Vector3(0,0,0);
+		goStore.GetComponent<UIGoStore>().init(tips,type,goodId);
 	}
 }
