@@ -32,15 +32,15 @@ public class UIHuoDong : MonoBehaviour {
 
 	public static void showHuoDong()
 	{
-		GameObject shop = GameObject.Find("UIHuoDong");
-		if(shop == null)
+		GameObject obj = GameObject.Find("UIHuoDong");
+		if(obj == null)
 		{
-			shop = (GameObject)Instantiate(Resources.Load("Prefabs/UIHuoDong"));
+			obj = (GameObject)Instantiate(Resources.Load("Prefabs/UIHuoDong"));
 		}
-		shop.name = "UIHuoDong";
-		shop.GetComponent<UIHuoDong>().init();
-		shop.transform.localScale = new Vector3(1,1,1);
-		shop.transform.localPosition = new Vector3(0,0,0);
+		obj.name = "UIHuoDong";
+		obj.GetComponent<UIHuoDong>().init();
+		obj.transform.localScale = new Vector3(1,1,1);
+		obj.transform.localPosition = new Vector3(0,0,0);
 	}
 
 	public void ClickOnClose()
