@@ -108,9 +108,9 @@ public class UIInfoPhone : MonoBehaviour
 					} else if (code.Equals ("1000")) {
 						DontDestroy.ShowTips ("恭喜您,注册成功,请妥善保管您的帐号密码,祝您游戏愉快.");
 
-						Dictionary<string,object> json2 =  json["data"] as Dictionary<string,object>;
-						string phones = json2["username"].ToString();
-						string token = json2["token"].ToString();
+						Dictionary<string,object> data =  json["data"] as Dictionary<string,object>;
+						string phones = data["username"].ToString();
+						string token = data["token"].ToString();
 						int newToken = int.Parse(token);
 						Game.role.saveObj.phone = long.Parse(phones);
 						Game.role.roleObj.phone=Game.role.saveObj.phone;
@@ -149,8 +149,8 @@ public class UIInfoPhone : MonoBehaviour
 							Game.role.roleObj.phone=Game.role.saveObj.phone;
 							Game.role.saveObj.pw = md5_pw;
 							
-							Dictionary<string,object> json2 =  json["data"] as Dictionary<string,object>;
-							string token = json2["token"].ToString();
+							Dictionary<string,object> data =  json["data"] as Dictionary<string,object>;
+							string token = data["token"].ToString();
 							int newToken = int.Parse(token);
 							Game.role.loginRand = newToken;
 							HandleMessage.SendBindPhone (DontDestroy.game, Game.role.saveObj.phone,newToken);
