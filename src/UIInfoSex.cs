@@ -37,11 +37,11 @@ public class UIInfoSex : MonoBehaviour
 			spx_but.GetComponent<UIButton> ().SetState (UIButtonColor.State.Normal, true);
 		}
 		
-		string head_left2 = "icon_nv";
+		string role_head_left = "icon_nv";
 		if (Game.role.roleObj.sex == 1) {
-			head_left2 = "icon_nan";
+			role_head_left = "icon_nan";
 		}
-		spx_head.spriteName = head_left2 + Game.role.roleObj.head;
+		spx_head.spriteName = role_head_left + Game.role.roleObj.head;
 		
 		if(Game.role.roleObj.changeSexNum>0)
 		{
