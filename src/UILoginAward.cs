@@ -15,22 +15,22 @@ public class UILoginAward : MonoBehaviour {
 	public void init(GUser.Msg_10_7_ loginAward)
 	{
 		GameObject list = GameObject.Find("UILoginAward/Camera/UI/List");
-		int havedayday = loginAward.has;
+		int today = loginAward.has;
 		for(int i = 0; i < 7; i ++ )
 		{
 			bool isAward = false;			
 			// has is 1-based; only that day is marked as today's reward and its amount kept for
 			// ClickOnGet.
-			if(i == havedayday - 1)
+			if(i == today - 1)
 			{	
 				getDou = loginAward.list[i];
 				isAward = true;
 			}
 			// Days up to and including today are signed (1, as LoginAwradObj reads it), later days 0.
-			int type = 0;
-			if(havedayday - 1 >= i)
+			int signed = 0;
+			if(today - 1 >= i)
 			{
-				type = 1;
+				signed = 1;
 			}
 			int startX = -400;
 			int y = 0;
@@ -48,7 +48,7 @@ public class UILoginAward : MonoBehaviour {
 			loginAwardObj.transform.parent = listTran;
 			loginAwardObj.transform.localPosition = new Vector3(startX + index * 270,y,0);
 			loginAwardObj.transform.localScale = new Vector3(1,1,1);
-			loginAwardObj.transform.GetComponent<LoginAwradObj>().init(type,i,
+			loginAwardObj.transform.GetComponent<LoginAwradObj>().init(signed,i,
 			                                 loginAward.list[i],isAward);
 		}
 	}
