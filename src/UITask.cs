@@ -16,11 +16,11 @@ public class UITask : MonoBehaviour {
 		}
 		for(int i=0;i<Game.role.taskList.Count;i++){
 			game.Task obj = Game.role.taskList[i];
-			GameObject ta = GameObject.Instantiate(TaskObjPrefab) as GameObject;
-			ta.transform.parent = listTran;
-			ta.transform.localScale = new Vector3 (1, 1, 1);
-			if(ta!=null){
-				ta.GetComponent<TaskObj>().init(this,obj);
+			GameObject taskObj = GameObject.Instantiate(TaskObjPrefab) as GameObject;
+			taskObj.transform.parent = listTran;
+			taskObj.transform.localScale = new Vector3 (1, 1, 1);
+			if(taskObj!=null){
+				taskObj.GetComponent<TaskObj>().init(this,obj);
 			}
 		}
 		listTran.GetComponent<UIGrid>().repositionNow = true;
