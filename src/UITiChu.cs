@@ -35,9 +35,9 @@ public class UITiChu : MonoBehaviour {
 		// shown and this call returns early.
 		if(GameObject.Find("UITiChu")!=null) return;
 
-		GameObject parent = GameObject.Instantiate(Resources.Load("Prefabs/UITiChu")) as GameObject;
-		parent.name = "UITiChu";
-		parent.transform.GetComponent<UITiChu>().init(tell);
+		GameObject obj = GameObject.Instantiate(Resources.Load("Prefabs/UITiChu")) as GameObject;
+		obj.name = "UITiChu";
+		obj.transform.GetComponent<UITiChu>().init(tell);
     }
 
 
