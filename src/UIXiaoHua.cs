@@ -17,10 +17,10 @@ public class UIXiaoHua : MonoBehaviour {
 
     void Awake()
     {
-        List<string> lis = new List<string>();
-        lis.Add("icon_title_shouye");
-        lis.Add("icon_woyaofengxian");
-        UISecondBG.AddSecondBg(4, tran_second, gameObject, "title_kaixinyike", lis);
+        List<string> titles = new List<string>();
+        titles.Add("icon_title_shouye");
+        titles.Add("icon_woyaofengxian");
+        UISecondBG.AddSecondBg(4, tran_second, gameObject, "title_kaixinyike", titles);
 
     }
 	void init(int type)
@@ -44,8 +44,8 @@ public class UIXiaoHua : MonoBehaviour {
 			for(int i=0;i<Game.role.xiaoHuaList.Count+1;i++){
 				game.MXiaoHuaObj obj = null;
 				int zan = 0;
-				GameObject temp = GameObject.Instantiate(xiaohua_prefab) as GameObject;
-				temp.transform.parent = tran_list;
+				GameObject row = GameObject.Instantiate(xiaohua_prefab) as GameObject;
+				row.transform.parent = tran_list;
 				
 				if(i<Game.role.xiaoHuaList.Count){
 					obj = Game.role.xiaoHuaList[i];
@@ -56,9 +56,9 @@ public class UIXiaoHua : MonoBehaviour {
 						zan = Game.role.xiaoHuaZhanList[i];
 					}
 				}
-				temp.GetComponent<XiaoHuaObj>().init(obj,zan);
-				temp.transform.localScale = new Vector3 (1, 1, 1);
-				temp.transform.localPosition = new Vector3 (0, 0, 0);
+				row.GetComponent<XiaoHuaObj>().init(obj,zan);
+				row.transform.localScale = new Vector3 (1, 1, 1);
+				row.transform.localPosition = new Vector3 (0, 0, 0);
 			}
 			tran_list.GetComponent<UIGrid>().repositionNow = true;
 		}
@@ -102,11 +102,11 @@ public class UIXiaoHua : MonoBehaviour {
     {
         if (GameObject.Find("UIXiaoHua") != null) return;
 
-        GameObject parent = GameObject.Instantiate(Resources.Load("Prefabs/UIXiaoHua")) as GameObject;
-        parent.name = "UIXiaoHua";
-        parent.GetComponent<UIXiaoHua>().init(0);
-        parent.transform.localPosition = new Vector3(0, 0, 0);
-        parent.transform.localScale = new Vector3(1, 1, 1);
+        GameObject obj = GameObject.Instantiate(Resources.Load("Prefabs/UIXiaoHua")) as GameObject;
+        obj.name = "UIXiaoHua";
+        obj.GetComponent<UIXiaoHua>().init(0);
+        obj.transform.localPosition = new Vector3(0, 0, 0);
+        obj.transform.localScale = new Vector3(1, 1, 1);
     }
 
 	public void OnSubmit(){
