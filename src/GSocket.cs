@@ -223,11 +223,11 @@ public class GSocket
             long now = System.DateTime.Now.Ticks;
             if (lastReveTime != 0)
             {
-                long com = (now - lastReveTime);
+                long silence = (now - lastReveTime);
                 // A tick is 100 ns, so there are 10,000,000 per second. For example, 350,000,000
                 // ticks is 35 s, and anything at 30 s or more reconnects before this send.
-                int re = (int)(com / 10000000);
-                if (re >= 30)
+                int seconds = (int)(silence / TimeSpan.TicksPerSecond);
+                if (seconds >= 30)
                 {
                     game.reConnection();
                 }
