@@ -34,25 +34,24 @@ public class CommonUtils : MonoBehaviour
     public static byte[] StringToUTF8ByteArray(String pXmlString)
     {
         UTF8Encoding encoding = new UTF8Encoding();
-        Byte[] byteArray = encoding.GetBytes(pXmlString);
-        return byteArray;
+        return encoding.GetBytes(pXmlString);
     }
 
     /// <summary>
     /// In-place bubble sort in descending order, so {3, 1, 2} becomes {3, 2, 1}.
     /// </summary>
-    public static void intsSort(int[] b)
+    public static void intsSort(int[] values)
     {
-        for (int i = 0; i < b.Length; i++)
+        for (int i = 0; i < values.Length; i++)
         {
-            for (int j = 0; j < b.Length - i - 1; j++)
+            for (int j = 0; j < values.Length - i - 1; j++)
             {
                 int temp = 0;
-                if (b[j] < b[j + 1])
+                if (values[j] < values[j + 1])
                 {
-                    temp = b[j];
-                    b[j] = b[j + 1];
-                    b[j + 1] = temp;
+                    temp = values[j];
+                    values[j] = values[j + 1];
+                    values[j + 1] = temp;
                 }
 
             }
@@ -77,8 +76,7 @@ public class CommonUtils : MonoBehaviour
     public static int getRandom(int min, int max)
     {
         // The result lies in [min, max), so max is excluded.
-        int a = ran.Next(min, max);
-        return a;
+        return ran.Next(min, max);
     }
 
 
@@ -87,10 +85,9 @@ public class CommonUtils : MonoBehaviour
     /// </summary>
     public static string Md5(string str)
     {
-        String sGetPwd = str;
         String pwd = String.Empty;
         MD5 md5 = MD5.Create();
-        byte[] hashBytes = md5.ComputeHash(Encoding.UTF8.GetBytes(sGetPwd));
+        byte[] hashBytes = md5.ComputeHash(Encoding.UTF8.GetBytes(str));
         for (int i = 0; i < hashBytes.Length; i++)
         {
             pwd += hashBytes[i].ToString("x2");
@@ -114,8 +111,7 @@ public class CommonUtils : MonoBehaviour
     {
         DateTime dateTimeStart = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1, 0, 0, 0, 0));
         // Inverse of GetTime: ticks divided by 10,000 give milliseconds since the local 1970 base.
-        long rlTime = (time.Ticks - dateTimeStart.Ticks) / 10000;
-        return rlTime;
+        return (time.Ticks - dateTimeStart.Ticks) / TimeSpan.TicksPerMillisecond;
     }
 
 
@@ -217,9 +213,8 @@ public class CommonUtils : MonoBehaviour
         float red = color / 1000000 / 255.0f;
         float green = (color % 1000000) / 1000 / 255.0f;
         float blue = ((color % 1000000) % 1000) / 255.0f;
-        Color c = new Color(red, green, blue);
+        return new Color(red, green, blue);
 
-        return c;
     }
 
  }
