@@ -36,9 +36,9 @@ public class Clock : MonoBehaviour {
 		
 		// Ticks are 100 ns each, so 10,000,000 ticks make one second. The clock goes down by one
 		// for each whole second that has passed.
-		int movie = (int)((now-this.beforTime)/10000000);
+		int seconds = (int)((now-this.beforTime)/System.TimeSpan.TicksPerSecond);
 		
-		if(movie >= 1){
+		if(seconds >= 1){
 			
 			// Resetting to now throws away the part of a second left over, and a long frame still
 			// counts as only one second.
