@@ -49,20 +49,20 @@ public class LoadingManager : MonoBehaviour
         if (loading.gameObject.activeSelf)
         {
             long curTime = System.DateTime.Now.Ticks;
-            int tick = (int)((curTime - oldTime) / 10000000);
+            int seconds = (int)((curTime - oldTime) / System.TimeSpan.TicksPerSecond);
 
-            if (tick >= 1)
+            if (seconds >= 1)
             {
-                tick = (int)((curTime - startTime) / 10000000);
-                if(tick > loadTime)
+                seconds = (int)((curTime - startTime) / System.TimeSpan.TicksPerSecond);
+                if(seconds > loadTime)
                 {
                     StopLoading();
                 }
                 oldTime = curTime;
             }
 
-            float d = Time.deltaTime * 500;
-            loading.transform.Rotate(Vector3.back * d, Space.Self);
+            float angle = Time.deltaTime * 500;
+            loading.transform.Rotate(Vector3.back * angle, Space.Self);
         }
     }
     public static void StopLoading()
