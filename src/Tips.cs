@@ -54,7 +54,7 @@ public class Tips : MonoBehaviour {
 		if(showButton)
 			return;
 		long nowTime = DateTime.Now.Ticks;
-		int miao = (int)((nowTime - showTime) / 10000000);
+		int miao = (int)((nowTime - showTime) / TimeSpan.TicksPerSecond);
 		if(miao <1)
 			return;
 
