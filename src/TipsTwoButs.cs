@@ -8,14 +8,14 @@ public class TipsTwoButs : MonoBehaviour {
 
 	private long id;
 	private int type;//1提出 
-	private GameObject tun;
+	private GameObject caller;
 	private string url;
 
-	private void init(GameObject tun, int type, string tips, long id, string url, string okSpriteName)
+	private void init(GameObject caller, int type, string tips, long id, string url, string okSpriteName)
 	{
 		lab_tell.text = tips;
 		this.type = type;
-		this.tun = tun;
+		this.caller = caller;
 		this.id = id;
 		this.url = url;
 		if(!string.IsNullOrEmpty(okSpriteName)){
@@ -26,7 +26,7 @@ public class TipsTwoButs : MonoBehaviour {
 	/// <summary>
 	/// Reuses an open prompt by name, so a new call replaces the earlier prompt's text and action.
 	/// </summary>
-	public static void ShowTips(GameObject tun, int type, string tips, long id, string url, string okSpriteName)
+	public static void ShowTips(GameObject caller, int type, string tips, long id, string url, string okSpriteName)
 	{
 		GameObject obj = GameObject.Find("UITipsTwoButs");
 		if (null == obj)
@@ -34,7 +34,7 @@ public class TipsTwoButs : MonoBehaviour {
 			obj = Instantiate(Resources.Load("Prefabs/UITipsTwoButs")) as GameObject;
 			obj.name = "UITipsTwoButs";
 		}     
-		obj.GetComponent<TipsTwoButs>().init(tun, type, tips, id, url, okSpriteName);
+		obj.GetComponent<TipsTwoButs>().init(caller, type, tips, id, url, okSpriteName);
 		obj.transform.localScale = new Vector3(1,1,1);
 		obj.transform.localPosition = new Vector3(0,0,0);
 	}
@@ -49,11 +49,11 @@ public class TipsTwoButs : MonoBehaviour {
 			Application.OpenURL(url);
 		}else 
 			if(type==1){
-			tun.GetComponent<FamilyObj>().ClickOnTiChuOk();
+			caller.GetComponent<FamilyObj>().ClickOnTiChuOk();
 		}else if(type==2){
-			tun.GetComponent<FamilyObj>().ClickOnYiJiaoOk();
+			caller.GetComponent<FamilyObj>().ClickOnYiJiaoOk();
 		}else if(type == 3){
-			tun.GetComponent<LoadLogin>().ClickOnYiJiaoOk();
+			caller.GetComponent<LoadLogin>().ClickOnYiJiaoOk();
 		}else if(type == 4){
 			HandleMessage.SendTwoButChoiseOk(DontDestroy.game, id);
 		}else if(type == 5){
@@ -61,7 +61,7 @@ public class TipsTwoButs : MonoBehaviour {
 		}else if(type == 6){
 			MainStore.ShowStore(2);
 		}else if(type == 7){
-			tun.GetComponent<UIQianShou>().ClickFenShouOk();
+			caller.GetComponent<UIQianShou>().ClickFenShouOk();
 		}else if(type == 8){
 			HandleMessage.SendDoOther (DontDestroy.game, id, 7);
 		}
