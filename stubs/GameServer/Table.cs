@@ -806,7 +806,7 @@ namespace GameServer
 			return r;
 		}
 
-		/// <summary>A plain shape of the cards, in the client's order (jobs.md section 3): 1 single,
+		/// <summary>A plain shape of the cards, in the client's order: 1 single,
 		/// 2 pair, 5 bomb, 7 plane, 6 four-with-three, 3 three-with-two, 8 straight, 4 pairs, 0 none.</summary>
 		static int Classify(List<int> cards)
 		{
