@@ -36,7 +36,7 @@ namespace GameServer
 		}
 	}
 
-	/// <summary>One player's account; the job files add their own parts.</summary>
+	/// <summary>One player's account; Lobby.cs, Social.cs, Families.cs and Table.cs add their own parts.</summary>
 	public partial class Account
 	{
 		public readonly long Uid;
