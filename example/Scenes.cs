@@ -48,7 +48,7 @@ public static class Scenes
 		new[] { "UITiChu", "UITiChu" },
 		new[] { "UIWorldChat", "UIWorldChat" },
 		new[] { "UIXiaoHua", "UIXiaoHua" },
-		// the own screens (prefabs_new.md)
+		// the own screens
 		new[] { "UISecondBG", "UISecondBG" },
 		new[] { "AddDouObj", "AddDouObj" },
 		new[] { "UIPiFu", "UIPiFu" },
@@ -102,7 +102,7 @@ public static class Scenes
 		"UIJiangBeiJiLu.prefab_BeiJu=TopJiangBeiObj", "UILoginAward.LoginAwardObjPrefab=LoginAwradObj",
 		"UIResult.obj_playResultPrefab=RoleResultObj", "UISiLiao.messageObjPrefab=MessageObj",
 		"UISiLiaoOnline.onlineObjPrefab=SiLiaoOnlineObj", "UITask.TaskObjPrefab=TaskObj", "UIXiaoHua.xiaohua_prefab=XiaoHuaObj",
-		// the own screens (prefabs_new.md)
+		// the own screens
 		"UISecondBG.prefab_title=TitleObj", "UIPiFu.prefab_pifu=PiFuObj", "UIRoleJiLu.prefab_rolejilu=RoleJiLuObj",
 		"UIQianShou.prefab_topqianshou=TopQianShouObj", "UIQianDao.prefab_qiandao=QianDaoObj",
 		"UIMoreGame.prefab_moregame=MoreGameObj", "XuanQuManager.prefab_xuanqu=UIXuanQu",
