@@ -171,13 +171,13 @@ namespace GameServer
 			if (u == null || u.Token == 0 || u.Token != token)
 				return null;
 			u.Uids.RemoveAll(uid => !State.Accounts.ContainsKey(uid));
-			long uid1 = u.Uids.Contains(u.LastUid) ? u.LastUid : (u.Uids.Count > 0 ? u.Uids[0] : 0);
+			long roleUid = u.Uids.Contains(u.LastUid) ? u.LastUid : (u.Uids.Count > 0 ? u.Uids[0] : 0);
 			Account a;
-			if (uid1 == 0) {
+			if (roleUid == 0) {
 				a = Lobby.NewGuest();
 				Link(u, a.Roles);
 			} else {
-				a = State.Accounts[uid1];
+				a = State.Accounts[roleUid];
 			}
 			u.LastUid = a.Uid;
 			return a;
