@@ -349,8 +349,8 @@ public static class Scenes
 		hand.transform.localPosition = new Vector3(0, -250, -10);
 		GameObject me = Wiring.Child(ui, "tran_role0", "PlayObj");
 		Seat(me, 0, -560, -110);
-		GameObject yq = Wiring.Child(ui, "MyRoomObjs/UIYaoQing", "UIYaoQing");
-		yq.SetActive(false);
+		GameObject yaoqing = Wiring.Child(ui, "MyRoomObjs/UIYaoQing", "UIYaoQing");
+		yaoqing.SetActive(false);
 		// the stake panel: no code opens it (its ClickOnClose hides it), so the table shows it
 		Wiring.Child(ui, "RoomQiYueGoldSet", "RoomQiYueGoldSet");
 		// the beans (UIRoom.dou) where MainScene.ShowAddDou finds them
