@@ -214,7 +214,6 @@ public class CommonUtils : MonoBehaviour
         float green = (color % 1000000) / 1000 / 255.0f;
         float blue = ((color % 1000000) % 1000) / 255.0f;
         return new Color(red, green, blue);
-
     }
 
  }
