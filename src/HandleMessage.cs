@@ -145,8 +145,6 @@ public class HandleMessage : MonoBehaviour {
 			break;
 		case 16://! 通知成员更新积分
 			ReveUpdateFamilyJiFen(msg);
-			// The count of 20 is checked right after each add, so the list never holds more than
-			// 20 pending requests.
 			break;
 		case 19://更改家族名字
 			ReveFamilyChangeName(msg);

@@ -31,11 +31,11 @@ public class UIGameChat : MonoBehaviour
 
 	public Transform biaoqingListTran;
 
+	public static List<long> hbUids = null;
+
 	/// <summary>
 	/// Quick phrases; the leading number is part of the shown text.
 	/// </summary>
-	public static List<long> hbUids = null;
-
 	public static string[] tells = new string[]
 	{
 		"1.快点吧，我等到花儿都谢了",
