@@ -31,16 +31,16 @@ public class RoleJiLuObj : MonoBehaviour
 		// things packs decimal digits used as flags: ones=family, tens=protection charm,
 		// hundreds=double, thousands=win, ten-thousands=room card; everything from 100000 up is
 		// the card count, e.g. 301001 is a win with 3 cards and the family flag.
-		bool b1 = jilu.things % 10 == 1;
-		bool b2 = (jilu.things / 10) % 10 == 1;
-		bool b3 = (jilu.things / 100) % 10 == 1;
-		bool b4 = (jilu.things / 1000) % 10 == 1;
-		bool b5 = (jilu.things / 10000) % 10 == 1;
+		bool isFamily = jilu.things % 10 == 1;
+		bool hasHuShenFu = (jilu.things / 10) % 10 == 1;
+		bool isDouble = (jilu.things / 100) % 10 == 1;
+		bool isWin = (jilu.things / 1000) % 10 == 1;
+		bool hasFangKa = (jilu.things / 10000) % 10 == 1;
 
-		int num = jilu.things / 100000;
+		int cardNum = jilu.things / 100000;
 
 		string cardNumText = null;
-        if (b4)
+        if (isWin)
         {
 			cardNumText = "赢";
             spx_win.spriteName = "icon_win";
@@ -50,15 +50,15 @@ public class RoleJiLuObj : MonoBehaviour
             spx_win.spriteName = "icon_false";
             cardNumText = "剩";
         }
-        cardNumText += num + "张";
+        cardNumText += cardNum + "张";
         lab_cardNum.text = cardNumText;
-        if (b1)
+        if (isFamily)
         {
 			obj_family.SetActive (true);
 		} else {
 			obj_family.SetActive (false);
 		}
-		if(b2)
+		if(hasHuShenFu)
 		{
 			obj_hushenfu.SetActive(true);
 		}
@@ -66,7 +66,7 @@ public class RoleJiLuObj : MonoBehaviour
 		{
 			obj_hushenfu.SetActive(false);
 		}
-		if(b3)
+		if(isDouble)
 		{
 			obj_double.SetActive(true);
 		}
@@ -74,7 +74,7 @@ public class RoleJiLuObj : MonoBehaviour
 		{
 			obj_double.SetActive(false);
 		}
-		if(b5)
+		if(hasFangKa)
 		{
 			obj_fangKa.SetActive(true);
 		}
