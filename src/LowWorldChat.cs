@@ -35,12 +35,12 @@ public class LowWorldChat : MonoBehaviour
         else if (Game.role.labaNoSeeNum > 0)
         {
             noSee.SetActive(true);
-            int suibianget = Game.role.labaNoSeeNum;
-            if (suibianget > 99)
+            int shownNum = Game.role.labaNoSeeNum;
+            if (shownNum > 99)
             {
-                suibianget = 99;
+                shownNum = 99;
             }
-            lab_num.text = suibianget.ToString();
+            lab_num.text = shownNum.ToString();
         }
     }
 
