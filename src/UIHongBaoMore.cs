@@ -21,14 +21,14 @@ public class UIHongBaoMore : MonoBehaviour {
 		long uid = hb.hb.uid;
 		if(Game.role.hongbaoMap.ContainsKey(uid))
 		{
-			GUser.Msg_10_35_ hb1 = Game.role.hongbaoMap[uid];
-			string flag = "icon_nv";
-			if(hb1.sex == 1)
+			GUser.Msg_10_35_ sender = Game.role.hongbaoMap[uid];
+			string icon = "icon_nv";
+			if(sender.sex == 1)
 			{
-				flag = "icon_nan";
+				icon = "icon_nan";
 			}
-			spx_head.spriteName = flag + hb1.head;
-			lab_tell.text = "【" + hb1.name + "】的红包";
+			spx_head.spriteName = icon + sender.head;
+			lab_tell.text = "【" + sender.name + "】的红包";
 		}
 
 		bool isQingGuang = false;
@@ -49,18 +49,18 @@ public class UIHongBaoMore : MonoBehaviour {
 		{
 			// Each entry packs uid*10000 + coins, so coins must stay under 10000; e.g. 12345670123
 			// is uid 1234567, 123 coins.
-			long uid111 = hb.hb.gets[j]/10000;
-			int gold321 = (int)(hb.hb.gets[j]% 10000);
-			if(topUid == 0 || gold321 > topGold)
+			long claimUid = hb.hb.gets[j]/10000;
+			int claimGold = (int)(hb.hb.gets[j]% 10000);
+			if(topUid == 0 || claimGold > topGold)
 			{
-				topUid = uid111;
-				topGold = gold321;
+				topUid = claimUid;
+				topGold = claimGold;
 			}
 			// <= lets a later equal amount take the lowest mark; > for the top keeps the first.
-			if(bottomUid == 0 || gold321 <= bottomGold)
+			if(bottomUid == 0 || claimGold <= bottomGold)
 			{
-				bottomUid = uid111;
-				bottomGold = gold321;
+				bottomUid = claimUid;
+				bottomGold = claimGold;
 			}
 		}
 
@@ -71,7 +71,7 @@ public class UIHongBaoMore : MonoBehaviour {
 		}
 		for(int i = 0; i < hb.gets.Count; i++)
 		{
-			MTopObj gets = hb.gets[i];
+			MTopObj claimer = hb.gets[i];
 			GameObject obj = (GameObject)Instantiate(prefab_get);
 			obj.transform.parent = tran_list;
 			bool isMax = false;
@@ -79,15 +79,15 @@ public class UIHongBaoMore : MonoBehaviour {
 			// Top and bottom marks are shown only after the packet is fully claimed.
 			if(isQingGuang)
 			{	
-				isMax = gets.uid == topUid;
-				isMin = gets.uid == bottomUid;
+				isMax = claimer.uid == topUid;
+				isMin = claimer.uid == bottomUid;
 				// With one claimer they would be both, so only top is kept.
 				if(hb.gets.Count == 1)
 				{
 					isMin = false;
 				}
 			}
-			obj.GetComponent<HongBaoGetObj>().init(gets.uid,gets.value,gets.name,isMax,
+			obj.GetComponent<HongBaoGetObj>().init(claimer.uid,claimer.value,claimer.name,isMax,
 			                                       isMin,gameObject);
 			obj.transform.localScale = new Vector3(1,1,1);
 			obj.transform.localPosition = new Vector3(0,0,0);
@@ -103,20 +103,20 @@ public class UIHongBaoMore : MonoBehaviour {
 
 	public static void ShowHongBao(GUser.Msg_10_36_ hb)
 	{
-		GameObject o1 = GameObject.Find("UIHongBao");
-		if(o1 != null)
+		GameObject hongBao = GameObject.Find("UIHongBao");
+		if(hongBao != null)
 		{
-			Destroy(o1);
+			Destroy(hongBao);
 		}
 
-		GameObject shop = GameObject.Find("UIHongBaoMore");
-		if(shop == null)
+		GameObject more = GameObject.Find("UIHongBaoMore");
+		if(more == null)
 		{
-			shop = (GameObject)Instantiate(Resources.Load("Prefabs/UIHongBaoMore"));
+			more = (GameObject)Instantiate(Resources.Load("Prefabs/UIHongBaoMore"));
 		}
-		shop.name = "UIHongBaoMore";
-		shop.GetComponent<UIHongBaoMore>().init(hb);
-		shop.transform.localScale = new Vector3(1,1,1);
-		shop.transform.localPosition = new Vector3(0,0,0);
+		more.name = "UIHongBaoMore";
+		more.GetComponent<UIHongBaoMore>().init(hb);
+		more.transform.localScale = new Vector3(1,1,1);
+		more.transform.localPosition = new Vector3(0,0,0);
 	}
 }
