@@ -21,13 +21,13 @@ public class UIHongBao : MonoBehaviour {
 	{
 		hbuid = hb.hbuid;
 
-		string flag = "icon_nv";
+		string icon = "icon_nv";
 		// Sex 1 uses the male icon set, anything else the female one; the head number is appended.
 		if(hb.sex == 1)
 		{
-			flag = "icon_nan";
+			icon = "icon_nan";
 		}
-		spx_head.spriteName = flag + hb.head;
+		spx_head.spriteName = icon + hb.head;
 		if(hb.igetgold > 0)
 		{
 			obj_seeMore.SetActive(true);
@@ -90,14 +90,14 @@ public class UIHongBao : MonoBehaviour {
 		{
 			Game.role.hongbaoMap.Add(hb.hbuid,hb);
 		}
-		GameObject shop = GameObject.Find("UIHongBao");
-		if(shop == null)
+		GameObject hongBao = GameObject.Find("UIHongBao");
+		if(hongBao == null)
 		{
-			shop = (GameObject)Instantiate(Resources.Load("Prefabs/UIHongBao"));
+			hongBao = (GameObject)Instantiate(Resources.Load("Prefabs/UIHongBao"));
 		}
-		shop.name = "UIHongBao";
-		shop.GetComponent<UIHongBao>().init(hb);
-		shop.transform.localScale = new Vector3(1,1,1);
-		shop.transform.localPosition = new Vector3(0,0,0);
+		hongBao.name = "UIHongBao";
+		hongBao.GetComponent<UIHongBao>().init(hb);
+		hongBao.transform.localScale = new Vector3(1,1,1);
+		hongBao.transform.localPosition = new Vector3(0,0,0);
 	}
 }

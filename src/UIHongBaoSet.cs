@@ -103,8 +103,8 @@ public class UIHongBaoSet : MonoBehaviour {
 		}
 
 		// Amount and count go as one number, amount*100 + count: 50 coins in 3 packets gives 5003.
-		int values = value * 100 + num;
-		sendMsg(values,tInput.value);
+		int packed = value * 100 + num;
+		sendMsg(packed,tInput.value);
 		hongBaoGold = value;
 		hongBaoNum = num;
 		ClickOnClose();
@@ -134,15 +134,15 @@ public class UIHongBaoSet : MonoBehaviour {
 
 	public static void ShowHongBaoSet(int type,long curSiLiaoUid)
 	{
-		GameObject shop = GameObject.Find("UIHongBaoSet");
-		if(shop == null)
+		GameObject hongBaoSet = GameObject.Find("UIHongBaoSet");
+		if(hongBaoSet == null)
 		{
-			shop = (GameObject)Instantiate(Resources.Load("Prefabs/UIHongBaoSet"));
+			hongBaoSet = (GameObject)Instantiate(Resources.Load("Prefabs/UIHongBaoSet"));
 		}
-		shop.name = "UIHongBaoSet";
-		shop.GetComponent<UIHongBaoSet>().init(type,curSiLiaoUid);
-		shop.transform.localScale = new Vector3(1,1,1);
-		shop.transform.localPosition = new Vector3(0,0,0);
+		hongBaoSet.name = "UIHongBaoSet";
+		hongBaoSet.GetComponent<UIHongBaoSet>().init(type,curSiLiaoUid);
+		hongBaoSet.transform.localScale = new Vector3(1,1,1);
+		hongBaoSet.transform.localPosition = new Vector3(0,0,0);
 	}
 
 	public void ClickOnClose()
