@@ -55,26 +55,26 @@ public class UIWorldChat : MonoBehaviour {
 	{
         // Only one chat window may exist, and the family window is closed too, so both are removed
         // before a new one is made.
-        GameObject temp = GameObject.Find("UIWorldChat"); 
-		if(temp != null) {
-			GameObject.Destroy(temp);
+        GameObject oldChat = GameObject.Find("UIWorldChat"); 
+		if(oldChat != null) {
+			GameObject.Destroy(oldChat);
 		}
-        GameObject temp1 = GameObject.Find("UIFamily");
-        if (temp1 != null)
+        GameObject family = GameObject.Find("UIFamily");
+        if (family != null)
         {
-            GameObject.Destroy(temp1);
+            GameObject.Destroy(family);
         }     
-		GameObject parent = GameObject.Instantiate(Resources.Load("Prefabs/UIWorldChat")) as GameObject;
-		parent.name = "UIWorldChat";
-		UIWorldChat objScript  = parent.transform.GetComponent<UIWorldChat>();
+		GameObject chatObj = GameObject.Instantiate(Resources.Load("Prefabs/UIWorldChat")) as GameObject;
+		chatObj.name = "UIWorldChat";
+		UIWorldChat chat  = chatObj.transform.GetComponent<UIWorldChat>();
 
-        objScript.initPannel(type);
+        chat.initPannel(type);
 
-        objScript.setAllTisNum();
-        objScript.setSiLiaoTisNum();
-        objScript.setFamilyTisNum();
-        parent.transform.localPosition = new Vector3 (0, 0, 0);
-		parent.transform.localScale = new Vector3 (1, 1, 1);
+        chat.setAllTisNum();
+        chat.setSiLiaoTisNum();
+        chat.setFamilyTisNum();
+        chatObj.transform.localPosition = new Vector3 (0, 0, 0);
+		chatObj.transform.localScale = new Vector3 (1, 1, 1);
     }
 	
 	//显示私聊界面
@@ -87,14 +87,14 @@ public class UIWorldChat : MonoBehaviour {
 		ShowWorldChat(4);
 		// Looked up by name because ShowWorldChat returns nothing; it has just created this
 		// object.
-		GameObject parent = GameObject.Find("UIWorldChat");
-		UIWorldChat objScript  = parent.transform.GetComponent<UIWorldChat>();
+		GameObject chatObj = GameObject.Find("UIWorldChat");
+		UIWorldChat chat  = chatObj.transform.GetComponent<UIWorldChat>();
 		
 		
 		Game.role.siLiaoNoSeeNum = 0;
-		objScript.setAllTisNum();
-		objScript.setSiLiaoTisNum();
-        objScript.setFamilyTisNum();
+		chat.setAllTisNum();
+		chat.setSiLiaoTisNum();
+        chat.setFamilyTisNum();
 	}
 
 	//切换界面
@@ -120,14 +120,14 @@ public class UIWorldChat : MonoBehaviour {
             obj_title4.GetComponent<BoxCollider>().enabled = false;
             obj_title4.GetComponent<UIButton>().SetState(UIButtonColor.State.Disabled, true);
             //显示私聊的内容
-            UISiLiao script = obj_pannel4.GetComponent<UISiLiao>();
-            script.init();
+            UISiLiao siLiao = obj_pannel4.GetComponent<UISiLiao>();
+            siLiao.init();
             
 			//消除私聊红点标志
 			Game.role.siLiaoNoSeeNum = 0;
 			setSiLiaoTisNum();
 		}else{
-            UIWorldChat script = gameObject.GetComponent<UIWorldChat>();
+            UIWorldChat chat = gameObject.GetComponent<UIWorldChat>();
             if (type == 3) {
                 obj_pannel3.SetActive(true);
                 obj_pannel1.SetActive(false);
@@ -135,7 +135,7 @@ public class UIWorldChat : MonoBehaviour {
                 obj_pannel4.SetActive(false);
                 obj_title3.GetComponent<BoxCollider>().enabled = false;
                 obj_title3.GetComponent<UIButton>().SetState(UIButtonColor.State.Disabled, true);
-                script.initFamilyPannel();
+                chat.initFamilyPannel();
             }
             else if (type == 2) {
 				obj_pannel2.SetActive(true);
@@ -144,7 +144,7 @@ public class UIWorldChat : MonoBehaviour {
                 obj_pannel3.SetActive(false);
                 obj_title2.GetComponent<BoxCollider>().enabled = false;
 				obj_title2.GetComponent<UIButton>().SetState(UIButtonColor.State.Disabled,true);
-                script.initLabaPannel();
+                chat.initLabaPannel();
 			}else{
                 obj_pannel1.SetActive(true);
 				obj_pannel2.SetActive(false);
@@ -152,7 +152,7 @@ public class UIWorldChat : MonoBehaviour {
                 obj_pannel4.SetActive(false);
                 obj_title1.GetComponent<BoxCollider>().enabled = false;
 				obj_title1.GetComponent<UIButton>().SetState(UIButtonColor.State.Disabled,true);
-                script.initAllPannel();
+                chat.initAllPannel();
 			}
 		}
 
@@ -428,9 +428,9 @@ public class UIWorldChat : MonoBehaviour {
     //私聊信息
     public void addSiLiaoMessage(game.GFriend.Msg_20_7_ body)
 	{
-		UISiLiao script = obj_pannel4.GetComponent<UISiLiao>();
-		script.addMessage(body,-1);
-		script.listTransform.GetComponent<UIGrid>().repositionNow = true;
+		UISiLiao siLiao = obj_pannel4.GetComponent<UISiLiao>();
+		siLiao.addMessage(body,-1);
+		siLiao.listTransform.GetComponent<UIGrid>().repositionNow = true;
 	}
 
 
@@ -444,19 +444,19 @@ public class UIWorldChat : MonoBehaviour {
 			lists = Game.role.familyLiaoList;
 		}
 		
-		List<long> luids = new List<long>();
+		List<long> seenUids = new List<long>();
 		for (int i=0;i<lists.Count;i++)
 		{
             // Walks newest first so each uid is kept once with its latest name; Insert(0) then
             // puts the result back oldest first.
             game.GFriend.Msg_20_7_ body = lists[lists.Count-1-i];
 			// Skips uids up to 1000000 and the player's own uid.
-			if(body.uid>1000000 && !luids.Contains(body.uid) && body.uid != Game.role.roleObj.uid){
+			if(body.uid>1000000 && !seenUids.Contains(body.uid) && body.uid != Game.role.roleObj.uid){
 				game.MFriendObj obj = new game.MFriendObj();
 				obj.uid = body.uid;
 				obj.name = body.name;
 				list.Insert(0,obj);
-				luids.Add(body.uid);
+				seenUids.Add(body.uid);
 			}
 		}
 		return list;
@@ -495,10 +495,10 @@ public class UIWorldChat : MonoBehaviour {
 	//关闭
 	public void ClickOnClose()
 	{
-		GameObject temp = GameObject.Find("UISiLiaoOnline");
-        if (temp != null)
+		GameObject online = GameObject.Find("UISiLiaoOnline");
+        if (online != null)
         {
-            GameObject.Destroy(temp);
+            GameObject.Destroy(online);
         }
         GameObject.Destroy(gameObject);
     }
