@@ -56,11 +56,11 @@ public class UISeeOther : MonoBehaviour {
 		this.lab_ju.text = "局数:" + (other.winNum + other.falseNum);
 		// Whole-percent win rate, truncated toward zero; for example 7 wins out of 9 games shows
 		// 77. A negative result is clamped to 0.
-		int x = (int)(((float)other.winNum / (float)(other.winNum + other.falseNum)) * 100);
-		if (x < 0) {
-			x = 0;
+		int winRate = (int)(((float)other.winNum / (float)(other.winNum + other.falseNum)) * 100);
+		if (winRate < 0) {
+			winRate = 0;
 		}
-		this.lab_win.text = "胜率:" + x + "%";
+		this.lab_win.text = "胜率:" + winRate + "%";
 		this.lab_zhan.text = other.zhanNum + "";
 		this.lab_chou.text = other.chouNum+"";
         // Level 10000 shows no number; the obj_manji badge is shown instead.
@@ -145,18 +145,18 @@ public class UISeeOther : MonoBehaviour {
         }
 
         //当前在房间再来一局显示,减少房主距离
-        GameObject GameSceneObj = GameObject.Find("UITop");
+        GameObject uiTop = GameObject.Find("UITop");
         // Room-specific buttons are used only inside GameScene while no UITop object exists.
         // Everywhere else the friend or non-friend buttons apply.
-        if (Application.loadedLevelName.Equals("GameScene") && GameSceneObj == null)
+        if (Application.loadedLevelName.Equals("GameScene") && uiTop == null)
         {
             UIRoom uiRoom = GameObject.Find("GameScene").GetComponentInChildren<UIRoom>();
             GameObject mycenter = uiRoom.GetComponent<GameTypeManager>().MyRoomCenter;
-            PlayObj obj = uiRoom.getPlayObjByUid(this.other.uid);
+            PlayObj player = uiRoom.getPlayObjByUid(this.other.uid);
             // In a room with state 0 and the player seated, the rematch and kick buttons show.
             // roomBShowLaHei 0 uses the blacklist sprite for humans only, 2 uses it for everyone,
             // and any other value shows "please leave".
-            if (uiRoom != null && uiRoom.room.state == 0 && obj!=null)
+            if (uiRoom != null && uiRoom.room.state == 0 && player!=null)
             {
                 this.but_isReady.SetActive(true);
 
@@ -169,7 +169,7 @@ public class UISeeOther : MonoBehaviour {
                     this.spx_tichu.spriteName = "but_pleaseleave";
                 }
             }
-            else if (mycenter.activeSelf && obj!=null)
+            else if (mycenter.activeSelf && player!=null)
             {
                 // The owner is identified by comparing the owner label with your own name. The
                 // owner gets rematch; everyone else gets invite.
@@ -505,10 +505,10 @@ public class UISeeOther : MonoBehaviour {
     /// </summary>
     public static void SeeOther(Game game, long uid)
     {
-         global::game.MSeeOtherObj o = null;
+         global::game.MSeeOtherObj cached = null;
         if (Game.role.seeOtherMap != null && Game.role.seeOtherMap.ContainsKey(uid))
         {
-            o = Game.role.seeOtherMap[uid];
+            cached = Game.role.seeOtherMap[uid];
         }
         else
         {
@@ -523,28 +523,28 @@ public class UISeeOther : MonoBehaviour {
 
             return;
         }
-        doSeeOther(o);
+        doSeeOther(cached);
     }
 
     public static void doSeeOther(game.MSeeOtherObj role)
     {
         // Only one popup named UISeeOther is kept; any existing one, and any open UIRoleJiLu, is
         // destroyed first.
-        GameObject obj1 = GameObject.Find("UISeeOther");
-        if (obj1 != null)
+        GameObject obj = GameObject.Find("UISeeOther");
+        if (obj != null)
         {
-            GameObject.Destroy(obj1);
+            GameObject.Destroy(obj);
         }
         
-        GameObject uiComs = GameObject.Find("UIRoleJiLu");
-        if (uiComs != null)
+        GameObject jiLu = GameObject.Find("UIRoleJiLu");
+        if (jiLu != null)
         {
-            GameObject.Destroy(uiComs);
+            GameObject.Destroy(jiLu);
         }
-        obj1 = Instantiate(Resources.Load("Prefabs/UISeeOther")) as GameObject;
-        obj1.name = "UISeeOther";
-        obj1.transform.localScale = new Vector3(1, 1, 1);
-        obj1.transform.localPosition = new Vector3(0, 0, 0);
-        obj1.GetComponent<UISeeOther>().init(role);     
+        obj = Instantiate(Resources.Load("Prefabs/UISeeOther")) as GameObject;
+        obj.name = "UISeeOther";
+        obj.transform.localScale = new Vector3(1, 1, 1);
+        obj.transform.localPosition = new Vector3(0, 0, 0);
+        obj.GetComponent<UISeeOther>().init(role);     
     }
 }
