@@ -12,13 +12,13 @@ public class DelFriendObj : MonoBehaviour
 	public UILabel lab_beizhu;
 
 	private long uid;
-	private string name;
+	private string friendName;
     private UIDelFriend uiFriend;
 
 	public void init(MFriendObj obj ,UIDelFriend uiFriend,int index)
     {
         this.uiFriend = uiFriend;
-		name = obj.name;
+		friendName = obj.name;
 		uid = obj.uid;
         lab_name.text = obj.name;
         lab_level.text = "lv."+obj.level;
@@ -81,10 +81,10 @@ public class DelFriendObj : MonoBehaviour
 
 	public void ClickOnDel()
 	{
-		uiFriend.showTips("您是否要真的删除好友【"+name+"】，删除后双方将会在好友列表中删除对方！",uid);
+		uiFriend.showTips("您是否要真的删除好友【"+friendName+"】，删除后双方将会在好友列表中删除对方！",uid);
 	}
 	public void ClickOnBeiZhu()
 	{
-		uiFriend.showBeiZhuTips(name,uid);
+		uiFriend.showBeiZhuTips(friendName,uid);
 	}
 }

@@ -15,32 +15,32 @@ public class FriendObj : MonoBehaviour
 
     }
 
-    public void init(MFriendObj top, int type)
+    public void init(MFriendObj friend, int type)
     {
 		GameObject head = Instantiate(prefab_head) as GameObject;
         head.transform.parent = this.transform;
         head.transform.localPosition = new Vector3(-200, 10, 0);
         head.transform.localScale = new Vector3(0.8f, 0.8f, 1f);
-		head.transform.GetComponent<HeadObj>().init(top.uid, top.sex, top.head, top.vipLevel, "mainheadbg");
+		head.transform.GetComponent<HeadObj>().init(friend.uid, friend.sex, friend.head, friend.vipLevel, "mainheadbg");
 
         this.type = type;
-        lab_name.text = top.name;
-        if (top.gxstate == 1)
+        lab_name.text = friend.name;
+        if (friend.gxstate == 1)
         {
-            lab_name.text = top.name + "[友]";
+            lab_name.text = friend.name + "[友]";
         }
-        else if (top.gxstate == 2)
+        else if (friend.gxstate == 2)
         {
-            lab_name.text = top.name + "[族]";
+            lab_name.text = friend.name + "[族]";
         }
-        spx_state.spriteName = "icon_gamestate" + top.state;
-        uid = top.uid;
+        spx_state.spriteName = "icon_gamestate" + friend.state;
+        uid = friend.uid;
 
         if (type == 1)
         {
             head.GetComponentInChildren<BoxCollider>().enabled = false;
         }
-        lab_level.text = "Lv." + top.level;
+        lab_level.text = "Lv." + friend.level;
 
     }
 
@@ -61,8 +61,8 @@ public class FriendObj : MonoBehaviour
     {
         if (type == 2)
         {
-            UIYaoQing quehun = GameObject.Find("GameScene/Camera/UI/MyRoomObjs").GetComponentInChildren<UIYaoQing>();
-            quehun.ClickOnFriend(uid);
+            UIYaoQing yaoQing = GameObject.Find("GameScene/Camera/UI/MyRoomObjs").GetComponentInChildren<UIYaoQing>();
+            yaoQing.ClickOnFriend(uid);
         }
         else
         {

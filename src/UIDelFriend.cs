@@ -161,15 +161,15 @@ public class UIDelFriend : MonoBehaviour {
 	/// </summary>
 	public static void showDelFriend()
 	{
-		GameObject o1 = GameObject.Find("UIDelFriend");
-		if(o1 != null)
+		GameObject old = GameObject.Find("UIDelFriend");
+		if(old != null)
 		{
 			return;
 		}
-		GameObject UIDelFriend = (GameObject)Object.Instantiate(Resources.Load("Prefabs/UIDelFriend"));
-		UIDelFriend.name = "UIDelFriend";
-		UIDelFriend.GetComponent<UIDelFriend>().init();
-		UIDelFriend.transform.localPosition = new Vector3(0,0,0);
-		UIDelFriend.transform.localScale = new Vector3(1,1,1);
+		GameObject obj = (GameObject)Object.Instantiate(Resources.Load("Prefabs/UIDelFriend"));
+		obj.name = "UIDelFriend";
+		obj.GetComponent<UIDelFriend>().init();
+		obj.transform.localPosition = new Vector3(0,0,0);
+		obj.transform.localScale = new Vector3(1,1,1);
 	}
 }

@@ -46,7 +46,7 @@ public class UIFriend : MonoBehaviour {
 			return;
 		}
 		int index = 0;
-		List<MFriendObj> tmpFriends = new List<MFriendObj>();
+		List<MFriendObj> tabFriends = new List<MFriendObj>();
 		int len = listTransfrom.childCount;
 		if(type == 1)
 		{
@@ -56,14 +56,14 @@ public class UIFriend : MonoBehaviour {
 				{
 					break;
 				}
-				tmpFriends.Add(Game.role.friends[i]);
+				tabFriends.Add(Game.role.friends[i]);
 			}
 		}
 		else if(Game.role.friends.Count > 4)
 		{
 			for(int i = 4; i < Game.role.friends.Count;i ++)
 			{
-				tmpFriends.Add(Game.role.friends[i]);
+				tabFriends.Add(Game.role.friends[i]);
 			}
 		}
 
@@ -81,16 +81,16 @@ public class UIFriend : MonoBehaviour {
 			lab_onlineNum.gameObject.SetActive(false);
 		}
 
-		tmpFriends = orderList(tmpFriends);
-		for(int i = 0 ; i < tmpFriends.Count;i++)
+		tabFriends = orderList(tabFriends);
+		for(int i = 0 ; i < tabFriends.Count;i++)
 		{
-			MFriendObj friendObj = tmpFriends[i];
+			MFriendObj friendObj = tabFriends[i];
 			string name = "FriendObj" + i;
-			GameObject theObj = (GameObject)Instantiate(FriendObjPrefab);
-			theObj.name = name;
-			theObj.transform.parent = listTransfrom;
-			theObj.transform.localScale = new Vector3(1,1,1);
-			theObj.GetComponent<MainFriendObj>().init(friendObj,type);
+			GameObject row = (GameObject)Instantiate(FriendObjPrefab);
+			row.name = name;
+			row.transform.parent = listTransfrom;
+			row.transform.localScale = new Vector3(1,1,1);
+			row.GetComponent<MainFriendObj>().init(friendObj,type);
 			index ++;
 		}
 		listTransfrom.GetComponent<UIGrid>().repositionNow = true;
@@ -102,21 +102,21 @@ public class UIFriend : MonoBehaviour {
 	/// </summary>
 	public static List<MFriendObj> orderList(List<MFriendObj> list)
 	{
-		List<MFriendObj> tmpFriends = new List<MFriendObj>();
+		List<MFriendObj> sorted = new List<MFriendObj>();
 		foreach(MFriendObj obj in list)
 		{
 			int inserIndex = 0;
-			for(int i  = 0; i < tmpFriends.Count; i ++)
+			for(int i  = 0; i < sorted.Count; i ++)
 			{
-				MFriendObj tmpObj = tmpFriends[i];
-				if(tmpObj.level > obj.level)
+				MFriendObj placed = sorted[i];
+				if(placed.level > obj.level)
 				{
 					inserIndex ++;
 				}
 			}
-			tmpFriends.Insert(inserIndex,obj);
+			sorted.Insert(inserIndex,obj);
 		}
-		return tmpFriends;
+		return sorted;
 	}
 
 	public void ClickOnMyFriend()
