@@ -75,7 +75,7 @@ public class SiLiaoObj : MonoBehaviour
             long nowTime = DateTime.Now.Ticks;
             // Ticks are 100 ns, so 10,000,000 ticks make one second. Whole seconds must exceed 5,
             // so the pop-up closes about 6 seconds after the last message.
-            int miao = (int)((nowTime - showTipsTime) / 10000000);
+            int miao = (int)((nowTime - showTipsTime) / TimeSpan.TicksPerSecond);
             if (miao > 5){
                 obj_tips.SetActive(false);
             }
