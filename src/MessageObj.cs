@@ -108,13 +108,13 @@ public class MessageObj : MonoBehaviour
         // the first two are used.
         if (!string.IsNullOrEmpty(body.buts))
         {
-            string[] tempAry = body.buts.Split('&');
+            string[] buts = body.buts.Split('&');
             but_but1.gameObject.SetActive(true);
-            but_but1.text = tempAry[0];
-            if (tempAry.Length > 1)
+            but_but1.text = buts[0];
+            if (buts.Length > 1)
             {
                 but_but2.gameObject.SetActive(true);
-                but_but2.text = tempAry[1];
+                but_but2.text = buts[1];
             }
         }
 

@@ -31,8 +31,8 @@ public class RoleDaDangObj : MonoBehaviour
 
 	
 		GameObject head = null;
-		var temHeadTran = tran_head.Find("headObj");
-		if (temHeadTran == null)
+		var oldHead = tran_head.Find("headObj");
+		if (oldHead == null)
 		{
 
 			head = Object.Instantiate(obj_headPrefab) as GameObject;
@@ -41,7 +41,7 @@ public class RoleDaDangObj : MonoBehaviour
 		}
 		else
 		{
-			head = temHeadTran.gameObject;
+			head = oldHead.gameObject;
 		}
 		head.GetComponent<HeadObj>().init(top.uid, top.sex, top.head, top.viplevel, "mainheadbg");
 		head.transform.localScale = new Vector3(0.6f, 0.6f, 1);

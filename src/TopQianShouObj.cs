@@ -83,23 +83,23 @@ public class TopQianShouObj : MonoBehaviour {
 
 		//生成星~~~如果现实与现有不一致，删除
 		
-		int xBig =  -30 * (qianshou.starNum - 1);
-		// Stars are centred with 60 units of spacing. xBig is -30*(n-1), so 3 stars sit at -60, 0
+		int xStart =  -30 * (qianshou.starNum - 1);
+		// Stars are centred with 60 units of spacing. xStart is -30*(n-1), so 3 stars sit at -60, 0
 		// and 60.
 		for(int i=0;i<qianshou.starNum;i++){
 			GameObject starObj = null;
 			
 			// Stars are matched by name so a reused row keeps its objects.
-			Transform s = tranStarList.Find("start"+i);
-			if(null != s){
-				starObj = s.gameObject;
+			Transform star = tranStarList.Find("start"+i);
+			if(null != star){
+				starObj = star.gameObject;
 			}else{
 				starObj = GameObject.Instantiate(prefab_star) as GameObject;
 			}
 			starObj.name = "start"+i;
 			starObj.transform.parent = tranStarList;
 			starObj.transform.localScale = new Vector3(1,1,1);
-			starObj.transform.localPosition = new Vector3(xBig+60*i,0,0);
+			starObj.transform.localPosition = new Vector3(xStart+60*i,0,0);
 			starObj.GetComponent<QianShouStarObj>().init(qianshou.uid1, qianshou.uid2);
 		}
 		
@@ -109,8 +109,8 @@ public class TopQianShouObj : MonoBehaviour {
 		{
 			for (int i=qianshou.starNum; i < tranStarList.childCount; i++)
 			{
-				Transform s = tranStarList.Find("start"+i);
-				Destroy(s.gameObject);
+				Transform star = tranStarList.Find("start"+i);
+				Destroy(star.gameObject);
 			}
 		}
 	}

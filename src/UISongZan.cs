@@ -39,11 +39,11 @@ public class UISongZan : MonoBehaviour {
 		else ssex = "他";
 
 		lab_name.text = name;
-		GameObject box = GameObject.Instantiate(prefab_head) as GameObject;
-		box.transform.parent = tran_head;
-		box.transform.localScale = new Vector3 (1.2F, 1.2F, 1f);
-		box.transform.localPosition = new Vector3 (0, 0, 0);
-		box.transform.GetComponent<HeadObj>().init(0,sex,head,viplevel,"mainheadbg");
+		GameObject headObj = GameObject.Instantiate(prefab_head) as GameObject;
+		headObj.transform.parent = tran_head;
+		headObj.transform.localScale = new Vector3 (1.2F, 1.2F, 1f);
+		headObj.transform.localPosition = new Vector3 (0, 0, 0);
+		headObj.transform.GetComponent<HeadObj>().init(0,sex,head,viplevel,"mainheadbg");
 
 		setTell();
 	}
@@ -137,12 +137,12 @@ public class UISongZan : MonoBehaviour {
 		if(songzan!=null){
 			GameObject.Destroy(songzan);
 		}
-		GameObject parent = GameObject.Instantiate(Resources.Load("Prefabs/UISongZan")) as GameObject;
+		GameObject obj = GameObject.Instantiate(Resources.Load("Prefabs/UISongZan")) as GameObject;
 		// The name must match the Find above, or the next call will not find this instance.
-		parent.name = "UISongZan";
-		parent.transform.localScale = new Vector3 (1, 1, 1);
-		parent.transform.localPosition = new Vector3 (0, 0, 0);
-		parent.transform.GetComponent<UISongZan>().init(uid,name,head,sex,viplevel);
+		obj.name = "UISongZan";
+		obj.transform.localScale = new Vector3 (1, 1, 1);
+		obj.transform.localPosition = new Vector3 (0, 0, 0);
+		obj.transform.GetComponent<UISongZan>().init(uid,name,head,sex,viplevel);
 	}
 	
 }
