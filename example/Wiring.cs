@@ -45,7 +45,7 @@ public static class Wiring
 		StartsInactive.Clear(); NoCreate.Clear();
 	}
 
-	// Warns about table keys whose class or field does not exist (a typo, or a class not written yet).
+	// Warns about table keys whose class or field does not exist (a typo).
 	public static void CheckKeys()
 	{
 		List<string> keys = new List<string>();
@@ -65,7 +65,7 @@ public static class Wiring
 		if (Verbose && warned.Add(text)) Console.WriteLine("[host] " + text);
 	}
 
-	// A script, engine or NGUI type by its simple name (null, with one warning, if it is not written yet).
+	// A script, engine or NGUI type by its simple name (null, with one warning, if there is none).
 	public static Type T(string name)
 	{
 		Type t;
@@ -75,7 +75,7 @@ public static class Wiring
 			t = a.GetType(name) ?? a.GetType("UnityEngine." + name);
 			if (t != null) break;
 		}
-		if (t == null) Warn("no class " + name + " (not written yet?)");
+		if (t == null) Warn("no class " + name);
 		types[name] = t;
 		return t;
 	}
