@@ -2371,7 +2371,7 @@ public class HandleMessage : MonoBehaviour {
 	}
 	
 	//根据uid进入桌子 50_13
-	public static void SendAddRoomByUid(Game game, int roomId){
+	public static void SendAddRoomById(Game game, int roomId){
 		Msg_50_13 body = new Msg_50_13();
 		body.roomId = roomId;
 		sendMsg (game, 50, 13, body);

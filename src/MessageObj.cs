@@ -180,7 +180,7 @@ public class MessageObj : MonoBehaviour
                 DontDestroy.ShowTips("您还在游戏中,不能切换房间");
                 return;
             }
-            HandleMessage.SendAddRoomByUid(UIRoom.game, roomId);
+            HandleMessage.SendAddRoomById(UIRoom.game, roomId);
         }
         else if (Application.loadedLevelName.Equals("MainScene"))
         {
