@@ -75,7 +75,7 @@ public class GameUtils {
 			int card = cards[i];
 			int realCard = getRealCardNum(card);
 			if(realCard <= beginRealCard) continue;
-			int lenth = getCardsListByRealNum(cards, realCard);
+			int lenth = getCardsNumByRealNum(cards, realCard);
 			if(lenth >= hasNum){
 				if(list == null){
 					list = new List<int>();
@@ -95,7 +95,7 @@ public class GameUtils {
 			int card = cards[i];
 			int realCard = getRealCardNum(card);
 			if(realCard <= beginRealCard) continue;
-			int rankCount = getCardsListByRealNum(cards, realCard);
+			int rankCount = getCardsNumByRealNum(cards, realCard);
 			//如果那唯一的一张牌需要连,但是和上张牌不连接. 那么之前的牌清除.
 			if((rankCount < needNum) || (lastRealCard+1 != realCard)){
 				if(lenth >= needLenth){
@@ -129,7 +129,7 @@ public class GameUtils {
 		return list;
 	}
 	//得到与牌相同的数量
-	public static int getCardsListByRealNum(List<int> list, int realNum){
+	public static int getCardsNumByRealNum(List<int> list, int realNum){
 		int lenth = 0;
 		foreach(int card in list){
 			if(getRealCardNum(card) == realNum){

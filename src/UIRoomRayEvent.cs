@@ -293,7 +293,7 @@ public class UIRoomRayEvent : MonoBehaviour {
 						int realCard = GameUtils.getRealCardNum(card);
 						// The bomb rank is remembered only when the hand holds exactly four cards
 						// of the pressed rank.
-						int zhaCount = GameUtils.getCardsListByRealNum(room.list, realCard);
+						int zhaCount = GameUtils.getCardsNumByRealNum(room.list, realCard);
 						if (zhaCount == 4)
 						{
 								zhaRealCard = realCard;
