@@ -23,7 +23,7 @@ public class FamilyPanel4 : MonoBehaviour {
 			lab_hasNo.SetActive(false);
 			for (int i = 0; i < Game.role.family.adds.Count; i++) {
 				MFamilyAddObj add = Game.role.family.adds[i];
-				addChat(add);
+				addAsk(add);
 			}
 		} else {
 			lab_hasNo.SetActive(true);
@@ -36,7 +36,7 @@ public class FamilyPanel4 : MonoBehaviour {
 			int idx = Game.role.family.adds.Count - Game.role.familyAskNoSeeNum;
 			for (int i = idx; i < Game.role.family.adds.Count; i++) {
 				MFamilyAddObj add = Game.role.family.adds[i];
-				addChat(add);
+				addAsk(add);
 			}
 		}
 		if (Game.role.family.adds.Count > 0) {
@@ -61,7 +61,7 @@ public class FamilyPanel4 : MonoBehaviour {
 		init();
 	}
 	
-	public void addChat(MFamilyAddObj add) {
+	public void addAsk(MFamilyAddObj add) {
 		GameObject go = Instantiate (FamilyAddObjPrefab) as GameObject;
 		go.name = "MessageObj";
 		go.GetComponent<FamilyAddObj>().init(add, this);

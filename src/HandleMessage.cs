@@ -423,7 +423,7 @@ public class HandleMessage : MonoBehaviour {
 			if(objFamily != null){
 				Family family = objFamily.GetComponent<Family>();
 				if(family.panel3.activeSelf){
-					family.panel3.GetComponent<FamilyPanel4>().addChat(body.add);
+					family.panel3.GetComponent<FamilyPanel4>().addAsk(body.add);
 					return;
 				}
 			}
