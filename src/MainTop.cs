@@ -133,10 +133,10 @@ public class MainTop : MonoBehaviour
             for (int i = tops.Count; i < listTran.childCount; i++)
             {
                 string childName = "TopObj" + i;
-                Transform row = listTran.Find(childName);
-                if (row != null)
+                Transform child = listTran.Find(childName);
+                if (child != null)
                 {
-                    row.gameObject.SetActive(false);
+                    child.gameObject.SetActive(false);
                 }
             }
         }
